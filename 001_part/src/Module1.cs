@@ -1,0 +1,3714 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Threading;
+
+internal partial class Module1
+{
+	[FixedAddressValueType]
+	internal static int uninitializing;
+
+	[FixedAddressValueType]
+	internal static b.Progress.State vtablesState;
+
+	[FixedAddressValueType]
+	internal static bool isDefaultDomain;
+
+	[FixedAddressValueType]
+	internal static b.Progress.State nativeState;
+
+	[FixedAddressValueType]
+	internal static int initialized;
+
+	[FixedAddressValueType]
+	internal static b.Progress.State perProcessState;
+
+	[FixedAddressValueType]
+	internal static b.Progress.State perAppDomainState;
+
+	[FixedAddressValueType]
+	internal static uint __exit_list_size_app_domain;
+
+	[FixedAddressValueType]
+	internal static b.m rootHandle;
+
+	[FixedAddressValueType]
+	internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+
+	[FixedAddressValueType]
+	internal unsafe static delegate*<void>* __onexitend_app_domain;
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* _getFiberPtrId();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void _amsg_exit(int param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void __security_init_cookie();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void Sleep(uint param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ThrowModuleLoadException(string param0, Exception param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ThrowModuleLoadException(string param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void RaiseModuleLoadError();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ThrowNestedModuleLoadException(Exception param0, Exception param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void RegisterModuleUninitializer(EventHandler param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void _cexit();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void terminate();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* _encode_pointer(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* _decode_pointer(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* _encoded_null();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* CameraCtrlDeletingDestructor(CCameraCtrl* param0, uint param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern ATL.CAtlReleaseManagedClassFactories* ReleaseFactoriesConstruct(ATL.CAtlReleaseManagedClassFactories* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void ReleaseFactoriesDestruct(ATL.CAtlReleaseManagedClassFactories* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void InnerCtrlFunc01(CInnerCameraCtrl* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int InnerCtrlFunc02(CInnerCameraCtrl* param0, uint param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int InnerCtrlFunc03(CInnerCameraCtrl* param0, uint param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* InnerCtrlFunc04(CInnerCameraCtrl* param0, uint param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc05(CInnerCameraCtrl* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int InnerCtrlFunc06(CInnerCameraCtrl* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc07(CInnerCameraCtrl* param0, sbyte* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc08(CInnerCameraCtrl* param0, sbyte* param1, sbyte* param2, ushort param3, int param4);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int InnerCtrlFunc09(CInnerCameraCtrl* param0, sbyte* param1, sbyte* param2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc10(CInnerCameraCtrl* param0, sbyte* param1, int param2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc11(CInnerCameraCtrl* param0, sbyte* param1, int param2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc12(CInnerCameraCtrl* param0, sbyte* param1, int param2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc13(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc14(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7, int param8, int param9, int param10);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc15(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7, int param8, int param9, int param10, int param11, int param12, int param13);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc16(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc17(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7, int param8, int param9, int param10, int param11, int param12);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc18(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc19(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc20(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, sbyte* param4, sbyte* param5, sbyte* param6, sbyte* param7, sbyte* param8, int param9, sbyte* param10, sbyte* param11, int param12, sbyte* param13, sbyte* param14);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc21(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, sbyte* param4, sbyte* param5, int param6, sbyte* param7, int param8);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc22(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, byte* param4, int param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc23(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc24(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, sbyte* param4, sbyte* param5, int param6, int param7, int param8);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc25(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, byte* param4, byte* param5, int param6);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc26(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc27(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, sbyte* param4, int param5, sbyte* param6, sbyte* param7, sbyte* param8, sbyte* param9, sbyte* param10, sbyte* param11, sbyte* param12, sbyte* param13, sbyte* param14);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc28(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc29(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc30(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7, int param8);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc31(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7, int param8);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc32(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7, int param8);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc33(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7, int param8, int param9);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc34(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7, int param8, int param9, int param10);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc35(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7, int param8, int param9, int param10);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc36(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, byte* param4, byte* param5, byte* param6, int param7);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc37(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, byte* param4, int param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc38(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, byte* param4, int param5, int param6, int param7, int param8);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc39(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc40(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc41(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc42(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc43(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc44(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc45(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc46(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc47(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7, int param8, int param9, int param10, int param11);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc48(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc49(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc50(CInnerCameraCtrl* param0, sbyte* param1, int param2, sbyte* param3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc51(CInnerCameraCtrl* param0, sbyte* param1, int param2, int param3, int param4, int param5, int param6, int param7, int param8, sbyte* param9);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc52(CInnerCameraCtrl* param0, sbyte* param1, int param2, sbyte* param3, sbyte* param4);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc53(CInnerCameraCtrl* param0, sbyte* param1, int param2, int* param3, byte** param4);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void InnerCtrlFunc54(CInnerCameraCtrl* param0, int param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void InnerCtrlFunc55(CInnerCameraCtrl* param0, int param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void InnerCtrlFunc56(CInnerCameraCtrl* param0, int param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int InnerCtrlFunc57(CInnerCameraCtrl* param0, sbyte* param1, int* param2, sbyte** param3, sbyte* param4);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc58(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3, int* param4, int* param5, int* param6);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc59(CInnerCameraCtrl* param0, sbyte* param1, int param2, int* param3, int* param4, int* param5, int* param6, int* param7, int* param8, sbyte* param9);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc60(CInnerCameraCtrl* param0, sbyte* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc61(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3, int* param4, int* param5, int* param6, int* param7, int* param8);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc62(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc63(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3, int* param4, int* param5, int* param6, int* param7, int* param8, int* param9, int* param10, int* param11);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc64(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3, int* param4, int* param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc65(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3, int* param4, int* param5, int* param6, int* param7, int* param8, int* param9, int* param10);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc66(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3, int* param4, int* param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc67(CInnerCameraCtrl* param0, int* param1, sbyte* param2, sbyte* param3, sbyte* param4, sbyte* param5, sbyte* param6, int* param7, sbyte* param8, sbyte* param9, int* param10, sbyte* param11, sbyte* param12);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc68(CInnerCameraCtrl* param0, int* param1, sbyte* param2, sbyte* param3, int* param4, sbyte* param5, int* param6);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc69(CInnerCameraCtrl* param0, int* param1, byte* param2, int* param3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc70(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc71(CInnerCameraCtrl* param0, int param1, sbyte* param2, sbyte* param3, int* param4, int* param5, int* param6);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc72(CInnerCameraCtrl* param0, int param1, int* param2, byte* param3, byte* param4, int* param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc73(CInnerCameraCtrl* param0, int* param1, sbyte* param2, int* param3, sbyte* param4, sbyte* param5, sbyte* param6, sbyte* param7, sbyte* param8, sbyte* param9, sbyte* param10, sbyte* param11, sbyte* param12);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc74(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc75(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3, int* param4, int* param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc76(CInnerCameraCtrl* param0, int* param1, byte* param2, byte* param3, byte* param4, int* param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc77(CInnerCameraCtrl* param0, int* param1, byte* param2, int* param3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc78(CInnerCameraCtrl* param0, int* param1, byte* param2, int* param3, int* param4, int* param5, int* param6);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc79(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc80(CInnerCameraCtrl* param0, int* param1, int* param2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc81(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3, int* param4, int* param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc82(CInnerCameraCtrl* param0, int* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc83(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3, int* param4, int* param5, int* param6);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc84(CInnerCameraCtrl* param0, int param1, int* param2, int* param3, int* param4, int* param5, int* param6);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc85(CInnerCameraCtrl* param0, int param1, int* param2, int* param3, int* param4, int* param5, int* param6);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc86(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3, int* param4);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc87(CInnerCameraCtrl* param0, int* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc88(CInnerCameraCtrl* param0, int* param1, int* param2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc89(CInnerCameraCtrl* param0, int* param1, int* param2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc90(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3, int* param4, int* param5, int* param6, int* param7, int* param8, int* param9);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc91(CInnerCameraCtrl* param0, int param1, int* param2, int* param3, int* param4, int* param5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc92(CInnerCameraCtrl* param0, int param1, int* param2, int* param3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc93(CInnerCameraCtrl* param0, sbyte* param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc94(CInnerCameraCtrl* param0, int* param1, int* param2, int* param3, int* param4, int* param5, int* param6, int* param7);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint InnerCtrlFunc95(CInnerCameraCtrl* param0, sbyte* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.cn* StringConstruct(std.cn* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.cn* StringConstruct(std.cn* param0, sbyte* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.cn* StringConstruct(std.cn* param0, std.cn* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void StringDestruct(std.cn* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.cn* StringAssign(std.cn* param0, sbyte* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern sbyte* StringCStr(std.cn* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.ex* ContainerCopyConstruct(std.ex* param0, std.ex* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.fg* ContainerCopyConstruct(std.fg* param0, std.fg* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.cn* StringAssign(std.cn* param0, std.cn* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void StringSwapMember(std.cn* param0, std.cn* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int _purecall();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern sbyte* ExceptionWhat(std.exception* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern sbyte* FindChar(sbyte* param0, int param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int stricmp(sbyte* param0, sbyte* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern sbyte* FindSubstring(sbyte* param0, sbyte* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern sbyte* strncpy(sbyte* param0, sbyte* param1, uint param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern sbyte* inet_ntoa(in_addr param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern hostent* gethostbyname(sbyte* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int atoi(sbyte* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int VariantCopy(tagVARIANT* param0, tagVARIANT* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern char* SysAllocStringByteLen(sbyte* param0, uint param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint SysStringByteLen(char* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void DeleteCriticalSection(_RTL_CRITICAL_SECTION* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void _invalid_parameter_noinfo();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* AllocateArray(uint param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void __CxxUnregisterExceptionObject(void* param0, int param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int __CxxQueryExceptionSize();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int __CxxDetectRethrow(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int __CxxRegisterExceptionObject(void* param0, void* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int __CxxExceptionFilter(void* param0, void* param1, int param2, void* param3);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* @new(uint param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.exception* ExceptionConstruct(std.exception* param0, std.exception* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void _CxxThrowException(void* param0, _s__ThrowInfo* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.exception* ExceptionConstruct(std.exception* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void ExceptionDestruct(std.exception* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.exception* ExceptionConstruct(std.exception* param0, sbyte** param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void DeleteArray(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void delete(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* calloc(uint param0, uint param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* _recalloc(void* param0, uint param1, uint param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int strtol(sbyte* param0, sbyte** param1, int param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int strncmp(sbyte* param0, sbyte* param1, uint param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint strspn(sbyte* param0, sbyte* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern sbyte* strtok(sbyte* param0, sbyte* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint strcspn(sbyte* param0, sbyte* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int ReleaseMutex(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int GetExitCodeThread(void* param0, uint* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int WSASetEvent(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint ResumeThread(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int WSACleanup();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* CreateMutexW(_SECURITY_ATTRIBUTES* param0, int param1, char* param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int WSAStartup(ushort param0, WSAData* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int closesocket(uint param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int WSACloseEvent(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int recv(uint param0, sbyte* param1, int param2, int param3);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int send(uint param0, sbyte* param1, int param2, int param3);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int WSAEnumNetworkEvents(uint param0, void* param1, _WSANETWORKEVENTS* param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint WSAWaitForMultipleEvents(uint param0, void** param1, int param2, uint param3, int param4);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int WSAEventSelect(uint param0, void* param1, int param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* WSACreateEvent();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int getsockopt(uint param0, int param1, int param2, sbyte* param3, int* param4);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int WSAGetLastError();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int connect(uint param0, sockaddr* param1, int param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint inet_addr(sbyte* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern ushort htons(ushort param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern uint socket(int param0, int param1, int param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int _strnicmp(sbyte* param0, sbyte* param1, uint param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint WaitForSingleObject(void* param0, uint param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int CloseHandle(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int lstrlenA(sbyte* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int strncpy_s(sbyte* param0, uint param1, sbyte* param2, uint param3);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern uint GetLastError();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int MultiByteToWideChar(uint param0, uint param1, sbyte* param2, int param3, char* param4, int param5);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void free(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.dr* WStringConstruct(std.dr* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.dr* WStringConstruct(std.dr* param0, std.dr* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void WStringDestruct(std.dr* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.dr* WStringAssign(std.dr* param0, char* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.dr* WStringAppend(std.dr* param0, char* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern char* WStringAt(std.dr* param0, uint param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern char* WStringCStr(std.dr* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint WStringLength(std.dr* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.dr* WStringAssign(std.dr* param0, std.dr* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void WStringSwapMember(std.dr* param0, std.dr* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* CreateEventW(_SECURITY_ATTRIBUTES* param0, int param1, int param2, char* param3);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* InternetConnectW(void* param0, char* param1, ushort param2, char* param3, char* param4, uint param5, uint param6, uint param7);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* InternetOpenW(char* param0, uint param1, char* param2, char* param3, uint param4);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int fclose(_iobuf* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint fwrite(void* param0, uint param1, uint param2, _iobuf* param3);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int InternetReadFile(void* param0, void* param1, uint param2, uint* param3);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern _iobuf* fopen(sbyte* param0, sbyte* param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int InternetCloseHandle(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int HttpQueryInfoW(void* param0, uint param1, void* param2, uint* param3, uint* param4);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int HttpSendRequestW(void* param0, char* param1, uint param2, void* param3, uint param4);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* HttpOpenRequestW(void* param0, char* param1, char* param2, char* param3, char* param4, char** param5, uint param6, uint param7);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.dr* WStringConcat(std.dr* param0, std.dr* param1, std.dr* param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int ResetEvent(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int SetEvent(void* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int lstrlenW(char* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int WideCharToMultiByte(uint param0, uint param1, char* param2, int param3, sbyte* param4, int param5, sbyte* param6, int* param7);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int memmove_s(void* param0, uint param1, void* param2, uint param3);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int DeleteFileA(sbyte* param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int SetFilePointerEx(void* param0, _LARGE_INTEGER param1, _LARGE_INTEGER* param2, uint param3);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int WriteFile(void* param0, void* param1, uint param2, uint* param3, _OVERLAPPED* param4);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* CreateFileA(sbyte* param0, uint param1, uint param2, _SECURITY_ATTRIBUTES* param3, uint param4, uint param5, void* param6);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int memcmp(void* param0, void* param1, uint param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* InternetOpenUrlA(void* param0, sbyte* param1, sbyte* param2, uint param3, uint param4, uint param5);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int InternetGetLastResponseInfoW(uint* param0, char* param1, uint* param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* InternetOpenA(sbyte* param0, uint param1, sbyte* param2, sbyte* param3, uint param4);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int ReadFile(void* param0, void* param1, uint param2, uint* param3, _OVERLAPPED* param4);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int sendto(uint param0, sbyte* param1, int param2, int param3, sockaddr* param4, int param5);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int select(int param0, fd_set* param1, fd_set* param2, fd_set* param3, timeval* param4);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int setsockopt(uint param0, int param1, int param2, sbyte* param3, int param4);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int listen(uint param0, int param1);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int bind(uint param0, sockaddr* param1, int param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint WSASocketW(int param0, int param1, int param2, _WSAPROTOCOL_INFOW* param3, uint param4, uint param5);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint accept(uint param0, sockaddr* param1, int* param2);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int rand();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int tolower(int param0);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern long _time64(long* param0);
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsInDllMain()
+	{
+		return __native_dllmain_reason != uint.MaxValue;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsInProcessAttach()
+	{
+		return __native_dllmain_reason == 1;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsInProcessDetach()
+	{
+		return __native_dllmain_reason == 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsInVcclrit()
+	{
+		return __native_vcclrit_reason != uint.MaxValue;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsSafeForManagedCode()
+	{
+		if (__native_dllmain_reason == uint.MaxValue)
+		{
+			return true;
+		}
+		if (__native_vcclrit_reason != uint.MaxValue)
+		{
+			return true;
+		}
+		return __native_dllmain_reason != 1 && __native_dllmain_reason != 0;
+	}
+
+	internal unsafe static int KeepAliveCallback(void* cookie)
+	{
+		GC.KeepAlive(int.MaxValue);
+		return 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool NeedsInitialization()
+	{
+		return (bbg() && !ph) || (bbh() && !pj && (int)__native_startup_state == 0);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool NeedsUninitialization()
+	{
+		return pi;
+	}
+
+	internal static void ResetInitialized()
+	{
+		initialized = 0;
+	}
+
+	internal static void ResetUninitializing()
+	{
+		uninitializing = 0;
+	}
+
+	internal static void ResetIsDefaultDomain()
+	{
+		isDefaultDomain = false;
+	}
+
+	internal static void ResetPerProcessState()
+	{
+		perProcessState = b.Progress.State.NotStarted;
+	}
+
+	internal static void ResetNativeState()
+	{
+		nativeState = b.Progress.State.NotStarted;
+	}
+
+	internal static void ResetPerAppDomainState()
+	{
+		perAppDomainState = b.Progress.State.NotStarted;
+	}
+
+	internal static void ResetVtablesState()
+	{
+		vtablesState = b.Progress.State.NotStarted;
+	}
+
+	internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* self)
+	{
+		GcRootAssign((i*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		bbk();
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static void InitializeUninitializer(b.LanguageSupport* self)
+	{
+		GcRootAssign((i*)self, "The C++ module failed to load during registration for the unload events.\n");
+		RegisterModuleUninitializer(new EventHandler(DomainUnload));
+	}
+
+	internal static void UninitializeAppDomain()
+	{
+		_app_exit_callback();
+	}
+
+	internal unsafe static int UninitializeDefaultDomain(void* cookie)
+	{
+		_exit_callback();
+		ph = false;
+		if (ps)
+		{
+			_cexit();
+			__native_startup_state = __enative_startup_state.__uninitialized;
+			ps = false;
+		}
+		pj = false;
+		return 0;
+	}
+
+	[PrePrepareMethod]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	internal static void DomainUnload(object source, EventArgs arguments)
+	{
+		if (initialized != 0 && Interlocked.Exchange(ref uninitializing, 1) == 0)
+		{
+			bool flag = Interlocked.Decrement(ref pk) == 0;
+			_app_exit_callback();
+			if (flag)
+			{
+				bcb();
+			}
+		}
+	}
+
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	[DebuggerStepThrough]
+	internal unsafe static void Cleanup(b.LanguageSupport* self, Exception innerException)
+	{
+		try
+		{
+			bool flag = Interlocked.Decrement(ref pk) == 0;
+			UninitializeAppDomain();
+			if (flag)
+			{
+				bcb();
+			}
+		}
+		catch (Exception ex)
+		{
+			ThrowNestedModuleLoadException(innerException, ex);
+		}
+		catch
+		{
+			ThrowNestedModuleLoadException(innerException, null);
+		}
+	}
+
+	[DebuggerStepThrough]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	internal unsafe static void LanguageSupportInitialize(b.LanguageSupport* self)
+	{
+		bool flag = false;
+		RuntimeHelpers.PrepareConstrainedRegions();
+		try
+		{
+			GcRootAssign((i*)self, "The C++ module failed to load.\n");
+			RuntimeHelpers.PrepareConstrainedRegions();
+			try
+			{
+			}
+			finally
+			{
+				Interlocked.Increment(ref pk);
+				flag = true;
+			}
+			bby(self);
+		}
+		catch (Exception ex)
+		{
+			if (flag)
+			{
+				Cleanup(self, ex);
+			}
+			ThrowModuleLoadException(GcRootGet((i*)self), ex);
+		}
+		catch
+		{
+			if (flag)
+			{
+				Cleanup(self, null);
+			}
+			ThrowModuleLoadException(GcRootGet((i*)self), null);
+		}
+	}
+
+	internal unsafe static b.LanguageSupport* LanguageSupportConstruct(b.LanguageSupport* self)
+	{
+		GcRootConstruct((i*)self);
+		return self;
+	}
+
+	internal unsafe static void LanguageSupportDestruct(b.LanguageSupport* self)
+	{
+		GcRootDestruct((i*)self);
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static i* GcRootConstruct(i* self)
+	{
+		IntPtr handle = (IntPtr)GCHandle.Alloc(null);
+		*(int*)self = (int)handle.ToPointer();
+		return self;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static void GcRootDestruct(i* self)
+	{
+		GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)self);
+		gCHandle.Free();
+		*(int*)self = 0;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static i* GcRootAssign(i* self, string value)
+	{
+		GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)self);
+		gCHandle.Target = value;
+		return self;
+	}
+
+	internal unsafe static string GcRootGet(i* self)
+	{
+		GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)self);
+		return (string)gCHandle.Target;
+	}
+
+	internal unsafe static void RegisterExitCallback()
+	{
+		_atexit_m_appdomain(&bcr);
+	}
+
+	[DebuggerStepThrough]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool EnsureModuleInitialized()
+	{
+		if (!bcn())
+		{
+			bcm();
+		}
+		return bcn();
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static int _initatexit_m()
+	{
+		int result = 0;
+		if (EnsureModuleInitialized())
+		{
+			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			pz = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+			qa = pz;
+			py = 32u;
+			result = 1;
+		}
+		return result;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static int _initatexit_app_domain()
+	{
+		if (EnsureModuleInitialized())
+		{
+			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			__onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+			__onexitend_app_domain = __onexitbegin_app_domain;
+			__exit_list_size_app_domain = 32u;
+		}
+		return 1;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static void HandleHolderConstruct(b.m* self, object value)
+	{
+		*(int*)self = 0;
+		bcz(self, value);
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static ValueType HandleHolderGet(b.m* self)
+	{
+		uint value = *(uint*)self;
+		if (value != 0)
+		{
+			return GCHandle.FromIntPtr(new IntPtr(value));
+		}
+		return null;
+	}
+
+	[DebuggerStepThrough]
+	internal static ModuleHandle ThisModuleHandle()
+	{
+		return typeof(b.ThisModule).Module.ModuleHandle;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static delegate*<void*> ResolveFunctionPointer(delegate*<void*> methodToken)
+	{
+		ModuleHandle moduleHandle = ThisModuleHandle();
+		RuntimeMethodHandle methodHandle = moduleHandle.ResolveMethodHandle((int)methodToken);
+		IntPtr functionPointer = methodHandle.GetFunctionPointer();
+		return (delegate*<void*>)functionPointer.ToPointer();
+	}
+
+	internal unsafe static std._Iterator_base* IteratorBaseConstruct(std._Iterator_base* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal unsafe static void* @new(uint size, void* _Where)
+	{
+		return _Where;
+	}
+
+	internal unsafe static void delete(void* memory, void* place)
+	{
+	}
+
+	internal unsafe static sbyte* LogicErrorWhat(std.logic_error* self)
+	{
+		return StringCStr((std.cn*)((byte*)self + 12));
+	}
+
+	internal unsafe static sbyte* RuntimeErrorWhat(std.runtime_error* self)
+	{
+		return StringCStr((std.cn*)((byte*)self + 12));
+	}
+
+	internal unsafe static std.ew* StringVectorConstruct(std.ew* self)
+	{
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+		return self;
+	}
+
+	internal unsafe static void StringVectorDestruct(std.ew* self)
+	{
+		StringVectorTidy(self);
+	}
+
+	internal unsafe static uint StringVectorSize(std.ew* self)
+	{
+		uint first = *(uint*)((byte*)self + 4);
+		return (first == 0) ? 0u : (uint)((*(int*)((byte*)self + 8) - (int)first) / 28);
+	}
+
+	internal unsafe static std.cn* StringVectorAt(std.ew* self, uint _Pos)
+	{
+		uint first = *(uint*)((byte*)self + 4);
+		if (first == 0 || _Pos >= (uint)((*(int*)((byte*)self + 8) - (int)first) / 28))
+		{
+			_invalid_parameter_noinfo();
+		}
+		return (std.cn*)(_Pos * 28 + *(uint*)((byte*)self + 4));
+	}
+
+	internal unsafe static uint StringVectorCapacity(std.ew* self)
+	{
+		uint first = *(uint*)((byte*)self + 4);
+		return (first == 0) ? 0u : (uint)((*(int*)((byte*)self + 12) - (int)first) / 28);
+	}
+
+	internal unsafe static std.cj* StringVectorBegin(std.ew* self, std.cj* result)
+	{
+		std.cn* first = *(std.cn**)((byte*)self + 4);
+		*(int*)result = 0;
+		if (first > *(std.cn**)((byte*)self + 8))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std.ew**)result = self;
+		*(std.cn**)((byte*)result + 4) = first;
+		return result;
+	}
+
+	internal unsafe static std.cj* StringVectorEnd(std.ew* self, std.cj* result)
+	{
+		std.cn* last = *(std.cn**)((byte*)self + 8);
+		*(int*)result = 0;
+		if (*(std.cn**)((byte*)self + 4) > last)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std.ew**)result = self;
+		*(std.cn**)((byte*)result + 4) = last;
+		return result;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool StringVectorBuy(std.ew* self, uint _Capacity)
+	{
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+		if (_Capacity == 0)
+		{
+			return false;
+		}
+		if (153391689u < _Capacity)
+		{
+			bfy();
+		}
+		std.cn* storage = bga((std.ez*)self, _Capacity);
+		*(std.cn**)((byte*)self + 4) = storage;
+		*(std.cn**)((byte*)self + 8) = storage;
+		*(std.cn**)((byte*)self + 12) = (std.cn*)((byte*)storage + _Capacity * 28);
+		return true;
+	}
+
+	internal unsafe static void StringVectorTidy(std.ew* self)
+	{
+		std.cn* first = *(std.cn**)((byte*)self + 4);
+		if (first != null)
+		{
+			std.cn* last = *(std.cn**)((byte*)self + 8);
+			for (std.cn* ptr = first; ptr != last; ptr = (std.cn*)((byte*)ptr + 28))
+			{
+				StringDestruct(ptr);
+			}
+			delete(*(void**)((byte*)self + 4));
+		}
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+	}
+
+	internal unsafe static std.fe* StringVectorValConstruct(std.fe* self, std.ez* _Al)
+	{
+		return self;
+	}
+
+	internal unsafe static std.ez* StringAllocatorConstruct(std.ez* self)
+	{
+		return self;
+	}
+
+	[SpecialName]
+	internal unsafe static std.ez* StringAllocatorConstruct(std.ez* self, std.ez* other)
+	{
+		return self;
+	}
+
+	internal unsafe static uint StringVectorMaxSize(std.ew* self)
+	{
+		return 153391689u;
+	}
+
+	internal unsafe static void StringVectorDestroy(std.ew* self, std.cn* _First, std.cn* _Last)
+	{
+		for (std.cn* ptr = _First; ptr != _Last; ptr = (std.cn*)((byte*)ptr + 28))
+		{
+			StringDestruct(ptr);
+		}
+	}
+
+	internal unsafe static void StringAllocatorDeallocate(std.ez* self, std.cn* _Ptr, uint count)
+	{
+		delete(_Ptr);
+	}
+
+	internal unsafe static std.cj* StringIteratorConstruct(std.cj* self, std.cn* _Ptr, std._Container_base* _Pvector)
+	{
+		*(int*)self = 0;
+		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std._Container_base**)self = _Pvector;
+		*(std.cn**)((byte*)self + 4) = _Ptr;
+		return self;
+	}
+
+	internal unsafe static int StringIteratorDifference(std.cj* self, std.fj* _Right)
+	{
+		uint proxy = *(uint*)self;
+		if (proxy == 0 || (int)proxy != *(int*)_Right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return (*(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4)) / 28;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool StringConstIteratorNotEqual(std.fj* self, std.fj* _Right)
+	{
+		uint proxy = *(uint*)self;
+		if (proxy == 0 || (int)proxy != *(int*)_Right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
+	}
+
+	internal unsafe static uint StringAllocatorMaxSize(std.ez* self)
+	{
+		return 153391689u;
+	}
+
+	internal unsafe static std.fj* StringConstIteratorConstruct(std.fj* self, std.cn* _Ptr, std._Container_base* _Pvector)
+	{
+		*(int*)self = 0;
+		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std._Container_base**)self = _Pvector;
+		*(std.cn**)((byte*)self + 4) = _Ptr;
+		return self;
+	}
+
+	internal unsafe static int StringConstIteratorDifference(std.fj* self, std.fj* _Right)
+	{
+		uint proxy = *(uint*)self;
+		if (proxy == 0 || (int)proxy != *(int*)_Right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return (*(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4)) / 28;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool StringConstIteratorEqual(std.fj* self, std.fj* _Right)
+	{
+		uint proxy = *(uint*)self;
+		if (proxy == 0 || (int)proxy != *(int*)_Right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
+	}
+
+	internal unsafe static std.fk* StringIteratorDefault(std.fk* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal unsafe static std.cn* StringUninitializedCopy(std.cn* _First, std.cn* _Last, std.cn* _Dest)
+	{
+		std.cn* result = (std.cn*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
+		long offset = (byte*)_Dest - (byte*)_First;
+		for (std.cn* ptr = _First; ptr != _Last; ptr = (std.cn*)((byte*)ptr + 28))
+		{
+			StringAssign((std.cn*)((byte*)ptr + offset), ptr);
+		}
+		return result;
+	}
+
+	internal unsafe static void StringDestroyRange(std.cn* _First, std.cn* _Last, std.ez* _Al)
+	{
+		for (std.cn* ptr = _First; ptr != _Last; ptr = (std.cn*)((byte*)ptr + 28))
+		{
+			StringDestruct(ptr);
+		}
+	}
+
+	internal unsafe static void StringFill(std.cn* _First, std.cn* _Last, std.cn* _Val)
+	{
+		for (std.cn* ptr = _First; ptr != _Last; ptr = (std.cn*)((byte*)ptr + 28))
+		{
+			StringAssign(ptr, _Val);
+		}
+	}
+
+	internal unsafe static std.cn* StringCopyBackward(std.cn* _First, std.cn* _Last, std.cn* _Dest)
+	{
+		std.cn* result = (std.cn*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
+		long offset = (byte*)_Dest - (byte*)_Last;
+		for (std.cn* ptr = _Last; ptr != _First; )
+		{
+			ptr = (std.cn*)((byte*)ptr - 28);
+			StringSwapMember((std.cn*)((byte*)ptr + offset), ptr);
+		}
+		return result;
+	}
+
+	internal unsafe static std.cn* StringCheckedBase(std.cn** _It)
+	{
+		return *_It;
+	}
+
+	internal unsafe static std.random_access_iterator_tag* StringIteratorCategory(std.random_access_iterator_tag* result, std.cn** first, std.cn** last)
+	{
+		return result;
+	}
+
+	internal unsafe static std._Nonscalar_ptr_iterator_tag StringPtrCategory(std.cn** first, std.cn** last)
+	{
+		return default(std._Nonscalar_ptr_iterator_tag);
+	}
+
+	internal unsafe static std.cn* StringUninitializedCopyTagged(std.cn* _First, std.cn* _Last, std.cn* _Dest, std.random_access_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	{
+		std.cn* result = (std.cn*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
+		long offset = (byte*)_Dest - (byte*)_First;
+		for (std.cn* ptr = _First; ptr != _Last; ptr = (std.cn*)((byte*)ptr + 28))
+		{
+			StringAssign((std.cn*)((byte*)ptr + offset), ptr);
+		}
+		return result;
+	}
+
+	internal unsafe static void StringDestroyRange(std.cn* _First, std.cn* _Last, std.ez* _Al, std._Nonscalar_ptr_iterator_tag pointerCategory)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				StringDestruct(_First);
+				_First = (std.cn*)((byte*)_First + 28);
+			}
+			while (_First != _Last);
+		}
+	}
+
+	internal unsafe static void StringFillTagged(std.cn* _First, std.cn* _Last, std.cn* _Val)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				StringAssign(_First, _Val);
+				_First = (std.cn*)((byte*)_First + 28);
+			}
+			while (_First != _Last);
+		}
+	}
+
+	internal unsafe static std._Swap_move_tag StringMoveCategory(std.cn** iterator)
+	{
+		return default(std._Swap_move_tag);
+	}
+
+	internal unsafe static std.cn* StringCopyBackwardTagged(std.cn* _First, std.cn* _Last, std.cn* _Dest, std.random_access_iterator_tag iteratorCategory, std._Swap_move_tag _Move_cat, std._Range_checked_iterator_tag rangeCategory)
+	{
+		std.cn* result = (std.cn*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
+		long offset = (byte*)_Dest - (byte*)_Last;
+		for (std.cn* ptr = _Last; ptr != _First; )
+		{
+			ptr = (std.cn*)((byte*)ptr - 28);
+			StringSwapMember((std.cn*)((byte*)ptr + offset), ptr);
+		}
+		return result;
+	}
+
+	internal unsafe static void StringAllocatorConstructElement(std.ez* allocator, std.cn* _Ptr, std.cn* _Val)
+	{
+		void* memory = _Ptr;
+		bool flag = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				StringConstruct(_Ptr, _Val);
+			}
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				delete(memory, memory);
+			}
+		}
+	}
+
+	internal unsafe static void StringAllocatorDestroyElement(std.ez* allocator, std.cn* _Ptr)
+	{
+		StringDestruct(_Ptr);
+	}
+
+	internal unsafe static std.cn* StringCheckedBase(std.cn** _It, std._Unchanged_checked_iterator_base_type_tag baseCategory)
+	{
+		return *_It;
+	}
+
+	internal unsafe static std.cn* StringCopyTagged(std.cn* _First, std.cn* _Last, std.cn* _Dest, std.forward_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				StringAssign(_Dest, _First);
+				_Dest = (std.cn*)((byte*)_Dest + 28);
+				_First = (std.cn*)((byte*)_First + 28);
+			}
+			while (_First != _Last);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static std.cn* StringCopyBackwardForward(std.cn* _First, std.cn* _Last, std.cn* _Dest, std.forward_iterator_tag iteratorCategory, std._Swap_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				_Last = (std.cn*)((byte*)_Last - 28);
+				_Dest = (std.cn*)((byte*)_Dest - 28);
+				StringSwapMember(_Dest, _Last);
+			}
+			while (_Last != _First);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static void StringConstructElement(std.cn* _Ptr, std.cn* _Val)
+	{
+		void* memory = _Ptr;
+		bool flag = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				StringConstruct(_Ptr, _Val);
+			}
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				delete(memory, memory);
+			}
+		}
+	}
+
+	internal unsafe static void StringDestroyElement(std.cn* _Ptr)
+	{
+		StringDestruct(_Ptr);
+	}
+
+	internal unsafe static void* StringDeletingDestructor(std.cn* self, uint flags)
+	{
+		StringDestruct(self);
+		if ((flags & 1u) != 0)
+		{
+			delete(self);
+		}
+		return self;
+	}
+
+	internal unsafe static void StringSwap(std.cn* _Left, std.cn* _Right)
+	{
+		StringSwapMember(_Left, _Right);
+	}
+
+	internal unsafe static sbyte* strchr(sbyte* _Str, int _Ch)
+	{
+		return FindChar(_Str, _Ch);
+	}
+
+	internal unsafe static sbyte* strstr(sbyte* _Str, sbyte* _SubStr)
+	{
+		return FindSubstring(_Str, _SubStr);
+	}
+
+	internal unsafe static ATL.CAtlException* AtlExceptionConstruct(ATL.CAtlException* self, int hr)
+	{
+		*(int*)self = hr;
+		return self;
+	}
+
+	internal static void AtlThrowLastWin32()
+	{
+		uint lastError = GetLastError();
+		uint num;
+		if ((int)lastError <= 0)
+		{
+			num = lastError;
+		}
+		else
+		{
+			num = (lastError & 0xFFFFu) | 0x80070000u;
+		}
+		bhn((int)num);
+	}
+
+	[SpecialName]
+	internal unsafe static ATL.CComBSTR* BstrCopyConstruct(ATL.CComBSTR* self, ATL.CComBSTR* src)
+	{
+		char* copy;
+		uint source = *(uint*)src;
+		if (source == 0)
+		{
+			copy = null;
+		}
+		else
+		{
+			copy = SysAllocStringByteLen(*(sbyte**)src, SysStringByteLen((char*)source));
+		}
+		*(char**)self = copy;
+		if (*(int*)src != 0 && copy == null)
+		{
+			bhn(-2147024882);
+		}
+		return self;
+	}
+
+	internal unsafe static char* BstrCopy(ATL.CComBSTR* self)
+	{
+		uint source = *(uint*)self;
+		if (source == 0)
+		{
+			return null;
+		}
+		return SysAllocStringByteLen(*(sbyte**)self, SysStringByteLen((char*)source));
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool BstrIsNull(ATL.CComBSTR* self)
+	{
+		return *(int*)self == 0;
+	}
+
+	[SpecialName]
+	internal unsafe static ATL.CComVariant* VariantCopyConstruct(ATL.CComVariant* self, ATL.CComVariant* varSrc)
+	{
+		*(short*)self = 0;
+		int num = VariantCopy((tagVARIANT*)self, (tagVARIANT*)varSrc);
+		if (num < 0)
+		{
+			*(short*)self = 10;
+			*(int*)((byte*)self + 8) = num;
+			bhn(num);
+		}
+		return self;
+	}
+
+	internal unsafe static int VariantInternalCopy(ATL.CComVariant* self, tagVARIANT* pSrc)
+	{
+		return VariantCopy((tagVARIANT*)self, pSrc);
+	}
+
+	internal unsafe static void VariantInternalCopyChecked(ATL.CComVariant* self, tagVARIANT* pSrc)
+	{
+		int num = VariantCopy((tagVARIANT*)self, pSrc);
+		if (num < 0)
+		{
+			*(short*)self = 10;
+			*(int*)((byte*)self + 8) = num;
+			bhn(num);
+		}
+	}
+
+	[SpecialName]
+	internal unsafe static ATL.CHandle* HandleCopyConstruct(ATL.CHandle* self, ATL.CHandle* h)
+	{
+		void* handle = *(void**)h;
+		*(int*)h = 0;
+		*(void**)self = handle;
+		return self;
+	}
+
+	internal unsafe static void HandleAttach(ATL.CHandle* self, void* h)
+	{
+		*(void**)self = h;
+	}
+
+	internal unsafe static void* HandleDetach(ATL.CHandle* self)
+	{
+		void* handle = *(void**)self;
+		*(int*)self = 0;
+		return handle;
+	}
+
+	[SpecialName]
+	internal unsafe static ATL.CRegKey* RegKeyCopyConstruct(ATL.CRegKey* self, ATL.CRegKey* key)
+	{
+		HKEY__* hKey = *(HKEY__**)key;
+		*(int*)key = 0;
+		*(HKEY__**)self = hKey;
+		return self;
+	}
+
+	internal unsafe static HKEY__* RegKeyDetach(ATL.CRegKey* self)
+	{
+		HKEY__* hKey = *(HKEY__**)self;
+		*(int*)self = 0;
+		return hKey;
+	}
+
+	internal unsafe static void RegKeyAttach(ATL.CRegKey* self, HKEY__* hKey)
+	{
+		*(HKEY__**)self = hKey;
+	}
+
+	internal static int Base64EncodeGetRequiredLength(int nSrcLen, uint dwFlags)
+	{
+		long num = nSrcLen * 4L;
+		if (num > 2147483647L)
+		{
+			bhn(-2147467259);
+		}
+		int num2 = (int)(num / 3);
+		if ((dwFlags & 1) == 0)
+		{
+			num2 = nSrcLen - nSrcLen / 3 * 3 + num2;
+		}
+		int num3 = num2 / 76;
+		int num4 = num3 + 1;
+		int num5 = num2 - num3 * 76;
+		if (num5 != 0)
+		{
+			int num6 = num5 % 4;
+			if (num6 != 0)
+			{
+				num2 = 4 - num6 + num2;
+			}
+		}
+		if ((dwFlags & 2) == 0)
+		{
+			num2 = num4 * 2 + num2;
+		}
+		return num2;
+	}
+
+	internal unsafe static void CmdCoreSetPort(CCmdCore* self, ushort usPort)
+	{
+		*(ushort*)((byte*)self + 28) = usPort;
+	}
+
+	internal unsafe static void CmdCoreSetAddress(CCmdCore* self, sbyte* pIp, ushort usPort, int iType)
+	{
+		WaitForSingleObject(*(void**)((byte*)self + 8), uint.MaxValue);
+		sbyte* target = (sbyte*)((byte*)self + 12);
+		sbyte* ptr = pIp;
+		sbyte b;
+		do
+		{
+			b = *ptr;
+			*target = b;
+			ptr++;
+			target++;
+		}
+		while (b != 0);
+		*(ushort*)((byte*)self + 28) = usPort;
+		*(int*)((byte*)self + 32) = iType;
+		ReleaseMutex(*(void**)((byte*)self + 8));
+	}
+
+	internal unsafe static void CmdCoreSetTimeout(CCmdCore* self, int iTimeout)
+	{
+		*(int*)((byte*)self + 548) = iTimeout;
+	}
+
+	internal unsafe static void ConvertBufferDestruct(ATL.kr* self)
+	{
+		char* ptr = *(char**)self;
+		if (ptr != (char*)((byte*)self + 4))
+		{
+			free(ptr);
+		}
+	}
+
+	internal unsafe static char* ConvertBufferGet(ATL.kr* self)
+	{
+		return *(char**)self;
+	}
+
+	internal unsafe static void ConvertBufferInit(ATL.kr* self, sbyte* psz, uint nCodePage)
+	{
+		if (psz == null)
+		{
+			*(int*)self = 0;
+			return;
+		}
+		int num = lstrlenA(psz) + 1;
+		AtlConvAllocMemory((char**)self, num, (char*)((byte*)self + 4), 128);
+		if (0 == MultiByteToWideChar(nCodePage, 0u, psz, num, *(char**)self, num))
+		{
+			if (GetLastError() == 122)
+			{
+				int num2 = MultiByteToWideChar(nCodePage, 0u, psz, num, null, 0);
+				AtlConvAllocMemory((char**)self, num2, (char*)((byte*)self + 4), 128);
+				if (0 != MultiByteToWideChar(nCodePage, 0u, psz, num, *(char**)self, num2))
+				{
+					return;
+				}
+			}
+			AtlThrowLastWin32();
+		}
+	}
+
+	internal unsafe static void AtlConvFreeMemory(char* pBuff, char* pszFixedBuffer, int nFixedBufferLength)
+	{
+		if (pBuff != pszFixedBuffer)
+		{
+			free(pBuff);
+		}
+	}
+
+	internal unsafe static void AtlConvAllocMemory(char** ppBuff, int nLength, char* pszFixedBuffer, int nFixedBufferLength)
+	{
+		if (ppBuff == null)
+		{
+			bhn(-2147024809);
+		}
+		if (nLength < 0)
+		{
+			bhn(-2147024809);
+		}
+		if (pszFixedBuffer == null)
+		{
+			bhn(-2147024809);
+		}
+		char* ptr = *ppBuff;
+		if (ptr != pszFixedBuffer)
+		{
+			if (nLength > nFixedBufferLength)
+			{
+				char* ptr2 = (char*)_recalloc(ptr, (uint)nLength, 2u);
+				if (ptr2 == null)
+				{
+					bhn(-2147024882);
+				}
+				*ppBuff = ptr2;
+			}
+			else
+			{
+				free(ptr);
+				*ppBuff = pszFixedBuffer;
+			}
+		}
+		else if (nLength > nFixedBufferLength)
+		{
+			*ppBuff = (char*)calloc((uint)nLength, 2u);
+		}
+		else
+		{
+			*ppBuff = pszFixedBuffer;
+		}
+		if (*ppBuff == null)
+		{
+			bhn(-2147024882);
+		}
+	}
+
+	internal unsafe static void DownloadSetTimeout(CDownloadFile* self, int iFileDownloadTimeout)
+	{
+		*(int*)((byte*)self + 8) = iFileDownloadTimeout;
+	}
+
+	internal unsafe static void DownloadCloseHandles(CDownloadFile* self)
+	{
+		void* num = *(void**)((byte*)self + 184);
+		if (num != null)
+		{
+			InternetCloseHandle(num);
+		}
+		void* num2 = *(void**)((byte*)self + 188);
+		if (num2 != null)
+		{
+			InternetCloseHandle(num2);
+		}
+		void* num3 = *(void**)((byte*)self + 192);
+		if (num3 != null)
+		{
+			InternetCloseHandle(num3);
+		}
+		void* num4 = *(void**)((byte*)self + 176);
+		if (num4 != null)
+		{
+			CloseHandle(num4);
+		}
+	}
+
+	internal unsafe static std.mj* WStringVectorConstruct(std.mj* self)
+	{
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+		return self;
+	}
+
+	internal unsafe static void WStringVectorDestruct(std.mj* self)
+	{
+		WStringVectorTidy(self);
+	}
+
+	internal unsafe static std.dr* WStringVectorAt(std.mj* self, uint _Pos)
+	{
+		uint first = *(uint*)((byte*)self + 4);
+		if (first == 0 || _Pos >= (uint)((*(int*)((byte*)self + 8) - (int)first) / 28))
+		{
+			_invalid_parameter_noinfo();
+		}
+		return (std.dr*)(_Pos * 28 + *(uint*)((byte*)self + 4));
+	}
+
+	internal unsafe static std.mk* BoolVectorConstruct(std.mk* self)
+	{
+		*(int*)self = 0;
+		std.mr* bits = (std.mr*)((byte*)self + 4);
+		*(int*)((byte*)bits + 4) = 0;
+		*(int*)((byte*)bits + 8) = 0;
+		*(int*)((byte*)bits + 12) = 0;
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool BoolReferenceGet(std.ml* self)
+	{
+		uint mask = 1u << *(int*)((byte*)self + 8);
+		return (*bkr(self) & mask) != 0;
+	}
+
+	[SpecialName]
+	internal unsafe static std.mo* BoolIteratorConstruct(std.mo* self, std.mo* other)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = *(int*)((byte*)other + 4);
+		*(int*)((byte*)self + 8) = *(int*)((byte*)other + 8);
+		if (*(int*)other == 0)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)self = *(int*)other;
+		return self;
+	}
+
+	[SpecialName]
+	internal unsafe static std.mp* BoolIterBaseConstruct(std.mp* self, std.mp* other)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = *(int*)((byte*)other + 4);
+		*(int*)((byte*)self + 8) = *(int*)((byte*)other + 8);
+		if (*(int*)other == 0)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)self = *(int*)other;
+		return self;
+	}
+
+	internal unsafe static uint WStringVectorCapacity(std.mj* self)
+	{
+		uint first = *(uint*)((byte*)self + 4);
+		return (first == 0) ? 0u : (uint)((*(int*)((byte*)self + 12) - (int)first) / 28);
+	}
+
+	internal unsafe static std.md* WStringVectorBegin(std.mj* self, std.md* result)
+	{
+		std.dr* first = *(std.dr**)((byte*)self + 4);
+		*(int*)result = 0;
+		if (first > *(std.dr**)((byte*)self + 8))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std.mj**)result = self;
+		*(std.dr**)((byte*)result + 4) = first;
+		return result;
+	}
+
+	internal unsafe static std.md* WStringVectorEnd(std.mj* self, std.md* result)
+	{
+		std.dr* last = *(std.dr**)((byte*)self + 8);
+		*(int*)result = 0;
+		if (*(std.dr**)((byte*)self + 4) > last)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std.mj**)result = self;
+		*(std.dr**)((byte*)result + 4) = last;
+		return result;
+	}
+
+	internal unsafe static uint WStringVectorSize(std.mj* self)
+	{
+		uint first = *(uint*)((byte*)self + 4);
+		return (first == 0) ? 0u : (uint)((*(int*)((byte*)self + 8) - (int)first) / 28);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool WStringVectorBuy(std.mj* self, uint _Capacity)
+	{
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+		if (_Capacity == 0)
+		{
+			return false;
+		}
+		if (153391689u < _Capacity)
+		{
+			bla();
+		}
+		std.dr* storage = blc((std.mm*)self, _Capacity);
+		*(std.dr**)((byte*)self + 4) = storage;
+		*(std.dr**)((byte*)self + 8) = storage;
+		*(std.dr**)((byte*)self + 12) = (std.dr*)((byte*)storage + _Capacity * 28);
+		return true;
+	}
+
+	internal unsafe static void WStringVectorTidy(std.mj* self)
+	{
+		std.dr* first = *(std.dr**)((byte*)self + 4);
+		if (first != null)
+		{
+			std.dr* last = *(std.dr**)((byte*)self + 8);
+			for (std.dr* ptr = first; ptr != last; ptr = (std.dr*)((byte*)ptr + 28))
+			{
+				WStringDestruct(ptr);
+			}
+			delete(*(void**)((byte*)self + 4));
+		}
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+	}
+
+	internal unsafe static std.mq* WStringVectorValConstruct(std.mq* self, std.mm* _Al)
+	{
+		return self;
+	}
+
+	internal unsafe static std.mm* WStringAllocatorConstruct(std.mm* self)
+	{
+		return self;
+	}
+
+	[SpecialName]
+	internal unsafe static std.mm* WStringAllocatorConstruct(std.mm* self, std.mm* other)
+	{
+		return self;
+	}
+
+	internal unsafe static std.mo* BoolVectorBegin(std.mk* self, std.mo* result)
+	{
+		uint* first = *(uint**)((byte*)self + 8);
+		if (first > *(uint**)((byte*)self + 12))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)result = 0;
+		*(uint**)((byte*)result + 4) = first;
+		*(int*)((byte*)result + 8) = 0;
+		if (self == null)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std.mk**)result = self;
+		return result;
+	}
+
+	internal unsafe static std.mo* BoolVectorEnd(std.mk* self, std.mo* result)
+	{
+		uint* first = *(uint**)((byte*)self + 8);
+		if (first > *(uint**)((byte*)self + 12))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)result = 0;
+		*(uint**)((byte*)result + 4) = first;
+		*(int*)((byte*)result + 8) = 0;
+		if (self == null)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std.mk**)result = self;
+		uint size = *(uint*)self;
+		if (0u < size)
+		{
+			bmd((std.mp*)result, (int)size);
+		}
+		return result;
+	}
+
+	internal unsafe static std.mr* UIntVectorConstruct(std.mr* self)
+	{
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+		return self;
+	}
+
+	internal unsafe static void UIntVectorDestruct(std.mr* self)
+	{
+		void* first = *(void**)((byte*)self + 4);
+		if (first != null)
+		{
+			delete(first);
+		}
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+	}
+
+	internal unsafe static uint BoolReferenceMask(std.ml* self)
+	{
+		return 1u << *(int*)((byte*)self + 8);
+	}
+
+	[SpecialName]
+	internal unsafe static std.ms* BoolConstIteratorConstruct(std.ms* self, std.ms* _Right)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
+		*(int*)((byte*)self + 8) = *(int*)((byte*)_Right + 8);
+		if (*(int*)_Right == 0)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)self = *(int*)_Right;
+		return self;
+	}
+
+	internal unsafe static std.ml* BoolIteratorDereference(std.mo* self, std.ml* result)
+	{
+		*(int*)result = 0;
+		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
+		*(int*)((byte*)result + 8) = *(int*)((byte*)self + 8);
+		if (*(int*)self == 0)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)result = *(int*)self;
+		return result;
+	}
+
+	internal unsafe static std.mv* CompressedPairConstruct(std.mv* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal unsafe static uint WStringVectorMaxSize(std.mj* self)
+	{
+		return 153391689u;
+	}
+
+	internal unsafe static void WStringVectorDestroy(std.mj* self, std.dr* _First, std.dr* _Last)
+	{
+		for (std.dr* ptr = _First; ptr != _Last; ptr = (std.dr*)((byte*)ptr + 28))
+		{
+			WStringDestruct(ptr);
+		}
+	}
+
+	internal unsafe static void WStringAllocatorDeallocate(std.mm* self, std.dr* _Ptr, uint count)
+	{
+		delete(_Ptr);
+	}
+
+	internal unsafe static std.me* UIntVectorBegin(std.mr* self, std.me* result)
+	{
+		uint* first = *(uint**)((byte*)self + 4);
+		*(int*)result = 0;
+		if (first > *(uint**)((byte*)self + 8))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std.mr**)result = self;
+		*(uint**)((byte*)result + 4) = first;
+		return result;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool UIntVectorBuy(std.mr* self, uint _Capacity)
+	{
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+		if (_Capacity == 0)
+		{
+			return false;
+		}
+		if (1073741823u < _Capacity)
+		{
+			blv();
+		}
+		uint* storage = blx((std.mt*)self, _Capacity);
+		*(uint**)((byte*)self + 4) = storage;
+		*(uint**)((byte*)self + 8) = storage;
+		*(uint**)((byte*)self + 12) = storage + _Capacity;
+		return true;
+	}
+
+	internal unsafe static void UIntVectorTidy(std.mr* self)
+	{
+		void* first = *(void**)((byte*)self + 4);
+		if (first != null)
+		{
+			delete(first);
+		}
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+	}
+
+	internal unsafe static std.mw* UIntVectorValConstruct(std.mw* self, std.mt* _Al)
+	{
+		return self;
+	}
+
+	internal unsafe static std.mt* UIntAllocatorConstruct(std.mt* self)
+	{
+		return self;
+	}
+
+	[SpecialName]
+	internal unsafe static std.mt* UIntAllocatorConstruct(std.mt* self, std.mt* other)
+	{
+		return self;
+	}
+
+	internal unsafe static std.ml* BoolReferenceConstruct(std.ml* self, std.ms* _Right)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
+		*(int*)((byte*)self + 8) = *(int*)((byte*)_Right + 8);
+		if (*(int*)_Right == 0)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)self = *(int*)_Right;
+		return self;
+	}
+
+	internal unsafe static uint BoolConstIteratorTotalOffset(std.ms* self)
+	{
+		uint offset = *(uint*)((byte*)self + 8);
+		std.mr* bits = (std.mr*)(*(byte**)self + 4);
+		uint* first = *(uint**)((byte*)bits + 4);
+		if (first > *(uint**)((byte*)bits + 8))
+		{
+			_invalid_parameter_noinfo();
+		}
+		return (uint)((int)((*(byte**)((byte*)self + 4) - (byte*)first) >> 2) * 32 + (int)offset);
+	}
+
+	internal unsafe static std.md* WStringIteratorConstruct(std.md* self, std.dr* _Ptr, std._Container_base* _Pvector)
+	{
+		*(int*)self = 0;
+		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std._Container_base**)self = _Pvector;
+		*(std.dr**)((byte*)self + 4) = _Ptr;
+		return self;
+	}
+
+	internal unsafe static int WStringIteratorDifference(std.md* self, std.mx* _Right)
+	{
+		uint proxy = *(uint*)self;
+		if (proxy == 0 || (int)proxy != *(int*)_Right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return (*(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4)) / 28;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool WStringConstIteratorNotEqual(std.mx* self, std.mx* _Right)
+	{
+		uint proxy = *(uint*)self;
+		if (proxy == 0 || (int)proxy != *(int*)_Right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
+	}
+
+	internal unsafe static std.mo* BoolIteratorConstruct(std.mo* self, uint* _Ptr, std.mk* _Mypvbool)
+	{
+		*(int*)self = 0;
+		*(uint**)((byte*)self + 4) = _Ptr;
+		*(int*)((byte*)self + 8) = 0;
+		if (_Mypvbool == null)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std.mk**)self = _Mypvbool;
+		return self;
+	}
+
+	internal unsafe static std.mo* BoolIteratorAdd(std.mo* self, int _Off)
+	{
+		bmd((std.mp*)self, _Off);
+		return self;
+	}
+
+	internal unsafe static int BoolIteratorDifference(std.mo* self, std.mp* _Right)
+	{
+		return ((*(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4)) >> 2) * 32 - *(int*)((byte*)_Right + 8) + *(int*)((byte*)self + 8);
+	}
+
+	internal unsafe static uint WStringAllocatorMaxSize(std.mm* self)
+	{
+		return 153391689u;
+	}
+
+	internal unsafe static uint UIntVectorMaxSize(std.mr* self)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static void UIntVectorDestroy(std.mr* self, uint* _First, uint* _Last)
+	{
+	}
+
+	internal unsafe static void UIntAllocatorDeallocate(std.mt* self, uint* _Ptr, uint count)
+	{
+		delete(_Ptr);
+	}
+
+	internal unsafe static uint* BoolConstIteratorBase(std.ms* self)
+	{
+		std.mr* bits = (std.mr*)(*(byte**)self + 4);
+		uint* first = *(uint**)((byte*)bits + 4);
+		if (first > *(uint**)((byte*)bits + 8))
+		{
+			_invalid_parameter_noinfo();
+		}
+		return first;
+	}
+
+	internal unsafe static std.mx* WStringConstIteratorConstruct(std.mx* self, std.dr* _Ptr, std._Container_base* _Pvector)
+	{
+		*(int*)self = 0;
+		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std._Container_base**)self = _Pvector;
+		*(std.dr**)((byte*)self + 4) = _Ptr;
+		return self;
+	}
+
+	internal unsafe static int WStringConstIteratorDifference(std.mx* self, std.mx* _Right)
+	{
+		uint proxy = *(uint*)self;
+		if (proxy == 0 || (int)proxy != *(int*)_Right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return (*(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4)) / 28;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool WStringConstIteratorEqual(std.mx* self, std.mx* _Right)
+	{
+		uint proxy = *(uint*)self;
+		if (proxy == 0 || (int)proxy != *(int*)_Right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
+	}
+
+	internal unsafe static std.mp* BoolIterBaseConstruct(std.mp* self, uint* _Ptr, std.mk* _Mypvbool)
+	{
+		*(int*)self = 0;
+		*(uint**)((byte*)self + 4) = _Ptr;
+		*(int*)((byte*)self + 8) = 0;
+		if (_Mypvbool == null)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std.mk**)self = _Mypvbool;
+		return self;
+	}
+
+	internal unsafe static int BoolIterBaseDifference(std.mp* self, std.mp* _Right)
+	{
+		return ((*(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4)) >> 2) * 32 - *(int*)((byte*)_Right + 8) + *(int*)((byte*)self + 8);
+	}
+
+	internal unsafe static std.me* UIntConstIteratorConstruct(std.me* self, uint* _Ptr, std._Container_base* _Pvector)
+	{
+		*(int*)self = 0;
+		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std._Container_base**)self = _Pvector;
+		*(uint**)((byte*)self + 4) = _Ptr;
+		return self;
+	}
+
+	internal unsafe static std.my* UIntIteratorDefault(std.my* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal unsafe static uint BoolVectorSize(std.mk* self)
+	{
+		return *(uint*)self;
+	}
+
+	internal unsafe static uint BoolVectorMaxSize(std.mk* self)
+	{
+		return uint.MaxValue;
+	}
+
+	internal static uint BoolWordCount(uint _Count)
+	{
+		return _Count + 31 >> 5;
+	}
+
+	internal unsafe static uint UIntAllocatorMaxSize(std.mt* self)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static std.ms* BoolConstIteratorConstruct(std.ms* self, uint* _Ptr, std.mk* _Mypvbool)
+	{
+		*(int*)self = 0;
+		*(uint**)((byte*)self + 4) = _Ptr;
+		*(int*)((byte*)self + 8) = 0;
+		if (_Mypvbool == null)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std.mk**)self = _Mypvbool;
+		return self;
+	}
+
+	internal unsafe static std.mz* UIntIteratorConstruct(std.mz* self, uint* _Ptr, std._Container_base* _Pvector)
+	{
+		*(int*)self = 0;
+		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std._Container_base**)self = _Pvector;
+		*(uint**)((byte*)self + 4) = _Ptr;
+		return self;
+	}
+
+	internal unsafe static std.na* BoolConstReferenceDefault(std.na* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal unsafe static std.me* UIntVectorEnd(std.mr* self, std.me* result)
+	{
+		uint* last = *(uint**)((byte*)self + 8);
+		*(int*)result = 0;
+		if (*(uint**)((byte*)self + 4) > last)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(std.mr**)result = self;
+		*(uint**)((byte*)result + 4) = last;
+		return result;
+	}
+
+	internal unsafe static uint UIntVectorSize(std.mr* self)
+	{
+		uint first = *(uint*)((byte*)self + 4);
+		return (first == 0) ? 0u : (uint)((*(int*)((byte*)self + 8) - (int)first) >> 2);
+	}
+
+	internal unsafe static uint UIntVectorCapacity(std.mr* self)
+	{
+		uint first = *(uint*)((byte*)self + 4);
+		return (first == 0) ? 0u : (uint)((*(int*)((byte*)self + 12) - (int)first) >> 2);
+	}
+
+	internal unsafe static uint* UIntUninitializedFill(std.mr* self, uint* _Ptr, uint _Count, uint* _Val)
+	{
+		uint* ptr = _Ptr;
+		uint remaining = _Count;
+		if (0u < _Count)
+		{
+			do
+			{
+				*ptr = *_Val;
+				remaining--;
+				ptr++;
+			}
+			while (remaining > 0u);
+		}
+		return _Ptr + _Count;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool UIntIteratorNotEqual(std.mz* self, std.mz* _Right)
+	{
+		uint proxy = *(uint*)self;
+		if (proxy == 0 || (int)proxy != *(int*)_Right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool UIntIteratorEqual(std.mz* self, std.mz* _Right)
+	{
+		uint proxy = *(uint*)self;
+		if (proxy == 0 || (int)proxy != *(int*)_Right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
+	}
+
+	internal unsafe static std.dr* WStringUninitializedCopy(std.dr* _First, std.dr* _Last, std.dr* _Dest)
+	{
+		std.dr* result = (std.dr*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
+		long offset = (byte*)_Dest - (byte*)_First;
+		for (std.dr* ptr = _First; ptr != _Last; ptr = (std.dr*)((byte*)ptr + 28))
+		{
+			WStringAssign((std.dr*)((byte*)ptr + offset), ptr);
+		}
+		return result;
+	}
+
+	internal unsafe static void WStringDestroyRange(std.dr* _First, std.dr* _Last, std.mm* _Al)
+	{
+		for (std.dr* ptr = _First; ptr != _Last; ptr = (std.dr*)((byte*)ptr + 28))
+		{
+			WStringDestruct(ptr);
+		}
+	}
+
+	internal unsafe static void WStringFill(std.dr* _First, std.dr* _Last, std.dr* _Val)
+	{
+		for (std.dr* ptr = _First; ptr != _Last; ptr = (std.dr*)((byte*)ptr + 28))
+		{
+			WStringAssign(ptr, _Val);
+		}
+	}
+
+	internal unsafe static std.dr* WStringCopyBackward(std.dr* _First, std.dr* _Last, std.dr* _Dest)
+	{
+		std.dr* result = (std.dr*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
+		long offset = (byte*)_Dest - (byte*)_Last;
+		for (std.dr* ptr = _Last; ptr != _First; )
+		{
+			ptr = (std.dr*)((byte*)ptr - 28);
+			WStringSwapMember((std.dr*)((byte*)ptr + offset), ptr);
+		}
+		return result;
+	}
+
+	internal unsafe static void UIntDestroyRange(uint* _First, uint* _Last, std.mt* _Al)
+	{
+	}
+
+	internal unsafe static uint* UIntCopy(uint* _First, uint* _Last, uint* _Dest)
+	{
+		int count = (int)(((byte*)_Last - (byte*)_First) >> 2);
+		int bytes = count * 4;
+		uint* result = (uint*)((byte*)_Dest + bytes);
+		if (count > 0)
+		{
+			memmove_s(_Dest, (uint)bytes, _First, (uint)bytes);
+		}
+		return result;
+	}
+
+	internal unsafe static uint* UIntUninitializedCopy(std.mr* self, uint* _First, uint* _Last, uint* _Ptr)
+	{
+		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
+		int bytes = (int)count * 4;
+		uint* result = (uint*)((byte*)_Ptr + bytes);
+		if (count > 0u)
+		{
+			memmove_s(_Ptr, (uint)bytes, _First, (uint)bytes);
+		}
+		return result;
+	}
+
+	internal unsafe static void UIntFill(uint* _First, uint* _Last, uint* _Val)
+	{
+		for (uint* ptr = _First; ptr != _Last; ptr++)
+		{
+			*ptr = *_Val;
+		}
+	}
+
+	internal unsafe static uint* UIntCopyBackward(uint* _First, uint* _Last, uint* _Dest)
+	{
+		int count = (int)(((byte*)_Last - (byte*)_First) >> 2);
+		int bytes = count * 4;
+		uint* result = (uint*)((byte*)_Dest - bytes);
+		if (count > 0)
+		{
+			memmove_s(result, (uint)bytes, _First, (uint)bytes);
+		}
+		return result;
+	}
+
+	internal unsafe static void UIntUninitializedFillN(uint* _First, uint _Count, uint* _Val, std.mt* _Al)
+	{
+		uint* ptr = _First;
+		for (uint remaining = _Count; remaining > 0u; remaining--)
+		{
+			*ptr = *_Val;
+			ptr++;
+		}
+	}
+
+	internal unsafe static std.dr* WStringCheckedBase(std.dr** _It)
+	{
+		return *_It;
+	}
+
+	internal unsafe static std.random_access_iterator_tag* WStringIteratorCategory(std.random_access_iterator_tag* result, std.dr** first, std.dr** last)
+	{
+		return result;
+	}
+
+	internal unsafe static std._Nonscalar_ptr_iterator_tag WStringPtrCategory(std.dr** first, std.dr** last)
+	{
+		return default(std._Nonscalar_ptr_iterator_tag);
+	}
+
+	internal unsafe static std.dr* WStringUninitializedCopyTagged(std.dr* _First, std.dr* _Last, std.dr* _Dest, std.random_access_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	{
+		std.dr* result = (std.dr*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
+		long offset = (byte*)_Dest - (byte*)_First;
+		for (std.dr* ptr = _First; ptr != _Last; ptr = (std.dr*)((byte*)ptr + 28))
+		{
+			WStringAssign((std.dr*)((byte*)ptr + offset), ptr);
+		}
+		return result;
+	}
+
+	internal unsafe static void WStringDestroyRange(std.dr* _First, std.dr* _Last, std.mm* _Al, std._Nonscalar_ptr_iterator_tag pointerCategory)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				WStringDestruct(_First);
+				_First = (std.dr*)((byte*)_First + 28);
+			}
+			while (_First != _Last);
+		}
+	}
+
+	internal unsafe static void WStringFillTagged(std.dr* _First, std.dr* _Last, std.dr* _Val)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				WStringAssign(_First, _Val);
+				_First = (std.dr*)((byte*)_First + 28);
+			}
+			while (_First != _Last);
+		}
+	}
+
+	internal unsafe static std._Swap_move_tag WStringMoveCategory(std.dr** iterator)
+	{
+		return default(std._Swap_move_tag);
+	}
+
+	internal unsafe static std.dr* WStringCopyBackwardTagged(std.dr* _First, std.dr* _Last, std.dr* _Dest, std.random_access_iterator_tag iteratorCategory, std._Swap_move_tag _Move_cat, std._Range_checked_iterator_tag rangeCategory)
+	{
+		std.dr* result = (std.dr*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
+		long offset = (byte*)_Dest - (byte*)_Last;
+		for (std.dr* ptr = _Last; ptr != _First; )
+		{
+			ptr = (std.dr*)((byte*)ptr - 28);
+			WStringSwapMember((std.dr*)((byte*)ptr + offset), ptr);
+		}
+		return result;
+	}
+
+	internal unsafe static std.mo* BoolIteratorCheckedBase(std.mo* self, std.mo* _It)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = *(int*)((byte*)_It + 4);
+		*(int*)((byte*)self + 8) = *(int*)((byte*)_It + 8);
+		if (*(int*)_It == 0)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)self = *(int*)_It;
+		return self;
+	}
+
+	internal unsafe static std.random_access_iterator_tag* BoolIteratorCategory(std.random_access_iterator_tag* result, std.mo* first, std.mo* last)
+	{
+		return result;
+	}
+
+	internal unsafe static std._Nonscalar_ptr_iterator_tag BoolPtrCategory(std.mo* first, std.mo* last)
+	{
+		return default(std._Nonscalar_ptr_iterator_tag);
+	}
+
+	internal unsafe static std._Scalar_ptr_iterator_tag UIntPtrCategory(uint** first, uint** last)
+	{
+		return default(std._Scalar_ptr_iterator_tag);
+	}
+
+	internal unsafe static void UIntDestroyRange(uint* _First, uint* _Last, std.mt* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
+	{
+	}
+
+	internal unsafe static uint* UIntCheckedBase(uint** _It)
+	{
+		return *_It;
+	}
+
+	internal unsafe static std.random_access_iterator_tag* UIntIteratorCategory(std.random_access_iterator_tag* result, uint** first, uint** last)
+	{
+		return result;
+	}
+
+	internal unsafe static uint* UIntCopyTagged(uint* _First, uint* _Last, uint* _Dest, std.random_access_iterator_tag iteratorCategory, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	{
+		int count = (int)(((byte*)_Last - (byte*)_First) >> 2);
+		int bytes = count * 4;
+		uint* result = (uint*)((byte*)_Dest + bytes);
+		if (count > 0)
+		{
+			memmove_s(_Dest, (uint)bytes, _First, (uint)bytes);
+		}
+		return result;
+	}
+
+	internal unsafe static uint* UIntUninitializedCopyAlloc(uint* _First, uint* _Last, uint* _Dest, std.mt* _Al)
+	{
+		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
+		int bytes = (int)count * 4;
+		uint* result = (uint*)((byte*)_Dest + bytes);
+		if (count > 0u)
+		{
+			memmove_s(_Dest, (uint)bytes, _First, (uint)bytes);
+		}
+		return result;
+	}
+
+	internal unsafe static void UIntFillTagged(uint* _First, uint* _Last, uint* _Val)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				*_First = *_Val;
+				_First++;
+			}
+			while (_First != _Last);
+		}
+	}
+
+	internal unsafe static std._Undefined_move_tag UIntMoveCategory(uint** iterator)
+	{
+		return default(std._Undefined_move_tag);
+	}
+
+	internal unsafe static uint* UIntCopyBackwardTagged(uint* _First, uint* _Last, uint* _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
+	{
+		int count = (int)(((byte*)_Last - (byte*)_First) >> 2);
+		int bytes = count * 4;
+		uint* result = (uint*)((byte*)_Dest - bytes);
+		if (count > 0)
+		{
+			memmove_s(result, (uint)bytes, _First, (uint)bytes);
+		}
+		return result;
+	}
+
+	internal unsafe static void UIntUninitializedFillNTagged(uint* _First, uint _Count, uint* _Val, std.mt* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	{
+		uint* ptr = _First;
+		for (uint remaining = _Count; remaining > 0u; remaining--)
+		{
+			*ptr = *_Val;
+			ptr++;
+		}
+	}
+
+	internal unsafe static void WStringAllocatorConstructElement(std.mm* allocator, std.dr* _Ptr, std.dr* _Val)
+	{
+		void* memory = _Ptr;
+		bool flag = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				WStringConstruct(_Ptr, _Val);
+			}
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				delete(memory, memory);
+			}
+		}
+	}
+
+	internal unsafe static void WStringAllocatorDestroyElement(std.mm* allocator, std.dr* _Ptr)
+	{
+		WStringDestruct(_Ptr);
+	}
+
+	internal unsafe static std.ml* BoolReferenceAssign(std.ml* self, [MarshalAs(UnmanagedType.U1)] bool _Val)
+	{
+		if (_Val)
+		{
+			uint* word = bkr(self);
+			*word |= 1u << *(int*)((byte*)self + 8);
+		}
+		else
+		{
+			uint* word = bkr(self);
+			*word &= ~(1u << *(int*)((byte*)self + 8));
+		}
+		return self;
+	}
+
+	internal unsafe static std.mo* BoolIteratorIncrement(std.mo* self)
+	{
+		bow((std.mp*)self);
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool BoolIterBaseNotEqual(std.mp* self, std.mp* _Right)
+	{
+		bool equal = *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4) && *(int*)((byte*)self + 8) == *(int*)((byte*)_Right + 8);
+		return !equal;
+	}
+
+	internal unsafe static std.mo* BoolIteratorSubtract(std.mo* self, int _Off)
+	{
+		bmd((std.mp*)self, -_Off);
+		return self;
+	}
+
+	internal unsafe static std.mp* BoolIterBasePreIncrement(std.mp* self)
+	{
+		bow(self);
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool BoolIterBaseEqual(std.mp* self, std.mp* _Right)
+	{
+		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4) && *(int*)((byte*)self + 8) == *(int*)((byte*)_Right + 8);
+	}
+
+	internal unsafe static std.dr* WStringCheckedBase(std.dr** _It, std._Unchanged_checked_iterator_base_type_tag baseCategory)
+	{
+		return *_It;
+	}
+
+	internal unsafe static std.dr* WStringCopyTagged(std.dr* _First, std.dr* _Last, std.dr* _Dest, std.forward_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				WStringAssign(_Dest, _First);
+				_Dest = (std.dr*)((byte*)_Dest + 28);
+				_First = (std.dr*)((byte*)_First + 28);
+			}
+			while (_First != _Last);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static std.dr* WStringCopyBackwardForward(std.dr* _First, std.dr* _Last, std.dr* _Dest, std.forward_iterator_tag iteratorCategory, std._Swap_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				_Last = (std.dr*)((byte*)_Last - 28);
+				_Dest = (std.dr*)((byte*)_Dest - 28);
+				WStringSwapMember(_Dest, _Last);
+			}
+			while (_Last != _First);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static std.mo* BoolIteratorCheckedBase(std.mo* self, std.mo* _It, std._Unchanged_checked_iterator_base_type_tag baseCategory)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = *(int*)((byte*)_It + 4);
+		*(int*)((byte*)self + 8) = *(int*)((byte*)_It + 8);
+		if (*(int*)_It == 0)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)self = *(int*)_It;
+		return self;
+	}
+
+	internal unsafe static uint* UIntCheckedBase(uint** _It, std._Unchanged_checked_iterator_base_type_tag baseCategory)
+	{
+		return *_It;
+	}
+
+	internal unsafe static uint* UIntUninitializedMove(uint* _First, uint* _Last, uint* _Dest, std.mt* _Al, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
+	{
+		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
+		int bytes = (int)count * 4;
+		uint* result = (uint*)((byte*)_Dest + bytes);
+		if (count > 0u)
+		{
+			memmove_s(_Dest, (uint)bytes, _First, (uint)bytes);
+		}
+		return result;
+	}
+
+	internal unsafe static uint* UIntCopyBackwardScalar(uint* _First, uint* _Last, uint* _Dest, std.random_access_iterator_tag iteratorCategory, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	{
+		int count = (int)(((byte*)_Last - (byte*)_First) >> 2);
+		int bytes = count * 4;
+		uint* result = (uint*)((byte*)_Dest - bytes);
+		if (count > 0)
+		{
+			memmove_s(result, (uint)bytes, _First, (uint)bytes);
+		}
+		return result;
+	}
+
+	internal unsafe static void UIntFillN(uint* _First, uint _Count, uint* _Val)
+	{
+		uint* ptr = _First;
+		for (uint remaining = _Count; remaining > 0u; remaining--)
+		{
+			*ptr = *_Val;
+			ptr++;
+		}
+	}
+
+	internal unsafe static void WStringConstructElement(std.dr* _Ptr, std.dr* _Val)
+	{
+		void* memory = _Ptr;
+		bool flag = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				WStringConstruct(_Ptr, _Val);
+			}
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				delete(memory, memory);
+			}
+		}
+	}
+
+	internal unsafe static void WStringDestroyElement(std.dr* _Ptr)
+	{
+		WStringDestruct(_Ptr);
+	}
+
+	internal unsafe static void* WStringDeletingDestructor(std.dr* self, uint flags)
+	{
+		WStringDestruct(self);
+		if ((flags & 1u) != 0)
+		{
+			delete(self);
+		}
+		return self;
+	}
+
+	internal unsafe static std.ml* BoolReferenceAssign(std.ml* self, std.ml* _Right)
+	{
+		uint mask = 1u << *(int*)((byte*)_Right + 8);
+		bool value = (*bkr(_Right) & mask) != 0;
+		if (value)
+		{
+			uint* word = bkr(self);
+			*word |= 1u << *(int*)((byte*)self + 8);
+		}
+		else
+		{
+			uint* word = bkr(self);
+			*word &= ~(1u << *(int*)((byte*)self + 8));
+		}
+		return self;
+	}
+
+	internal unsafe static std.mo* BoolIteratorDecrement(std.mo* self)
+	{
+		BoolIterBaseDecrement((std.mp*)self);
+		return self;
+	}
+
+	internal unsafe static std.mp* BoolIterBasePreDecrement(std.mp* self)
+	{
+		BoolIterBaseDecrement(self);
+		return self;
+	}
+
+	internal unsafe static void BoolIterBaseDecrement(std.mp* self)
+	{
+		uint offset = *(uint*)((byte*)self + 8);
+		if (offset != 0)
+		{
+			*(int*)((byte*)self + 8) = (int)offset - 1;
+		}
+		else
+		{
+			if (*(int*)self == 0 || *(int*)((byte*)self + 4) == 0)
+			{
+				_invalid_parameter_noinfo();
+			}
+			std.mr* bits = (std.mr*)(*(byte**)self + 4);
+			uint* first = *(uint**)((byte*)bits + 4);
+			if (first > *(uint**)((byte*)bits + 8))
+			{
+				_invalid_parameter_noinfo();
+			}
+			if (!(*(uint**)((byte*)self + 4) > first))
+			{
+				_invalid_parameter_noinfo();
+			}
+			*(int*)((byte*)self + 4) = *(int*)((byte*)self + 4) - 4;
+			*(int*)((byte*)self + 8) = 31;
+		}
+	}
+
+	internal unsafe static void WStringSwap(std.dr* _Left, std.dr* _Right)
+	{
+		WStringSwapMember(_Left, _Right);
+	}
+
+	internal unsafe static uint* UIntUninitializedCopyWithAllocator(uint* _First, uint* _Last, uint* _Dest, std.mt* _Al)
+	{
+		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
+		int bytes = (int)count * 4;
+		uint* result = (uint*)((byte*)_Dest + bytes);
+		if (count > 0u)
+		{
+			memmove_s(_Dest, (uint)bytes, _First, (uint)bytes);
+		}
+		return result;
+	}
+
+	internal unsafe static std.random_access_iterator_tag* UIntIteratorCategoryOf(std.random_access_iterator_tag* result, uint** iterator)
+	{
+		return result;
+	}
+
+	internal unsafe static void UIntFillNTagged(uint* _First, uint _Count, uint* _Val, std.random_access_iterator_tag iteratorCategory, std._Range_checked_iterator_tag rangeCategory)
+	{
+		uint* ptr = _First;
+		for (uint remaining = _Count; remaining > 0u; remaining--)
+		{
+			*ptr = *_Val;
+			ptr++;
+		}
+	}
+
+	internal unsafe static uint* UIntUninitializedCopyScalar(uint* _First, uint* _Last, uint* _Dest, std.mt* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	{
+		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
+		int bytes = (int)count * 4;
+		uint* result = (uint*)((byte*)_Dest + bytes);
+		if (count > 0u)
+		{
+			memmove_s(_Dest, (uint)bytes, _First, (uint)bytes);
+		}
+		return result;
+	}
+
+	internal unsafe static void UIntFillNTagged(uint* _First, uint _Count, uint* _Val, std._Range_checked_iterator_tag rangeCategory)
+	{
+		for (; _Count > 0u; _Count--)
+		{
+			*_First = *_Val;
+			_First++;
+		}
+	}
+
+	internal unsafe static void ICloseHandle(void** pHandle)
+	{
+		void* handle = *pHandle;
+		if (handle != null)
+		{
+			InternetCloseHandle(handle);
+			*pHandle = null;
+		}
+	}
+
+	internal unsafe static void encryption(sbyte* pData, int iLen)
+	{
+		byte* ptr = (byte*)pData;
+		if (0 < iLen)
+		{
+			uint remaining = (uint)iLen;
+			do
+			{
+				byte value = *ptr;
+				*ptr = (byte)~((value << 4) | (value >> 4));
+				ptr++;
+				remaining--;
+			}
+			while (remaining > 0u);
+		}
+	}
+
+	internal unsafe static uint ThreadClient2Server(void* pThreadParam)
+	{
+		return 1u;
+	}
+
+	internal unsafe static int CopyString(byte* pDst, byte* pSrc, int iSize)
+	{
+		for (int index = 0; index < iSize; index++)
+		{
+			pDst[index] = pSrc[index];
+			if (pSrc[index] == 0)
+			{
+				return index;
+			}
+		}
+		return -1;
+	}
+
+	internal unsafe static int CopyToken(byte* pDst, byte* pSrc, int iSize)
+	{
+		for (int index = 0; index < iSize; index++)
+		{
+			pDst[index] = pSrc[index];
+			if (pSrc[index] == 32)
+			{
+				pDst[index] = 0;
+				while (pSrc[index + 1] == 32)
+				{
+					index++;
+				}
+				return index;
+			}
+			byte value = pSrc[index];
+			if (value == 10)
+			{
+				pDst[index] = 0;
+				return 0;
+			}
+			if (value == 0)
+			{
+				return 0;
+			}
+		}
+		return -1;
+	}
+
+	internal unsafe static THREAD_PARAM* ThreadParamConstruct(THREAD_PARAM* self)
+	{
+		brn((CIPSocketReceiveCtrlTCP*)((byte*)self + 4));
+		return self;
+	}
+
+	internal unsafe static void ThreadParamDestruct(THREAD_PARAM* self)
+	{
+		brp((CIPSocketReceiveCtrlTCP*)((byte*)self + 4));
+	}
+
+	internal unsafe static void EventProtocolSetServerAddress(CInnerEventProtocol* self, byte* pAddress, int iPortNo)
+	{
+		byte* target = (byte*)self + 72;
+		for (int i = 0; i < 32; i++)
+		{
+			target[i] = pAddress[i];
+			if (pAddress[i] == 0)
+			{
+				break;
+			}
+		}
+		*(int*)((byte*)self + 104) = iPortNo;
+	}
+
+	internal unsafe static void EventProtocolSetLocalAddress(CInnerEventProtocol* self, byte* pAddress, int iPortNo)
+	{
+		byte* target = (byte*)self + 176;
+		for (int i = 0; i < 32; i++)
+		{
+			target[i] = pAddress[i];
+			if (pAddress[i] == 0)
+			{
+				break;
+			}
+		}
+		*(int*)((byte*)self + 208) = iPortNo;
+	}
+
+	internal unsafe static void EventProtocolSetCallback(CInnerEventProtocol* self, void* pCallBackProc)
+	{
+		*(void**)((byte*)self + 480) = pCallBackProc;
+	}
+
+	internal unsafe static void EventProtocolSetAccount(CInnerEventProtocol* self, byte* bUserID, byte* pPassword)
+	{
+		byte* userId = (byte*)self + 532;
+		for (int i = 0; i < 256; i++)
+		{
+			userId[i] = bUserID[i];
+			if (bUserID[i] == 0)
+			{
+				break;
+			}
+		}
+		byte* password = (byte*)self + 788;
+		for (int i = 0; i < 256; i++)
+		{
+			password[i] = pPassword[i];
+			if (pPassword[i] == 0)
+			{
+				break;
+			}
+		}
+		byte* encodedUserId = (byte*)self + 1048;
+		int userIdLength = -1;
+		for (int i = 0; i < 256; i++)
+		{
+			encodedUserId[i] = bUserID[i];
+			if (bUserID[i] == 0)
+			{
+				userIdLength = i;
+				break;
+			}
+		}
+		*(int*)((byte*)self + 1044) = userIdLength;
+		byte* encodedPassword = (byte*)self + 1308;
+		int passwordLength = -1;
+		for (int i = 0; i < 256; i++)
+		{
+			encodedPassword[i] = pPassword[i];
+			if (pPassword[i] == 0)
+			{
+				passwordLength = i;
+				break;
+			}
+		}
+		*(int*)((byte*)self + 1304) = passwordLength;
+		encodedUserId[*(int*)((byte*)self + 1044)] = 10;
+		*(int*)((byte*)self + 1044) = *(int*)((byte*)self + 1044) + 1;
+		encodedPassword[*(int*)((byte*)self + 1304)] = 10;
+		*(int*)((byte*)self + 1304) = *(int*)((byte*)self + 1304) + 1;
+		encryption((sbyte*)encodedUserId, *(int*)((byte*)self + 1044));
+		encryption((sbyte*)encodedPassword, *(int*)((byte*)self + 1304));
+	}
+
+	internal unsafe static int EventProtocolStop(CInnerEventProtocol* self)
+	{
+		SetEvent(*(void**)((byte*)self + 112 + 36));
+		*(int*)((byte*)self + 112 + 56) = 1;
+		*(int*)((byte*)self + 1564) = 1;
+		*(int*)((byte*)self + 1568) = 1;
+		WaitForSingleObject(*(void**)((byte*)self + 216), 3000u);
+		return 1;
+	}
+
+	internal unsafe static uint TcpConnect(CIPSocketReceiveCtrlTCP* self)
+	{
+		uint sock = *(uint*)((byte*)self + 28);
+		*(int*)((byte*)self + 4) = (int)sock;
+		if (connect(sock, (sockaddr*)((byte*)self + 8), 16) == -1)
+		{
+			WSAGetLastError();
+			return 2147483659u;
+		}
+		WSAEventSelect(*(uint*)((byte*)self + 4), *(void**)((byte*)self + 32), 49);
+		return 0u;
+	}
+
+	internal unsafe static uint TcpSend(CIPSocketReceiveCtrlTCP* self, sbyte* cpBuf, int iSendSize)
+	{
+		send(*(uint*)((byte*)self + 4), cpBuf, iSendSize, 0);
+		return 0u;
+	}
+
+	internal unsafe static uint TcpStop(CIPSocketReceiveCtrlTCP* self)
+	{
+		SetEvent(*(void**)((byte*)self + 36));
+		*(int*)((byte*)self + 56) = 1;
+		return 0u;
+	}
+
+	internal unsafe static uint UdpSend(CIPSocketReceiveCtrlUDP* self, sbyte* cpBuf, int iSendSize)
+	{
+		if (sendto(*(uint*)((byte*)self + 4), cpBuf, iSendSize, 0, (sockaddr*)((byte*)self + 8), 16) != 0)
+		{
+			WSAGetLastError();
+		}
+		return 0u;
+	}
+
+	internal unsafe static uint UdpStop(CIPSocketReceiveCtrlUDP* self)
+	{
+		SetEvent(*(void**)((byte*)self + 36));
+		*(int*)((byte*)self + 52) = 1;
+		return 0u;
+	}
+
+	internal unsafe static int SocketGetLastError(CIPSocketBase* self)
+	{
+		return WSAGetLastError();
+	}
+
+	internal unsafe static long GetTime(long* _Time)
+	{
+		return _time64(_Time);
+	}
+
+	internal unsafe static void RebootParamDestruct(CRebootParam* self)
+	{
+	}
+
+	internal unsafe static void AddressParamDestruct(CAddressParam* self)
+	{
+	}
+
+	internal unsafe static CCameraInfo* CameraInfoConstruct(CCameraInfo* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+		*(int*)((byte*)self + 16) = 0;
+		*(int*)((byte*)self + 20) = 0;
+		*(int*)((byte*)self + 24) = 0;
+		*(int*)((byte*)self + 28) = 0;
+		*(int*)((byte*)self + 32) = 0;
+		*(int*)((byte*)self + 36) = 0;
+		return self;
+	}
+
+	internal unsafe static CCameraInfo* CameraInfoConstruct(CCameraInfo* self, sbyte* cmd)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+		*(int*)((byte*)self + 16) = 0;
+		*(int*)((byte*)self + 20) = 0;
+		*(int*)((byte*)self + 24) = 0;
+		*(int*)((byte*)self + 28) = 0;
+		*(int*)((byte*)self + 32) = 0;
+		*(int*)((byte*)self + 36) = 0;
+		bsx(self, cmd);
+		return self;
+	}
+
+	internal unsafe static void CameraInfoDestruct(CCameraInfo* self)
+	{
+		delete(*(void**)self);
+		delete(*(void**)((byte*)self + 4));
+		delete(*(void**)((byte*)self + 8));
+		delete(*(void**)((byte*)self + 12));
+		delete(*(void**)((byte*)self + 16));
+		delete(*(void**)((byte*)self + 20));
+		delete(*(void**)((byte*)self + 24));
+		delete(*(void**)((byte*)self + 28));
+		delete(*(void**)((byte*)self + 32));
+		delete(*(void**)((byte*)self + 36));
+	}
+
+	internal unsafe static void CameraInfoClear(CCameraInfo* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+		*(int*)((byte*)self + 16) = 0;
+		*(int*)((byte*)self + 20) = 0;
+		*(int*)((byte*)self + 24) = 0;
+		*(int*)((byte*)self + 28) = 0;
+		*(int*)((byte*)self + 32) = 0;
+		*(int*)((byte*)self + 36) = 0;
+	}
+
+	internal unsafe static CSetupComControl* SetupComControlConstruct(CSetupComControl* self)
+	{
+		*(int*)((byte*)self + 8) = rand() & 7;
+		*(int*)((byte*)self + 12) = 5;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+
+	internal unsafe static void SetupComControlRandomize(CSetupComControl* self)
+	{
+		*(int*)((byte*)self + 8) = rand() & 7;
+	}
+}

@@ -1,0 +1,102 @@
+using System;
+using System.Threading;
+
+public class CTimeSync : IDisposable
+{
+    private DateTime m_BasicTime;
+    private TimeSpan m_DifferenceTime;
+    private DateTime m_PauseTime;
+    private int m_iStartFlag;
+    private Mutex m_mutex;
+
+    public int m_iManageCount;
+
+    public CTimeSync()
+    {
+        m_iManageCount = 0;
+        m_iStartFlag = 0;
+        m_mutex = new Mutex();
+    }
+
+    private void mn()
+    {
+        m_iManageCount = 0;
+    }
+
+    public void Clear()
+    {
+        m_iStartFlag = 0;
+        m_BasicTime = DateTime.MaxValue;
+    }
+
+    public void Set(DateTime value)
+    {
+        int count = m_iManageCount;
+
+        // The count never drops below zero when Set is called more often than expected.
+        if (count > 0)
+        {
+            m_iManageCount = count - 1;
+        }
+        // Keeps the earliest time; after Clear sets MaxValue, the first Set always replaces it.
+        if (m_BasicTime > value)
+        {
+            m_BasicTime = value;
+        }
+    }
+
+    public void Start()
+    {
+        int cn = 300;
+        DateTime now;
+        TimeSpan span;
+
+        if (m_iManageCount != 0)
+        {
+            int prev;
+            // Waits for pending producers, at most 301 sleeps of 100 ms (about 30 s), then starts
+            // with the earliest time reported so far.
+            do
+            {
+                Thread.Sleep(100);
+                prev = cn;
+                cn--;
+            } while ((prev > 0) && (m_iManageCount != 0));
+        }
+        now = DateTime.Now;
+        span = now - this.m_BasicTime;
+        m_DifferenceTime = span;
+        m_iStartFlag = 1;
+    }
+
+    public void Pause()
+    {
+        DateTime now = DateTime.Now;
+        m_PauseTime = now;
+    }
+
+    public void ReStart()
+    {
+        TimeSpan span1;
+        DateTime now = DateTime.Now;
+        TimeSpan span2 = now - this.m_PauseTime;
+
+        // Adds the paused time to the offset, e.g. a 5 s pause adds 5 s.
+        span1 = m_DifferenceTime + span2;
+        m_DifferenceTime = span1;
+    }
+
+    protected virtual void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+           m_iManageCount=0;
+        }
+    }
+
+    public void Dispose()
+    {
+        this.Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}

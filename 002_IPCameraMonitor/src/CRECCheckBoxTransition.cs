@@ -1,5 +1,6 @@
   using System.Drawing;
   using System.Windows.Forms;
+  using MonitoringSystemSoftware;
 
   /**********************************/
   /**連続記録プロット用カレンダ制御クラス**/

@@ -262,4 +262,111 @@ public partial class EventItemList
         this.ItemList.Clear();
         return (AddLoad(folder, cameraNo, dateTime));
     }
+
+    /// <summary>
+    /// Event file of one folder and day: an XML array of EventItem.
+    /// </summary>
+    private static string EventFileName(string folder, DateTime day)
+    {
+        string sep = (folder.EndsWith("\\") || folder.EndsWith("/")) ? "" : "\\";
+        return folder + sep + "EV" + day.ToString("yyyyMMdd") + ".xml";
+    }
+    public bool Save(string foler, EventItem[] items)
+    {
+        try
+        {
+            ArrayList days = new ArrayList();
+            foreach (EventItem item in items)
+            {
+                if (!days.Contains(item.dtEvent.Date)) days.Add(item.dtEvent.Date);
+            }
+            XmlSerializer xs = new XmlSerializer(typeof(EventItem[]));
+            foreach (DateTime day in days)
+            {
+                ArrayList al = new ArrayList();
+                foreach (EventItem item in items)
+                {
+                    if (item.dtEvent.Date == day) al.Add(item);
+                }
+                using (System.IO.StreamWriter sw = new System.IO.StreamWriter(EventFileName(foler, day), false))
+                {
+                    xs.Serialize(sw, al.ToArray(typeof(EventItem)));
+                }
+            }
+            return true;
+        }
+        catch (Exception)
+        {
+            return false;
+        }
+    }
+    public bool AddLoad(string folder, DateTime dateTime)
+    {
+        return AddLoad(folder, int.MinValue, dateTime);
+    }
+    /// <summary>
+    /// Reads the day's event file of the folder into loadItemLists (only cameraNo's items unless
+    /// int.MinValue); a day without a file is no error.
+    /// </summary>
+    public bool AddLoad(string folder, int cameraNo, DateTime dateTime)
+    {
+        string file = EventFileName(folder, dateTime);
+        if (!System.IO.File.Exists(file))
+        {
+            return true;
+        }
+        try
+        {
+            EventItem[] items;
+            using (System.IO.StreamReader sr = new System.IO.StreamReader(file))
+            {
+                items = (EventItem[])new XmlSerializer(typeof(EventItem[])).Deserialize(sr);
+            }
+            foreach (EventItem item in items)
+            {
+                if (cameraNo == int.MinValue || item.iCameraNo == cameraNo) loadItemLists.Add(item);
+            }
+            return true;
+        }
+        catch (Exception)
+        {
+            return false;
+        }
+    }
+    /// <summary>
+    /// Moves what the AddLoad calls gathered into the list, in time order.
+    /// </summary>
+    public void MargeLoadItem()
+    {
+        ListMutex.WaitOne();
+        ItemList.AddRange(loadItemLists);
+        loadItemLists.Clear();
+        ItemList.Sort(new EventTimeComparer());
+        ListMutex.ReleaseMutex();
+    }
+    private class EventTimeComparer : IComparer
+    {
+        public int Compare(object x, object y)
+        {
+            return ((EventItem)x).dtEvent.CompareTo(((EventItem)y).dtEvent);
+        }
+    }
+    public void Clear(int cameraNo)
+    {
+        ListMutex.WaitOne();
+        for (int i = ItemList.Count - 1; i >= 0; i--)
+        {
+            if (((EventItem)ItemList[i]).iCameraNo == cameraNo) ItemList.RemoveAt(i);
+        }
+        ListMutex.ReleaseMutex();
+    }
+    public void Clear(DateTime limit)
+    {
+        ListMutex.WaitOne();
+        for (int i = ItemList.Count - 1; i >= 0; i--)
+        {
+            if (((EventItem)ItemList[i]).dtEvent <= limit) ItemList.RemoveAt(i);
+        }
+        ListMutex.ReleaseMutex();
+    }
 }

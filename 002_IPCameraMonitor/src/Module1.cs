@@ -17,9 +17,10 @@ using System.Xml.Serialization;
 using IPCameraMonitor;
 using MyMessageWindow;
 
-internal class Module1
+internal partial class Module1
 {
     private const string NativeLibrary = "MonitoringSystemNative.dll";
+    internal const int CAMERA_NUM_MAX = 8;
 
     [DllImport("iphlpapi.dll", ExactSpelling = true, EntryPoint = "SendARP")]
     public unsafe static extern int SendARP(int DestIP, int SrcIP, byte* pMacAddr, int* PhyAddrLen);
@@ -42,21 +43,21 @@ internal class Module1
 
     internal static unsafe CDecoderCtrl* ConstructDecoderCtrl(CDecoderCtrl* ctrl)
     {
-        // The decoder control block is addressed by byte offset: slot handles at 0..24 (JPEG,
-        // MPEG-4 #0, MPEG-4 #1, G.711a, G.711u, G.726 #0, G.726 #1), matching "opened" flags at
-        // 28..52, and seven float coefficients at 56..80. Every accessor below relies on this
+        // The decoder control block is addressed by byte offset: pointer-sized slot handles at 0..48
+        // (JPEG, MPEG-4 #0, MPEG-4 #1, G.711a, G.711u, G.726 #0, G.726 #1), matching "opened" flags at
+        // 56..80, and seven float coefficients at 84..108. Every accessor below relies on this
         // layout, so moving any field means updating all of them together.
-        for (int offset = 0; offset <= 52; offset += 4)
+        for (int offset = 0; offset <= 80; offset += 4)
         {
             *(int*)((byte*)ctrl + offset) = 0;
         }
-        *(float*)((byte*)ctrl + 56) = 1.14f;
-        *(float*)((byte*)ctrl + 60) = 1.14f;
-        *(float*)((byte*)ctrl + 64) = 1.14f;
-        *(float*)((byte*)ctrl + 68) = 1.5f;
-        *(float*)((byte*)ctrl + 72) = 0.6f;
-        *(float*)((byte*)ctrl + 76) = 0.27f;
-        *(float*)((byte*)ctrl + 80) = 1.75f;
+        *(float*)((byte*)ctrl + 84) = 1.14f;
+        *(float*)((byte*)ctrl + 88) = 1.14f;
+        *(float*)((byte*)ctrl + 92) = 1.14f;
+        *(float*)((byte*)ctrl + 96) = 1.5f;
+        *(float*)((byte*)ctrl + 100) = 0.6f;
+        *(float*)((byte*)ctrl + 104) = 0.27f;
+        *(float*)((byte*)ctrl + 108) = 1.75f;
         return ctrl;
     }
 
@@ -71,37 +72,37 @@ internal class Module1
     /// </summary>
     internal static unsafe void SetDecoderCoefficient(CDecoderCtrl* ctrl, float _CoefficientY1, float _CoefficientY2, float _CoefficientY3, float _CoefficientCr1, float _CoefficientCr2, float _CoefficientCb1, float _CoefficientCb2)
     {
-        *(float*)((byte*)ctrl + 56) = _CoefficientY1;
-        *(float*)((byte*)ctrl + 60) = _CoefficientY2;
-        *(float*)((byte*)ctrl + 64) = _CoefficientY3;
-        *(float*)((byte*)ctrl + 68) = _CoefficientCr1;
-        *(float*)((byte*)ctrl + 72) = _CoefficientCr2;
-        *(float*)((byte*)ctrl + 76) = _CoefficientCb1;
-        *(float*)((byte*)ctrl + 80) = _CoefficientCb2;
+        *(float*)((byte*)ctrl + 84) = _CoefficientY1;
+        *(float*)((byte*)ctrl + 88) = _CoefficientY2;
+        *(float*)((byte*)ctrl + 92) = _CoefficientY3;
+        *(float*)((byte*)ctrl + 96) = _CoefficientCr1;
+        *(float*)((byte*)ctrl + 100) = _CoefficientCr2;
+        *(float*)((byte*)ctrl + 104) = _CoefficientCb1;
+        *(float*)((byte*)ctrl + 108) = _CoefficientCb2;
     }
 
     internal static unsafe void GetDecoderCoefficient(CDecoderCtrl* ctrl, float* _CoefficientY1, float* _CoefficientY2, float* _CoefficientY3, float* _CoefficientCr1, float* _CoefficientCr2, float* _CoefficientCb1, float* _CoefficientCb2)
     {
-        *_CoefficientY1 = *(float*)((byte*)ctrl + 56);
-        *_CoefficientY2 = *(float*)((byte*)ctrl + 60);
-        *_CoefficientY3 = *(float*)((byte*)ctrl + 64);
-        *_CoefficientCr1 = *(float*)((byte*)ctrl + 68);
-        *_CoefficientCr2 = *(float*)((byte*)ctrl + 72);
-        *_CoefficientCb1 = *(float*)((byte*)ctrl + 76);
-        *_CoefficientCb2 = *(float*)((byte*)ctrl + 80);
+        *_CoefficientY1 = *(float*)((byte*)ctrl + 84);
+        *_CoefficientY2 = *(float*)((byte*)ctrl + 88);
+        *_CoefficientY3 = *(float*)((byte*)ctrl + 92);
+        *_CoefficientCr1 = *(float*)((byte*)ctrl + 96);
+        *_CoefficientCr2 = *(float*)((byte*)ctrl + 100);
+        *_CoefficientCb1 = *(float*)((byte*)ctrl + 104);
+        *_CoefficientCb2 = *(float*)((byte*)ctrl + 108);
     }
 
     internal static unsafe int GetJpegDecoder(CDecoderCtrl* ctrl, void** ppDecoder)
     {
         // Initialization writes the handle into offset 0 (the block start), which is where the
         // JPEG handle lives.
-        if (*(int*)((byte*)ctrl + 28) == 0 && codecDecodeJpegInitialize((void**)ctrl) == 0)
+        if (*(int*)((byte*)ctrl + 56) == 0 && codecDecodeJpegInitialize((void**)ctrl) == 0)
         {
             // Returns a negative failure code; success is 1, so callers should test for 1 rather
             // than nonzero.
             return unchecked((int)0x80000001);
         }
-        *(int*)((byte*)ctrl + 28) = 1;
+        *(int*)((byte*)ctrl + 56) = 1;
         *ppDecoder = *(void**)ctrl;
         return 1;
     }
@@ -110,18 +111,18 @@ internal class Module1
     {
         int handleOffset;
         int openOffset;
-        // iFlag selects one of two independent MPEG-4 decoder slots: 0 uses handle 4 and flag 32,
-        // 1 uses handle 8 and flag 36. Any other value returns 0x80000010 without touching the
+        // iFlag selects one of two independent MPEG-4 decoder slots: 0 uses handle 8 and flag 60,
+        // 1 uses handle 16 and flag 64. Any other value returns 0x80000010 without touching the
         // block.
         if (iFlag == 0)
         {
-            handleOffset = 4;
-            openOffset = 32;
+            handleOffset = 8;
+            openOffset = 60;
         }
         else if (iFlag == 1)
         {
-            handleOffset = 8;
-            openOffset = 36;
+            handleOffset = 16;
+            openOffset = 64;
         }
         else
         {
@@ -135,7 +136,7 @@ internal class Module1
         }
         // The coefficients are pushed to the MPEG-4 decoder on every Get, not only on first open,
         // so a SetDecoderCoefficient call takes effect the next time a decoder is fetched.
-        float* coefficient = (float*)((byte*)ctrl + 56);
+        float* coefficient = (float*)((byte*)ctrl + 84);
         codecDecodeMpeg4YUV2RGBCoefficient(*(void**)((byte*)ctrl + handleOffset), coefficient[0], coefficient[1], coefficient[2], coefficient[3], coefficient[4], coefficient[5], coefficient[6]);
         *(int*)((byte*)ctrl + openOffset) = 1;
         *ppDecoder = *(void**)((byte*)ctrl + handleOffset);
@@ -144,25 +145,25 @@ internal class Module1
 
     internal static unsafe int GetG711aDecoder(CDecoderCtrl* ctrl, void** ppDecoder)
     {
-        if (*(int*)((byte*)ctrl + 40) == 0 && codecDecodeG711aInitialize((void**)((byte*)ctrl + 12)) == 0)
+        if (*(int*)((byte*)ctrl + 68) == 0 && codecDecodeG711aInitialize((void**)((byte*)ctrl + 24)) == 0)
         {
             return unchecked((int)0x80000003);
         }
-        *(int*)((byte*)ctrl + 40) = 1;
-        *ppDecoder = *(void**)((byte*)ctrl + 12);
+        *(int*)((byte*)ctrl + 68) = 1;
+        *ppDecoder = *(void**)((byte*)ctrl + 24);
         return 1;
     }
 
     internal static unsafe int GetG711uDecoder(CDecoderCtrl* ctrl, void** ppDecoder)
     {
-        if (*(int*)((byte*)ctrl + 44) == 0 && codecDecodeG711uInitialize((void**)((byte*)ctrl + 16)) == 0)
+        if (*(int*)((byte*)ctrl + 72) == 0 && codecDecodeG711uInitialize((void**)((byte*)ctrl + 32)) == 0)
         {
             // G.711u failure reuses the same code as G.711a, so a caller cannot tell the two apart
             // from the return value.
             return unchecked((int)0x80000003);
         }
-        *(int*)((byte*)ctrl + 44) = 1;
-        *ppDecoder = *(void**)((byte*)ctrl + 16);
+        *(int*)((byte*)ctrl + 72) = 1;
+        *ppDecoder = *(void**)((byte*)ctrl + 32);
         return 1;
     }
 
@@ -170,17 +171,17 @@ internal class Module1
     {
         int handleOffset;
         int openOffset;
-        // As with MPEG-4, iFlag picks one of two G.726 slots: 0 uses handle 20 and flag 48, 1 uses
-        // handle 24 and flag 52.
+        // As with MPEG-4, iFlag picks one of two G.726 slots: 0 uses handle 40 and flag 76, 1 uses
+        // handle 48 and flag 80.
         if (iFlag == 0)
         {
-            handleOffset = 20;
-            openOffset = 48;
+            handleOffset = 40;
+            openOffset = 76;
         }
         else if (iFlag == 1)
         {
-            handleOffset = 24;
-            openOffset = 52;
+            handleOffset = 48;
+            openOffset = 80;
         }
         else
         {
@@ -209,10 +210,10 @@ internal class Module1
     {
         // Closing checks for exactly 1 and then resets the flag to 0, so closing twice, or closing
         // a slot that was never opened, is harmless.
-        if (*(int*)((byte*)ctrl + 28) == 1)
+        if (*(int*)((byte*)ctrl + 56) == 1)
         {
             codecDecodeJpegClose(*(void**)ctrl);
-            *(int*)((byte*)ctrl + 28) = 0;
+            *(int*)((byte*)ctrl + 56) = 0;
         }
     }
 
@@ -220,34 +221,34 @@ internal class Module1
     {
         if (iFlag == 0)
         {
-            if (*(int*)((byte*)ctrl + 32) == 1)
+            if (*(int*)((byte*)ctrl + 60) == 1)
             {
-                codecDecodeMpeg4Close(*(void**)((byte*)ctrl + 4));
-                *(int*)((byte*)ctrl + 32) = 0;
+                codecDecodeMpeg4Close(*(void**)((byte*)ctrl + 8));
+                *(int*)((byte*)ctrl + 60) = 0;
             }
         }
-        else if (iFlag == 1 && *(int*)((byte*)ctrl + 36) == 1)
+        else if (iFlag == 1 && *(int*)((byte*)ctrl + 64) == 1)
         {
-            codecDecodeMpeg4Close(*(void**)((byte*)ctrl + 8));
-            *(int*)((byte*)ctrl + 36) = 0;
+            codecDecodeMpeg4Close(*(void**)((byte*)ctrl + 16));
+            *(int*)((byte*)ctrl + 64) = 0;
         }
     }
 
     internal static unsafe void CloseG711aDecoder(CDecoderCtrl* ctrl)
     {
-        if (*(int*)((byte*)ctrl + 40) == 1)
+        if (*(int*)((byte*)ctrl + 68) == 1)
         {
-            codecDecodeG711aClose(*(void**)((byte*)ctrl + 12));
-            *(int*)((byte*)ctrl + 40) = 0;
+            codecDecodeG711aClose(*(void**)((byte*)ctrl + 24));
+            *(int*)((byte*)ctrl + 68) = 0;
         }
     }
 
     internal static unsafe void CloseG711uDecoder(CDecoderCtrl* ctrl)
     {
-        if (*(int*)((byte*)ctrl + 44) == 1)
+        if (*(int*)((byte*)ctrl + 72) == 1)
         {
-            codecDecodeG711uClose(*(void**)((byte*)ctrl + 16));
-            *(int*)((byte*)ctrl + 44) = 0;
+            codecDecodeG711uClose(*(void**)((byte*)ctrl + 32));
+            *(int*)((byte*)ctrl + 72) = 0;
         }
     }
 
@@ -255,16 +256,16 @@ internal class Module1
     {
         if (iFlag == 0)
         {
-            if (*(int*)((byte*)ctrl + 48) == 1)
+            if (*(int*)((byte*)ctrl + 76) == 1)
             {
-                codecDecodeG726Close(*(void**)((byte*)ctrl + 20));
-                *(int*)((byte*)ctrl + 48) = 0;
+                codecDecodeG726Close(*(void**)((byte*)ctrl + 40));
+                *(int*)((byte*)ctrl + 76) = 0;
             }
         }
-        else if (iFlag == 1 && *(int*)((byte*)ctrl + 52) == 1)
+        else if (iFlag == 1 && *(int*)((byte*)ctrl + 80) == 1)
         {
-            codecDecodeG726Close(*(void**)((byte*)ctrl + 24));
-            *(int*)((byte*)ctrl + 52) = 0;
+            codecDecodeG726Close(*(void**)((byte*)ctrl + 48));
+            *(int*)((byte*)ctrl + 80) = 0;
         }
     }
 

@@ -101,7 +101,7 @@ namespace IPCameraMonitor
             if (eventItemArray != null)
                 for (int i = 0; i < eventItemArray.Length; i++)
                 {
-                    IPCameraMonitor.EventItem item = eventItemArray[i];
+                    EventItem item = eventItemArray[i];
                     // Copies each EventItem field by field into the _EVENT_ITEM struct that
                     // AddEventListView takes.
                     _EVENT_ITEM stEventItem = new _EVENT_ITEM();
@@ -152,7 +152,7 @@ namespace IPCameraMonitor
         /// Only one camera may have its microphone on at a time. Checking one clears the rest, and
         /// rendering stops when none is left on.
         /// </summary>
-        private void ChkMic_Click(int iCamNo)
+        private unsafe void ChkMic_Click(int iCamNo)
         {
             if (m_pControlOperationDefine.CheckBoxChecked(m_CameraInfoBarList[iCamNo].chkMIC) == true)
             {
@@ -674,7 +674,7 @@ namespace IPCameraMonitor
 
                     // Recording is prepared only from the None state. A camera in any other state
                     // goes straight to starting the thread.
-                    if (m_CameraStatusList[iCamNo].RecStatus == RecordingStatus.None)
+                    if (m_CameraStatusList[iCamNo].RecStatus == RecordingStatus.NotReady)
                     {
                         if (ReadyRecording(iCamNo) != 0)
                         {

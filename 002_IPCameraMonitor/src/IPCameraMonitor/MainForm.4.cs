@@ -11,6 +11,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using MonitoringSystemSoftware;
 
 namespace IPCameraMonitor
 {
@@ -438,7 +439,7 @@ namespace IPCameraMonitor
 		/// </summary>
 		public void BringToFront_MappingPicBox(object sender)
 		{
-			if (m_AppStatus.LoginStatus == LOGIN_STATE.LOG_NON
+			if (m_AppStatus.LoginStatus == AccountType.LogOUT
 				||  m_MappingSetting.BmpCameraPosition == null)
 			{
 				return;

@@ -4,6 +4,7 @@ using System.Resources;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using MonitoringSystemSoftware;
 
 namespace IPCameraMonitor
 {
@@ -82,7 +83,7 @@ namespace IPCameraMonitor
 
             if (m_pAudioRenderingInfo != null)
             {
-                DLL.renAudioStop(m_pAudioRenderingInfo);
+                Module1.renAudioStop(m_pAudioRenderingInfo);
             }
 
             for (int num = 0; num < 8; num++)
@@ -797,13 +798,13 @@ namespace IPCameraMonitor
                         CDecoderCtrl* ptr = (CDecoderCtrl*)m_DecoderCtrl[i].ToPointer();
                         if (ptr->mp4DecInitFlag == 1)
                         {
-                            DLL.codecDecodeMpeg4Close(ptr->mp4DecParam);
+                            Module1.codecDecodeMpeg4Close(ptr->mp4DecParam);
                             ptr->mp4DecInitFlag = 0;
                         }
 
                         if (ptr->g726DecInitFlag == 1)
                         {
-                            DLL.codecDecodeG726Close(ptr->g726DecParam);
+                            Module1.codecDecodeG726Close(ptr->g726DecParam);
                             ptr->g726DecInitFlag = 0;
                         }
                     }

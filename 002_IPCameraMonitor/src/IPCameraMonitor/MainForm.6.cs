@@ -24,15 +24,15 @@ namespace IPCameraMonitor
                 {
                     flag = true;
                 }
-                if (this.m_CameraStatusList[index].bActive)
+                if (m_CameraStatusList[index].bActive)
                 {
                     string strPath;
                     // Active recording (neither idle nor file-full) lights the M/S/E labels from
                     // bits 1, 2 and 4 of iRecTypeStatus. Example: a value of 5 turns M and E red
                     // and leaves S white.
-                    if ((this.m_CameraStatusList[index].RecStatus != RecordingStatus.RecNothing) && (this.m_CameraStatusList[index].RecStatus != RecordingStatus.RecFileFull))
+                    if ((m_CameraStatusList[index].RecStatus != RecordingStatus.NotReady) && (m_CameraStatusList[index].RecStatus != RecordingStatus.RecFileFull))
                     {
-                        if ((this.m_CameraStatusList[index].iRecTypeStatus & 1) != 0)
+                        if ((m_CameraStatusList[index].iRecTypeStatus & 1) != 0)
                         {
                             this.m_CameraInfoBarList[index].lblM.ForeColor = Color.Red;
                         }
@@ -40,7 +40,7 @@ namespace IPCameraMonitor
                         {
                             this.m_CameraInfoBarList[index].lblM.ForeColor = Color.White;
                         }
-                        if ((this.m_CameraStatusList[index].iRecTypeStatus & 2) != 0)
+                        if ((m_CameraStatusList[index].iRecTypeStatus & 2) != 0)
                         {
                             this.m_CameraInfoBarList[index].lblS.ForeColor = Color.Red;
                         }
@@ -48,7 +48,7 @@ namespace IPCameraMonitor
                         {
                             this.m_CameraInfoBarList[index].lblS.ForeColor = Color.White;
                         }
-                        if ((this.m_CameraStatusList[index].iRecTypeStatus & 4) != 0)
+                        if ((m_CameraStatusList[index].iRecTypeStatus & 4) != 0)
                         {
                             this.m_CameraInfoBarList[index].lblE.ForeColor = Color.Red;
                         }
@@ -56,7 +56,7 @@ namespace IPCameraMonitor
                         {
                             this.m_CameraInfoBarList[index].lblE.ForeColor = Color.White;
                         }
-                        _RECORDING_SETTING recordSetting = this.m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[index];
+                        _RECORDING_SETTING recordSetting = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[index];
                         strPath = Module1.GetRecSavePath(recordSetting.strSavePosition, index, false);
                         this.DisplayDiskInfo_PBar(index, strPath, recordSetting.iRBS, recordSetting.iRBC);
                     }
@@ -65,12 +65,12 @@ namespace IPCameraMonitor
                         this.m_CameraInfoBarList[index].lblM.ForeColor = Color.White;
                         this.m_CameraInfoBarList[index].lblS.ForeColor = Color.White;
                         this.m_CameraInfoBarList[index].lblE.ForeColor = Color.White;
-                        _RECORDING_SETTING record = this.m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[index];
+                        _RECORDING_SETTING record = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[index];
                         strPath = Module1.GetRecSavePath(record.strSavePosition, index, false);
                         this.DisplayDiskInfo_PBar(index, strPath, record.iRBS, record.iRBC);
                         // A full record file disables that camera's REC check box. Nothing in this
                         // handler enables it again.
-                        if (this.m_CameraStatusList[index].RecStatus == RecordingStatus.RecFileFull)
+                        if (m_CameraStatusList[index].RecStatus == RecordingStatus.RecFileFull)
                         {
                             this.m_pRECCheckBoxTransition[index].UsedEnable = false;
                         }
@@ -381,13 +381,13 @@ namespace IPCameraMonitor
                         // Items are always removed from the queue, even while the pop-up is
                         // closed. Events raised with no pop-up showing are dropped rather than
                         // kept for later.
-                        if (!this.m_PopupWindow.IsPopupWindowClose())
+                        if (!m_PopupWindow.IsPopupWindowClose())
                         {
                             // An empty location falls back to the camera's display name, so iCamNo
                             // must be a valid index whenever strLocation is empty.
                             if (data.strLocation.Length == 0)
                             {
-                                str = this.m_CameraStatusList[data.iCamNo].strName;
+                                str = m_CameraStatusList[data.iCamNo].strName;
                             }
                             else
                             {
@@ -409,7 +409,7 @@ namespace IPCameraMonitor
                     ControlMODE eMode = this.m_AppStatus.ControlMode;
                     // Queued items are always consumed. They reach the list view only in Live, PTZ
                     // or no mode, so events arriving during playback never show in that view.
-                    if (((eMode == ControlMODE.Live) || (eMode == ControlMODE.PTZ)) || (eMode == ControlMODE.none))
+                    if (((eMode == ControlMODE.Live) || (eMode == ControlMODE.PTZ)) || (eMode == ControlMODE.LogOUT))
                     {
                         this.AddEventListView((_EVENT_ITEM) this.m_EventList_Add[0], CAPTURE_AUDIO_INTERVAL, 50);
                     }
@@ -472,7 +472,7 @@ namespace IPCameraMonitor
         {
             // Pan, tilt and zoom always act on the camera selected in single-channel view.
             int i1chSelectedNo = this.m_AppStatus.i1chSelectedNo;
-            void* pSystemInfo = this.m_CameraStatusList[i1chSelectedNo].pSystemInfo;
+            void* pSystemInfo = m_CameraStatusList[i1chSelectedNo].pSystemInfo;
             // A camera with no handle ignores the button. Each PTZ button sets exactly one of the
             // six direction or zoom arguments to 1.
             if (pSystemInfo != null)
@@ -484,7 +484,7 @@ namespace IPCameraMonitor
         private unsafe void btnPTLeft_Click(object sender, EventArgs e)
         {
             int i1chSelectedNo = this.m_AppStatus.i1chSelectedNo;
-            void* pSystemInfo = this.m_CameraStatusList[i1chSelectedNo].pSystemInfo;
+            void* pSystemInfo = m_CameraStatusList[i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
                 Module1.netCameraPTZSet(pSystemInfo, 0, 1, 0, 0, 0, 0);
@@ -494,7 +494,7 @@ namespace IPCameraMonitor
         private unsafe void btnPTDown_Click(object sender, EventArgs e)
         {
             int i1chSelectedNo = this.m_AppStatus.i1chSelectedNo;
-            void* pSystemInfo = this.m_CameraStatusList[i1chSelectedNo].pSystemInfo;
+            void* pSystemInfo = m_CameraStatusList[i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
                 Module1.netCameraPTZSet(pSystemInfo, 0, 0, 0, 1, 0, 0);
@@ -504,7 +504,7 @@ namespace IPCameraMonitor
         private unsafe void btnPTRight_Click(object sender, EventArgs e)
         {
             int i1chSelectedNo = this.m_AppStatus.i1chSelectedNo;
-            void* pSystemInfo = this.m_CameraStatusList[i1chSelectedNo].pSystemInfo;
+            void* pSystemInfo = m_CameraStatusList[i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
                 Module1.netCameraPTZSet(pSystemInfo, 1, 0, 0, 0, 0, 0);
@@ -514,7 +514,7 @@ namespace IPCameraMonitor
         private unsafe void btnZMinus_Click(object sender, EventArgs e)
         {
             int i1chSelectedNo = this.m_AppStatus.i1chSelectedNo;
-            void* pSystemInfo = this.m_CameraStatusList[i1chSelectedNo].pSystemInfo;
+            void* pSystemInfo = m_CameraStatusList[i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
                 Module1.netCameraPTZSet(pSystemInfo, 0, 0, 0, 0, 0, 1);
@@ -524,7 +524,7 @@ namespace IPCameraMonitor
         private unsafe void btnZPlus_Click(object sender, EventArgs e)
         {
             int i1chSelectedNo = this.m_AppStatus.i1chSelectedNo;
-            void* pSystemInfo = this.m_CameraStatusList[i1chSelectedNo].pSystemInfo;
+            void* pSystemInfo = m_CameraStatusList[i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
                 Module1.netCameraPTZSet(pSystemInfo, 0, 0, 0, 0, 1, 0);
@@ -678,7 +678,7 @@ namespace IPCameraMonitor
                 }
                 else
                 {
-                    pathName = Module1.GetRecSavePath(this.m_CameraStatusList[index].RecSetting.strSavePosition, index, false);
+                    pathName = Module1.GetRecSavePath(m_CameraStatusList[index].RecSetting.strSavePosition, index, false);
                 }
                 // An empty path skips the camera without an error. Only a failed load adds a
                 // read-error item to the live list.
@@ -690,9 +690,9 @@ namespace IPCameraMonitor
                     item.iCameraNo = index;
                     // A camera with no name is shown as Channel1 … Channel8, i.e. the zero-based
                     // index plus one.
-                    if ((this.m_CameraStatusList[index].strName != string.Empty) && (this.m_CameraStatusList[index].strName != null))
+                    if ((m_CameraStatusList[index].strName != string.Empty) && (m_CameraStatusList[index].strName != null))
                     {
-                        item.strCameraName = string.Copy(this.m_CameraStatusList[index].strName);
+                        item.strCameraName = string.Copy(m_CameraStatusList[index].strName);
                     }
                     else
                     {
@@ -701,7 +701,7 @@ namespace IPCameraMonitor
                     }
                     item.Group = 0x40000000;
                     item.Type = EventType.EventFileReadError;
-                    item.strEventInfo = this.m_rm.GetString("evt_EventFileReadError_Str");
+                    item.strEventInfo = m_rm.GetString("evt_EventFileReadError_Str");
                     // The live event list is shared with other threads, so every add is made under
                     // m_AppEventMutex.
                     this.m_AppEventMutex.WaitOne();
@@ -720,7 +720,7 @@ namespace IPCameraMonitor
             }
             else
             {
-                path = this.m_strDefaultFilePath;
+                path = m_strDefaultFilePath;
             }
             if (!this.m_pFileEventList.FlushLoad(path, time3))
             {
@@ -728,10 +728,10 @@ namespace IPCameraMonitor
                 DateTime time5 = DateTime.Now;
                 item2.dtEvent = time5;
                 item2.iCameraNo = -1;
-                item2.strCameraName = this.m_rm.GetString("evt_Application_Str");
+                item2.strCameraName = m_rm.GetString("evt_Application_Str");
                 item2.Group = 0x40000000;
                 item2.Type = EventType.EventFileReadError;
-                item2.strEventInfo = this.m_rm.GetString("evt_EventFileReadError_Str");
+                item2.strEventInfo = m_rm.GetString("evt_EventFileReadError_Str");
                 this.m_AppEventMutex.WaitOne();
                 this.AddAppEventItem(this.m_EventList_Live, item2);
                 this.m_AppEventMutex.ReleaseMutex();
@@ -754,14 +754,14 @@ namespace IPCameraMonitor
             int index = 0;
             do
             {
-                void* pSystemInfo = this.m_CameraStatusList[index].pSystemInfo;
+                void* pSystemInfo = m_CameraStatusList[index].pSystemInfo;
                 // A callback is registered only for an active camera with a handle that has none
                 // yet. Cameras already registered are skipped on later ticks.
-                if ((this.m_CameraStatusList[index].bActive == flag) && ((pSystemInfo != null) && !this.m_CameraStatusList[index].bEventCallBackEnable))
+                if ((m_CameraStatusList[index].bActive == flag) && ((pSystemInfo != null) && !m_CameraStatusList[index].bEventCallBackEnable))
                 {
                     if (Module1.netEventCallBackSet(pSystemInfo, ((IntPtr) this.m_ipEventCallBackProc).ToPointer()) == 1)
                     {
-                        this.m_CameraStatusList[index].bEventCallBackEnable = true;
+                        m_CameraStatusList[index].bEventCallBackEnable = true;
                     }
                     else
                     {

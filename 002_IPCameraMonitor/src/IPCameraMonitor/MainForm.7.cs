@@ -476,6 +476,27 @@ namespace IPCameraMonitor
             RecFileFull = 3		//녹화 위한 파일이 없음
         }
 
+        /// <summary>
+        /// Bits of CameraStatus.iRecTypeStatus, as RECORDING_MANUAL / _SCHEDULE / _EVENT.
+        /// </summary>
+        private enum RECTYPE_STATUS
+        {
+            RECMANUAL = 1,
+            RECSCHEDULE = 2,
+            RECEVENT = 4
+        }
+
+        /// <summary>
+        /// Slots of a day's RecordEvent.ScheduleSetting: 0 schedules recording, 1-3 gate camera events.
+        /// </summary>
+        private enum RECORDEVENT_STATUS
+        {
+            Recording,
+            MotionDetection,
+            AudioDetection,
+            SensorDetection
+        }
+
         private enum PlayStatus
         {
             playStop,
@@ -491,7 +512,8 @@ namespace IPCameraMonitor
             Live_1ch,
             Play_1ch,
             Mapping,
-            NonActive
+            NonActive,
+            None
         }
 
         //데이터 수신용 버퍼 상태값

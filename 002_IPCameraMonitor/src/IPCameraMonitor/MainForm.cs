@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Threading;
 using System.Management;
+using MonitoringSystemSoftware;
 
 namespace IPCameraMonitor
 {
@@ -288,7 +289,7 @@ namespace IPCameraMonitor
 
 		private int					m_iEventItemSaveInterval;
 
-		private CControlOperationDefine		m_pControlOperationDefine = new CControlOperationDefine();
+		private CControlOperationDefine		m_pControlOperationDefine;
 
 		private CSPKCheckBoxTransition[]	m_pSPKCheckBoxTransition;
 		private CMICCheckBoxTransition[]	m_pMICCheckBoxTransition;

@@ -489,4 +489,28 @@ namespace MonitoringSystemSoftware
 			}
 		}
 	}
+
+	public delegate bool ControlOperationGetDelegate(Control _control);
+	public delegate void ControlOperationSetDelegate(Control _control, bool _value);
+	public delegate Color ControlOperationForeColorGetDelegate(Control _control);
+	public delegate void ControlOperationForeColorDelegate(Control _control, Color _color);
+	public delegate bool CheckBoxCheckedGetDelegate(CheckBox _control);
+	public delegate void CheckBoxOperationSetDelegate(CheckBox _control, bool _value);
+	public delegate void ProgressBarForeColorDelegate(ProgressBar _control, Color _color);
+	public delegate DateTime ControlOperationGetDateTimeDelegate(DateTimePicker _control);
+	public delegate void DateTimePickerOperationValueDelegate(DateTimePicker _control, DateTime _value);
+	public delegate void ListViewOperationItemClearDelegate(ListView _control);
+	public delegate void PictureBoxOperationRefreshDelegate(PictureBox _control);
+	public delegate void RadioButtonOperationCheckedDelegate(RadioButton _control, bool _value);
+	public delegate int ControlOperationGetInt32Delegate(Control _control);
+	public delegate void ControlOperationSetInt32Delegate(Control _control, int _value);
+	public delegate string ControlOperationGetStringDelegate(Control _control);
+	public delegate void ControlOperationSetStringDelegate(Control _control, string _value);
+	public delegate void PictureBoxOperationSetSizeModeDelegate(PictureBox _control, PictureBoxSizeMode _mode);
+	public delegate void PictureBoxOperationSetImageDelegate(PictureBox _control, Image _image);
+	public delegate void ApplicationOperationSetCursor(Cursor _cursor);
+	public delegate void ProgressBarValueDelegate(ProgressBar _control, int _value);
+	public delegate void ProgressBarStyleDelegate(ProgressBar _control, ProgressBarStyle _style);
+	public delegate void ControlOperationSetSizeDelegate(Control _control, Size _size);
+	public delegate Size ControlOperationGetSizeDelegate(Control _control);
 }

@@ -1,0 +1,568 @@
+// Native types and members that Module1 of 001_part uses: opaque structs sized by the (32-bit) offsets the code reads.
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal partial class Module1
+{
+	internal static uint __native_dllmain_reason;
+
+	internal static uint __native_vcclrit_reason;
+
+	internal static __enative_startup_state __native_startup_state;
+
+	internal static bool ph;
+
+	internal static bool pj;
+
+	internal static bool pi;
+
+	internal static bool ps;
+
+	internal static int pk;
+
+	internal unsafe static delegate*<void>* pz;
+
+	internal unsafe static delegate*<void>* qa;
+
+	internal static uint py;
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool bbg();
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool bbh();
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void bbk();
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void bby(b.LanguageSupport* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void bcb();
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void _app_exit_callback();
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void _exit_callback();
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int _atexit_m_appdomain(delegate*<void> param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void bcr();
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool bcn();
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void bcm();
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void bcz(b.m* param0, object param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void bhn(int param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void bfy();
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void bla();
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void blv();
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.cn* bga(std.ez* param0, uint param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.dr* blc(std.mm* param0, uint param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint* blx(std.mt* param0, uint param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern uint* bkr(std.ml* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void bmd(std.mp* param0, int param1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void bow(std.mp* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern CIPSocketReceiveCtrlTCP* brn(CIPSocketReceiveCtrlTCP* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void brp(CIPSocketReceiveCtrlTCP* param0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void bsx(CCameraInfo* param0, sbyte* param1);
+}
+
+internal enum __enative_startup_state
+{
+	__uninitialized,
+	__initializing,
+	__initialized
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+internal struct i
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+internal struct CCameraCtrl
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+internal struct CInnerCameraCtrl
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 40)]
+internal struct CCameraInfo
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 1572)]
+internal struct CInnerEventProtocol
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+internal struct CIPSocketBase
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 60)]
+internal struct CIPSocketReceiveCtrlTCP
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 56)]
+internal struct CIPSocketReceiveCtrlUDP
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 64)]
+internal struct THREAD_PARAM
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 552)]
+internal struct CCmdCore
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 196)]
+internal struct CDownloadFile
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct CSetupComControl
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct CRebootParam
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct CAddressParam
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct tagVARIANT
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+internal struct HKEY__
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 12)]
+internal struct _SECURITY_ATTRIBUTES
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 20)]
+internal struct _OVERLAPPED
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct _LARGE_INTEGER
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 24)]
+internal struct _RTL_CRITICAL_SECTION
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 32)]
+internal struct _iobuf
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct sockaddr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+internal struct in_addr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct hostent
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 260)]
+internal struct fd_set
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct timeval
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 400)]
+internal struct WSAData
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 44)]
+internal struct _WSANETWORKEVENTS
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 628)]
+internal struct _WSAPROTOCOL_INFOW
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct _s__ThrowInfo
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct _EXCEPTION_POINTERS
+{
+}
+
+namespace std
+{
+	[StructLayout(LayoutKind.Sequential, Size = 28)]
+	internal struct cn
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 28)]
+	internal struct dr
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 12)]
+	internal struct exception
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 40)]
+	internal struct logic_error
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 40)]
+	internal struct runtime_error
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
+	internal struct ew
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
+	internal struct mj
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
+	internal struct mr
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 20)]
+	internal struct mk
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct ez
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct mm
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct mt
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct fe
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct mq
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct mw
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	internal struct cj
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	internal struct fj
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	internal struct md
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	internal struct mx
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	internal struct mz
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	internal struct me
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct fk
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct my
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct na
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct mv
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 12)]
+	internal struct mo
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 12)]
+	internal struct mp
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 12)]
+	internal struct ms
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 12)]
+	internal struct ml
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct ex
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct fg
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct _Container_base
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct _Iterator_base
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct random_access_iterator_tag
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct forward_iterator_tag
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct _Nonscalar_ptr_iterator_tag
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct _Scalar_ptr_iterator_tag
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct _Swap_move_tag
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct _Undefined_move_tag
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct _Unchanged_checked_iterator_base_type_tag
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct _Range_checked_iterator_tag
+	{
+	}
+}
+
+namespace ATL
+{
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CAtlException
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CComBSTR
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
+	internal struct CComVariant
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CHandle
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CRegKey
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 260)]
+	internal struct kr
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct CAtlReleaseManagedClassFactories
+	{
+	}
+}
+
+namespace b
+{
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct LanguageSupport
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct m
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct Progress
+	{
+		internal enum State
+		{
+			NotStarted,
+			Started,
+			Finished
+		}
+	}
+
+	internal class ThisModule
+	{
+	}
+}

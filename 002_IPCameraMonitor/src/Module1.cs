@@ -438,6 +438,39 @@ internal partial class Module1
     /// Builds "&lt;SrcPath&gt;\ChannelN" with N counted from 1; for example "D:\Rec" or "D:\Rec\"
     /// with channel 0 both give "D:\Rec\Channel1". A null or empty SrcPath gives an empty string.
     /// </summary>
+    /// <summary>
+    /// Opens a session with the camera (address, HTTP port, login ID and password of the setting):
+    /// up to iTryCount tries, iWaitTime ms apart. Null when the camera can't be reached or refuses.
+    /// The caller closes the session with netCameraClose.
+    /// </summary>
+    internal static unsafe void* CameraLogin(_CAMERA_SETTING setting, int iWaitTime, int iTryCount)
+    {
+        byte[] ip = Encoding.ASCII.GetBytes((setting.CameraListTab.strIPAddress ?? "") + "\0");
+        byte[] port = Encoding.ASCII.GetBytes((setting.CameraListTab.strHttpPort ?? "") + "\0");
+        byte[] id = Encoding.ASCII.GetBytes((setting.CameraExt.cameraLoginID ?? "") + "\0");
+        byte[] pass = Encoding.ASCII.GetBytes((setting.CameraExt.cameraLoginPASS ?? "") + "\0");
+        for (int i = 0; i < iTryCount; i++)
+        {
+            if (i > 0)
+            {
+                Thread.Sleep(iWaitTime);
+            }
+            void* info = null;
+            fixed (byte* pIp = ip, pPort = port, pId = id, pPass = pass)
+            {
+                if (netCameraIPSet(pIp, pPort, &info) == 1)
+                {
+                    if (netCameraBasicAttestationSet(info, pId, pPass) == 1)
+                    {
+                        return info;
+                    }
+                    netCameraClose(info);
+                }
+            }
+        }
+        return null;
+    }
+
     internal static string GetRecSavePath(string SrcPath, int ChannelNo, bool IsCreateDirectory)
     {
         string path;

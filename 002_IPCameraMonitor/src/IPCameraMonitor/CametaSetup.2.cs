@@ -35,18 +35,18 @@ namespace IPCameraMonitor {
                 // Localized strings are loaded per tab from the same resource manager. This has to
                 // run after InitializeComponent, because it writes into controls that only exist
                 // once the designer code has built them.
-                this.LoadCameraListTabString(this.m_rm);
-                this.LoadConnectTabString(this.m_rm);
-                this.LoadDisplayTabString(this.m_rm);
-                this.LoadAccountControlTabString(this.m_rm);
-                this.LoadSchedule1TabString(this.m_rm);
-                this.LoadSchedule2TabString(this.m_rm);
-                this.LoadSchedule3TabString(this.m_rm);
+                this.LoadCameraListTabString(m_rm);
+                this.LoadConnectTabString(m_rm);
+                this.LoadDisplayTabString(m_rm);
+                this.LoadAccountControlTabString(m_rm);
+                this.LoadSchedule1TabString(m_rm);
+                this.LoadSchedule2TabString(m_rm);
+                this.LoadSchedule3TabString(m_rm);
                 // The caller's settings object is stored as a reference, not copied. Edits made
                 // through this field are visible to the caller.
                 this.m_CameraSettingAll = CameraSettingAll;
                 this.m_FinishFlag = false;
-                this.m_bDoneErrorMessage = false;
+                m_bDoneErrorMessage = false;
                 this.m_AllSendSettingFlag = false;
                 // A null drag start point means no drag is in progress. Mouse handlers can test it
                 // before using a start position.

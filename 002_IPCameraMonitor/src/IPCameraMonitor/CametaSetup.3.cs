@@ -1333,7 +1333,6 @@ namespace IPCameraMonitor
 									resources.GetString("cbo_Ch8Basic_PriorityCodec.Items1")});
 			resources.ApplyResources(this.cbo_Ch8Basic_PriorityCodec, "cbo_Ch8Basic_PriorityCodec");
 			this.cbo_Ch8Basic_PriorityCodec.Name = "cbo_Ch8Basic_PriorityCodec";
-			this.cbo_Ch8Basic_PriorityCodec.SelectionChangeCommitted += new System.EventHandler(this.cbo_SelectCamera1_SelectionChangeCommitted);
 			// 
 			// cbo_Ch7Basic_PriorityCodec
 			// 
@@ -1344,7 +1343,6 @@ namespace IPCameraMonitor
 									resources.GetString("cbo_Ch7Basic_PriorityCodec.Items1")});
 			resources.ApplyResources(this.cbo_Ch7Basic_PriorityCodec, "cbo_Ch7Basic_PriorityCodec");
 			this.cbo_Ch7Basic_PriorityCodec.Name = "cbo_Ch7Basic_PriorityCodec";
-			this.cbo_Ch7Basic_PriorityCodec.SelectionChangeCommitted += new System.EventHandler(this.cbo_SelectCamera1_SelectionChangeCommitted);
 			// 
 			// cbo_Ch6Basic_PriorityCodec
 			// 
@@ -1355,7 +1353,6 @@ namespace IPCameraMonitor
 									resources.GetString("cbo_Ch6Basic_PriorityCodec.Items1")});
 			resources.ApplyResources(this.cbo_Ch6Basic_PriorityCodec, "cbo_Ch6Basic_PriorityCodec");
 			this.cbo_Ch6Basic_PriorityCodec.Name = "cbo_Ch6Basic_PriorityCodec";
-			this.cbo_Ch6Basic_PriorityCodec.SelectionChangeCommitted += new System.EventHandler(this.cbo_SelectCamera1_SelectionChangeCommitted);
 			// 
 			// cbo_Ch5Basic_PriorityCodec
 			// 
@@ -1366,7 +1363,6 @@ namespace IPCameraMonitor
 									resources.GetString("cbo_Ch5Basic_PriorityCodec.Items1")});
 			resources.ApplyResources(this.cbo_Ch5Basic_PriorityCodec, "cbo_Ch5Basic_PriorityCodec");
 			this.cbo_Ch5Basic_PriorityCodec.Name = "cbo_Ch5Basic_PriorityCodec";
-			this.cbo_Ch5Basic_PriorityCodec.SelectionChangeCommitted += new System.EventHandler(this.cbo_SelectCamera1_SelectionChangeCommitted);
 			// 
 			// cbo_Ch4Basic_PriorityCodec
 			// 
@@ -1377,7 +1373,6 @@ namespace IPCameraMonitor
 									resources.GetString("cbo_Ch4Basic_PriorityCodec.Items1")});
 			resources.ApplyResources(this.cbo_Ch4Basic_PriorityCodec, "cbo_Ch4Basic_PriorityCodec");
 			this.cbo_Ch4Basic_PriorityCodec.Name = "cbo_Ch4Basic_PriorityCodec";
-			this.cbo_Ch4Basic_PriorityCodec.SelectionChangeCommitted += new System.EventHandler(this.cbo_SelectCamera1_SelectionChangeCommitted);
 			// 
 			// cbo_Ch3Basic_PriorityCodec
 			// 
@@ -1388,7 +1383,6 @@ namespace IPCameraMonitor
 									resources.GetString("cbo_Ch3Basic_PriorityCodec.Items1")});
 			resources.ApplyResources(this.cbo_Ch3Basic_PriorityCodec, "cbo_Ch3Basic_PriorityCodec");
 			this.cbo_Ch3Basic_PriorityCodec.Name = "cbo_Ch3Basic_PriorityCodec";
-			this.cbo_Ch3Basic_PriorityCodec.SelectionChangeCommitted += new System.EventHandler(this.cbo_SelectCamera1_SelectionChangeCommitted);
 			// 
 			// cbo_Ch2Basic_PriorityCodec
 			// 
@@ -1399,7 +1393,6 @@ namespace IPCameraMonitor
 									resources.GetString("cbo_Ch2Basic_PriorityCodec.Items1")});
 			resources.ApplyResources(this.cbo_Ch2Basic_PriorityCodec, "cbo_Ch2Basic_PriorityCodec");
 			this.cbo_Ch2Basic_PriorityCodec.Name = "cbo_Ch2Basic_PriorityCodec";
-			this.cbo_Ch2Basic_PriorityCodec.SelectionChangeCommitted += new System.EventHandler(this.cbo_SelectCamera1_SelectionChangeCommitted);
 			// 
 			// cbo_Ch1Basic_PriorityCodec
 			// 
@@ -1410,7 +1403,6 @@ namespace IPCameraMonitor
 									resources.GetString("cbo_Ch1Basic_PriorityCodec.Items1")});
 			resources.ApplyResources(this.cbo_Ch1Basic_PriorityCodec, "cbo_Ch1Basic_PriorityCodec");
 			this.cbo_Ch1Basic_PriorityCodec.Name = "cbo_Ch1Basic_PriorityCodec";
-			this.cbo_Ch1Basic_PriorityCodec.SelectionChangeCommitted += new System.EventHandler(this.cbo_SelectCamera1_SelectionChangeCommitted);
 			// 
 			// cbo_SelectCamera1
 			// 

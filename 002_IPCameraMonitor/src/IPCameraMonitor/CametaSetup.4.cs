@@ -185,7 +185,7 @@ namespace IPCameraMonitor
 				TextBox textCameraName = this.m_CameraSettingList[i].textCameraName;
 				value.strCameraName = textCameraName.Text;
 				int selectedIndex = this.m_CameraSettingList[i].cboSelectCamera.SelectedIndex;
-				value.strSelectCameraMAC = this.GetSelectCameraCB_MacAddr(this.m_CameraSettingAll.CameraSettingList, selectedIndex);
+				value.strSelectCameraMAC = GetSelectCameraCB_MacAddr(this.m_CameraSettingAll.CameraSettingList, selectedIndex);
 				decimal value2 = this.m_CameraSettingList[i].numPort.Value;
 				value.iPort = Decimal.ToInt32(value2);
 				ComboBox cboPriorityCodec = this.m_CameraSettingList[i].cboPriorityCodec;

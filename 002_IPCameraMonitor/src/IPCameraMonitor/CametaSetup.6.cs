@@ -31,7 +31,7 @@ namespace IPCameraMonitor
                 pen.DashStyle = DashStyle.Dot;
                 for (index = 0; index < (this.m_ScTypeInfo.Length - 1); index++)
                 {
-                    num4 = this.m_ScTypeInfo[index].iArea_End + this.liScheduleLocation_Y;
+                    num4 = this.m_ScTypeInfo[index].iArea_End + liScheduleLocation_Y;
                     graphics.DrawLine(pen, 7, num4, 0x3c7, num4);
                 }
                 if (pen != null)
@@ -77,7 +77,7 @@ namespace IPCameraMonitor
             int num2;
             _SCHEDULE_LIST_DAY[] _TscheduleList;
             PictureBox[] boxArray;
-            if (Tab == ScheduleTab.tab_SC2)
+            if (Tab == ScheduleTab.Tab2)
             {
                 boxArray = this.m_Schedule2PicBoxList;
                 _TscheduleList = this.m_CameraSettingAll.RegisteredCameraSetting.ScheduleSetting.ScheduleListCamera[iCameraNo].RecordEventList;
@@ -141,17 +141,17 @@ namespace IPCameraMonitor
             {
                 if (Module1.ChangeMD5(text) != this.m_CameraSettingAll.RegisteredCameraSetting.LoginSetting.ID_Password_Admin.UserPassword)
                 {
-                    builder.Append(this.m_rm.GetString("msg_AdminPrePasswordWrong"));
+                    builder.Append(m_rm.GetString("msg_AdminPrePasswordWrong"));
                     flag = false;
                 }
                 else if (str2 == "")
                 {
-                    builder.Append(this.m_rm.GetString("msg_AdminNewPasswordEmpty"));
+                    builder.Append(m_rm.GetString("msg_AdminNewPasswordEmpty"));
                     flag = false;
                 }
                 else if (str2 != str3)
                 {
-                    builder.Append(this.m_rm.GetString("msg_AdminPasswordCmpDifferent"));
+                    builder.Append(m_rm.GetString("msg_AdminPasswordCmpDifferent"));
                     flag = false;
                 }
             }
@@ -161,19 +161,19 @@ namespace IPCameraMonitor
             {
                 if (str4 == "")
                 {
-                    builder.Append(this.m_rm.GetString("msg_UserNewPasswordEmpty"));
+                    builder.Append(m_rm.GetString("msg_UserNewPasswordEmpty"));
                     flag = false;
                 }
                 else if (str4 != str5)
                 {
-                    builder.Append(this.m_rm.GetString("msg_UserPasswordCmpDifferent"));
+                    builder.Append(m_rm.GetString("msg_UserPasswordCmpDifferent"));
                     flag = false;
                 }
             }
-            if ((builder.ToString() != "") && (this.m_bDoneErrorMessage != flag2))
+            if ((builder.ToString() != "") && (m_bDoneErrorMessage != flag2))
             {
-                MessageBox.Show(builder.ToString(), this.m_rm.GetString("msg_Title"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                this.m_bDoneErrorMessage = true;
+                MessageBox.Show(builder.ToString(), m_rm.GetString("msg_Title"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                m_bDoneErrorMessage = true;
                 flag = false;
             }
             return flag;
@@ -368,7 +368,7 @@ namespace IPCameraMonitor
             MainForm mainform = (MainForm) this.Owner;
             if (MainForm.m_bLiveStatus)
             {
-                MessageBox.Show(this.m_rm.GetString("msg_CannotDeleteFile_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(m_rm.GetString("msg_CannotDeleteFile_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return 0;
             }
             if (this.m_RecordingSettingList[iCamNo].textSavePosition.Text == null)
@@ -377,12 +377,12 @@ namespace IPCameraMonitor
             }
             if (this.m_RecordingSettingList[iCamNo].textSavePosition.Text == string.Empty)
             {
-                MessageBox.Show(this.m_rm.GetString("msg_EmptyPath_Str"), "MSS", MessageBoxButtons.OK);
+                MessageBox.Show(m_rm.GetString("msg_EmptyPath_Str"), "MSS", MessageBoxButtons.OK);
                 return -10;
             }
             if (bConfirm)
             {
-                if (MessageBox.Show(this.m_rm.GetString("msg_DeleteFile_Str"), "MSS", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) != DialogResult.OK)
+                if (MessageBox.Show(m_rm.GetString("msg_DeleteFile_Str"), "MSS", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) != DialogResult.OK)
                 {
                     return 0;
                 }
@@ -408,12 +408,12 @@ namespace IPCameraMonitor
             {
                 if (num == -1)
                 {
-                    MessageBox.Show(string.Format(this.m_rm.GetString("msg_CannotFind_Str"), this.m_RecordingSettingList[iCamNo].textSavePosition.Text), "MSS", MessageBoxButtons.OK);
+                    MessageBox.Show(string.Format(m_rm.GetString("msg_CannotFind_Str"), this.m_RecordingSettingList[iCamNo].textSavePosition.Text), "MSS", MessageBoxButtons.OK);
                     return num;
                 }
                 if (num == -2)
                 {
-                    MessageBox.Show(this.m_rm.GetString("msg_CannotFindRecFile_Str"), "MSS", MessageBoxButtons.OK);
+                    MessageBox.Show(m_rm.GetString("msg_CannotFindRecFile_Str"), "MSS", MessageBoxButtons.OK);
                     return num;
                 }
             }
@@ -448,10 +448,10 @@ namespace IPCameraMonitor
             bool flag = true;
             if (!Module1.ValidateASCII(textBox.Text))
             {
-                if (this.m_bDoneErrorMessage != flag)
+                if (m_bDoneErrorMessage != flag)
                 {
-                    MessageBox.Show(this.m_rm.GetString("msg_NotASCII_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    this.m_bDoneErrorMessage = true;
+                    MessageBox.Show(m_rm.GetString("msg_NotASCII_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    m_bDoneErrorMessage = true;
                 }
                 this.m_FinishFlag = true;
             }
@@ -462,10 +462,10 @@ namespace IPCameraMonitor
             bool flag = true;
             if ((srcTextBox.Text.Length != 0) && (string.Compare(srcTextBox.Text, dstTextBox.Text, true) == 0))
             {
-                if (this.m_bDoneErrorMessage != flag)
+                if (m_bDoneErrorMessage != flag)
                 {
-                    MessageBox.Show(this.m_rm.GetString("msg_Equal_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    this.m_bDoneErrorMessage = true;
+                    MessageBox.Show(m_rm.GetString("msg_Equal_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    m_bDoneErrorMessage = true;
                 }
                 this.m_FinishFlag = true;
             }
@@ -476,10 +476,10 @@ namespace IPCameraMonitor
             bool flag = true;
             if (textBox.Text.Length <= iMinStringCounts)
             {
-                if (this.m_bDoneErrorMessage != flag)
+                if (m_bDoneErrorMessage != flag)
                 {
-                    MessageBox.Show(this.m_rm.GetString("msg_MinCharCounts_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    this.m_bDoneErrorMessage = true;
+                    MessageBox.Show(m_rm.GetString("msg_MinCharCounts_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    m_bDoneErrorMessage = true;
                 }
                 this.m_FinishFlag = true;
             }

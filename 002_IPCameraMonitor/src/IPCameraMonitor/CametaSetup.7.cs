@@ -489,9 +489,9 @@ namespace IPCameraMonitor
 				{
 					Cursor.Current = Cursors.WaitCursor;
 
-					// Settings are pushed to every camera only when something has set
-					// m_AllSendSettingFlag. The flag is cleared afterwards so the next apply does
-					// not send them again.
+					// Settings are pushed to every camera only after Load has read a settings
+					// file. The flag is cleared afterwards so the next apply does not send them
+					// again.
 					foreach ( _CAMERA_SETTING camSet in m_CameraSettingAll.CameraSettingList )
 					{
 						CameraSetup.netCameraPalamSetAll( camSet );
@@ -1015,6 +1015,7 @@ namespace IPCameraMonitor
 					// Camera files are read from the same folder as the chosen settings file.
 					string strPalFolder = filePath.Substring( 0, nameEndPos + 1 );
 					m_CameraSettingAll.CameraSettingList = GetCameraSettingList( 0, strPalFolder );
+					m_AllSendSettingFlag = true;
 
 					cSetGrp = m_CameraSettingList;
 					for ( grpCnt = 0; grpCnt < cSetGrp.Length; grpCnt++ )

@@ -12,6 +12,7 @@ namespace IPCameraMonitor
         public void StarterThread() { throw new NotImplementedException(); }
         private void ProtocolThread(object obj) { throw new NotImplementedException(); }
         private void StartVideoDecodeThread(int iCamNo) { throw new NotImplementedException(); }
+        private void VideoDecodeThread(object obj) { throw new NotImplementedException(); }
         private void AudioDecodeThread(object obj) { throw new NotImplementedException(); }
         private void CaptureThread() { throw new NotImplementedException(); }
         private void LiveStopThread() { throw new NotImplementedException(); }

@@ -242,7 +242,7 @@ namespace IPCameraMonitor
 		private _MAPPING_SETTING	m_MappingSetting;
 
 		//icon brink counter in taskbar
-		private int[]				m_iBrinkCountList = new int[]{0, 0, 0};
+		private int[]				m_iBrinkCountList = new int[CAMERA_NUM_MAX];
 		private int					m_ScaleWidth, m_ScaleHeight;
 		/// <summary>
 		/// One entry per camera, so both arrays must keep CAMERA_NUM_MAX (8) elements.

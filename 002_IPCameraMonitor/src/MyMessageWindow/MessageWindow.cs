@@ -17,8 +17,7 @@ namespace MyMessageWindow
 			text_Message = new TextBox();
 			text_Message.Multiline = true;
 			text_Message.ReadOnly = true;
-			text_Message.ScrollBars = ScrollBars.Both;
-			text_Message.WordWrap = false;
+			text_Message.ScrollBars = ScrollBars.Vertical;
 			text_Message.Location = new Point(8, 8);
 			text_Message.Size = new Size(464, 208);
 			text_Message.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;

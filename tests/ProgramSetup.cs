@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Resources;
+using IPCameraMonitor;
+using MyMessageWindow;
+
+/// <summary>
+/// The static set-up that Module1.Main does before the main window opens, for tests; the settings
+/// folder is a fresh temporary one.
+/// </summary>
+internal static class ProgramSetup
+{
+    private static readonly object sync = new object();
+    private static bool done;
+
+    public static void Init()
+    {
+        lock (sync)
+        {
+            if (done) return;
+            Assembly asm = typeof(MainForm).Assembly;
+            MainForm.m_rm = new ResourceManager("IPCameraMonitor.MainForm_String", asm);
+            MainForm.m_rm_img = new ResourceManager("IPCameraMonitor.MainForm_Images", asm);
+            MainForm.m_msg = new MessageWindow();
+            MainForm.m_PopupWindow = new PopupWindow();
+            MainForm.m_PopupWindow.ChangeEventLevel(1);
+            CametaSetup.m_rm = new ResourceManager("IPCameraMonitor.CametaSetup_String", asm);
+            CametaSetup.m_msg = new MessageWindow();
+            CameraSetup.m_rm = new ResourceManager("IPCameraMonitor.CameraSetup_String", asm);
+            CameraSetup.m_msg = new MessageWindow();
+            MainForm.m_strDefaultFilePath = NewFolder();
+            MainForm.m_CameraSettingAll = new _CAMERA_SETTING_ALL();
+            MainForm.m_CameraSettingAll.RegisteredCameraSetting = new _REGISTERED_CAMERA_SETTING();
+            done = true;
+        }
+    }
+
+    /// <summary>A new empty folder, its path ending with a separator as the program's paths do.</summary>
+    public static string NewFolder()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "ipcm-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(path);
+        return path;
+    }
+}

@@ -204,6 +204,33 @@ static int pio(H h, int g, int slot, int set, const char *f, va_list ap) {
     pthread_mutex_unlock(&msn_lock);
     return 1;
 }
+#define A1(T) T a
+#define A2(T) A1(T), T b
+#define A3(T) A2(T), T c
+#define A4(T) A3(T), T d
+#define A5(T) A4(T), T e
+#define A6(T) A5(T), T f
+#define A7(T) A6(T), T g
+#define A8(T) A7(T), T i
+#define A9(T) A8(T), T j
+#define A10(T) A9(T), T k
+#define A11(T) A10(T), T l
+#define V1 a
+#define V2 V1, b
+#define V3 V2, c
+#define V4 V3, d
+#define V5 V4, e
+#define V6 V5, f
+#define V7 V6, g
+#define V8 V7, i
+#define V9 V8, j
+#define V10 V9, k
+#define V11 V10, l
+#define INTS(n) ("iiiiiiiiiii" + 11 - (n))
+/* netCamera<name>ParamGet(h, int* x n) / ...ParamSet(h, int x n) of one settings group */
+#define PAIR(name, g, n) \
+    API int netCamera##name##ParamGet(H h, A##n(I)) { return pg(h, g, 0, INTS(n), V##n); } \
+    API int netCamera##name##ParamSet(H h, A##n(int)) { return ps(h, g, 0, INTS(n), V##n); }
 static int pg(H h, int g, int slot, const char *f, ...) { va_list ap; va_start(ap, f); int r = pio(h, g, slot, 0, f, ap); va_end(ap); return r; }
 static int ps(H h, int g, int slot, const char *f, ...) { va_list ap; va_start(ap, f); int r = pio(h, g, slot, 1, f, ap); va_end(ap); return r; }
 
@@ -211,24 +238,15 @@ API int netCameraSensorParamGet(H h, int n, I a, I b) { return pg(h, G_SENSOR, n
 API int netCameraSensorParamSet(H h, int n, int a, int b) { return ps(h, G_SENSOR, n, "ii", a, b); }
 API int netCameraAlarmParamGet(H h, int n, I a, I b, I c, I d) { return pg(h, G_ALARM, n, "iiii", a, b, c, d); }
 API int netCameraAlarmParamSet(H h, int n, int a, int b, int c, int d) { return ps(h, G_ALARM, n, "iiii", a, b, c, d); }
-API int netCameraPTZCtrlParamGet(H h, I a, I b, I c, I d, I e, I f, I g, I i, I j) { return pg(h, G_PTZCTRL, 0, "iiiiiiiii", a, b, c, d, e, f, g, i, j); }
-API int netCameraPTZCtrlParamSet(H h, int a, int b, int c, int d, int e, int f, int g, int i, int j) { return ps(h, G_PTZCTRL, 0, "iiiiiiiii", a, b, c, d, e, f, g, i, j); }
-API int netCameraPTZIRISParamGet(H h, I a, I b) { return pg(h, G_PTZIRIS, 0, "ii", a, b); }
-API int netCameraPTZIRISParamSet(H h, int a, int b) { return ps(h, G_PTZIRIS, 0, "ii", a, b); }
-API int netCameraSensorGlobalParamGet(H h, I a, I b) { return pg(h, G_SENSORGLOBAL, 0, "ii", a, b); }
-API int netCameraSensorGlobalParamSet(H h, int a, int b) { return ps(h, G_SENSORGLOBAL, 0, "ii", a, b); }
-API int netCameraEventParamGet(H h, I a) { return pg(h, G_EVENT, 0, "i", a); }
-API int netCameraEventParamSet(H h, int a) { return ps(h, G_EVENT, 0, "i", a); }
-API int netCameraEventBufferParamGet(H h, I a, I b, I c, I d) { return pg(h, G_EVENTBUFFER, 0, "iiii", a, b, c, d); }
-API int netCameraEventBufferParamSet(H h, int a, int b, int c, int d) { return ps(h, G_EVENTBUFFER, 0, "iiii", a, b, c, d); }
-API int netCameraFTPServerParamGet(H h, I a) { return pg(h, G_FTPSERVER, 0, "i", a); }
-API int netCameraFTPServerParamSet(H h, int a) { return ps(h, G_FTPSERVER, 0, "i", a); }
-API int netCameraImageMemoryPeriodParamGet(H h, I a, I b, I c, I d, I e) { return pg(h, G_IMPERIOD, 0, "iiiii", a, b, c, d, e); }
-API int netCameraImageMemoryPeriodParamSet(H h, int a, int b, int c, int d, int e) { return ps(h, G_IMPERIOD, 0, "iiiii", a, b, c, d, e); }
-API int netCameraImageMemoryEventParamGet(H h, I a, I b) { return pg(h, G_IMEVENT, 0, "ii", a, b); }
-API int netCameraImageMemoryEventParamSet(H h, int a, int b) { return ps(h, G_IMEVENT, 0, "ii", a, b); }
-API int netCameraImageMemoryParamGet(H h, I a, I b, I c) { return pg(h, G_IMAGEMEMORY, 0, "iii", a, b, c); }
-API int netCameraImageMemoryParamSet(H h, int a, int b, int c) { return ps(h, G_IMAGEMEMORY, 0, "iii", a, b, c); }
+PAIR(PTZCtrl, G_PTZCTRL, 9)
+PAIR(PTZIRIS, G_PTZIRIS, 2)
+PAIR(SensorGlobal, G_SENSORGLOBAL, 2)
+PAIR(Event, G_EVENT, 1)
+PAIR(EventBuffer, G_EVENTBUFFER, 4)
+PAIR(FTPServer, G_FTPSERVER, 1)
+PAIR(ImageMemoryPeriod, G_IMPERIOD, 5)
+PAIR(ImageMemoryEvent, G_IMEVENT, 2)
+PAIR(ImageMemory, G_IMAGEMEMORY, 3)
 API int netCameraFTPClientPeriodParamGet(H h, I a, S b, I c, I d, I e, I f) { return pg(h, G_FTPCPERIOD, 0, "isiiii", a, b, c, d, e, f); }
 API int netCameraFTPClientPeriodParamSet(H h, int a, S b, int c, int d, int e, int f) { return ps(h, G_FTPCPERIOD, 0, "isiiii", a, b, c, d, e, f); }
 API int netCameraFTPClientEventParamGet(H h, I a, S b, I c) { return pg(h, G_FTPCEVENT, 0, "isi", a, b, c); }
@@ -237,12 +255,9 @@ API int netCameraFTPClientParamGet(H h, I a, S b, S c, S d, I e) { return pg(h, 
 API int netCameraFTPClientParamSet(H h, int a, S b, S c, S d, int e) { return ps(h, G_FTPCLIENT, 0, "isssi", a, b, c, d, e); }
 API int netCameraMotionDetectionParamGet(H h, int n, I a, I b, I c, I d, I e, I f, I g, I i, I j, I k) { return pg(h, G_MOTION, n - 1, "iiiiiiiiii", a, b, c, d, e, f, g, i, j, k); }
 API int netCameraMotionDetectionParamSet(H h, int n, int a, int b, int c, int d, int e, int f, int g, int i, int j, int k) { return ps(h, G_MOTION, n - 1, "iiiiiiiiii", a, b, c, d, e, f, g, i, j, k); }
-API int netCameraMotionDetectionGlobalParamGet(H h, I a, I b, I c, I d, I e, I f) { return pg(h, G_MOTIONGLOBAL, 0, "iiiiii", a, b, c, d, e, f); }
-API int netCameraMotionDetectionGlobalParamSet(H h, int a, int b, int c, int d, int e, int f) { return ps(h, G_MOTIONGLOBAL, 0, "iiiiii", a, b, c, d, e, f); }
-API int netCameraMailPeriodParamGet(H h, I a, I b, I c, I d, I e) { return pg(h, G_MAILPERIOD, 0, "iiiii", a, b, c, d, e); }
-API int netCameraMailPeriodParamSet(H h, int a, int b, int c, int d, int e) { return ps(h, G_MAILPERIOD, 0, "iiiii", a, b, c, d, e); }
-API int netCameraMailEventParamGet(H h, I a, I b, I c) { return pg(h, G_MAILEVENT, 0, "iii", a, b, c); }
-API int netCameraMailEventParamSet(H h, int a, int b, int c) { return ps(h, G_MAILEVENT, 0, "iii", a, b, c); }
+PAIR(MotionDetectionGlobal, G_MOTIONGLOBAL, 6)
+PAIR(MailPeriod, G_MAILPERIOD, 5)
+PAIR(MailEvent, G_MAILEVENT, 3)
 API int netCameraMailParamGet(H h, I a, S b, I c, S d, S e, S f, S g, S i, S j, S k, S l, S m) { return pg(h, G_MAIL, 0, "isisssssssss", a, b, c, d, e, f, g, i, j, k, l, m); }
 API int netCameraMailParamSet(H h, int a, S b, int c, S d, S e, S f, S g, S i, S j, S k, S l, S m) { return ps(h, G_MAIL, 0, "isisssssssss", a, b, c, d, e, f, g, i, j, k, l, m); }
 /* Security list entry n (0-9): Set(ip, mask, allow/deny); Get(allow/deny, ip, mask, in use = 1 when an IP is set). */
@@ -257,26 +272,20 @@ API int netCameraUserParamGet(H h, int n, S a, S b, I c, I d, I e) { return pg(h
 API int netCameraUserParamSet(H h, int n, S a, S b, int c, int d, int e) { return ps(h, G_USER, n, "ssiii", a, b, c, d, e); }
 /* Basic: reverse, zoom, MPEG-4 size code, JPEG size code, frame rate (fps, 0 = 30), priority codec
    (0 MPEG-4, 1 JPEG); Set takes the first five. */
-API int netCameraBasicParamGet(H h, I a, I b, I c, I d, I e, I f) { return pg(h, G_BASIC, 0, "iiiiii", a, b, c, d, e, f); }
-API int netCameraBasicParamSet(H h, int a, int b, int c, int d, int e) { return ps(h, G_BASIC, 0, "iiiii", a, b, c, d, e); }
+API int netCameraBasicParamGet(H h, A6(I)) { return pg(h, G_BASIC, 0, INTS(6), V6); }
+API int netCameraBasicParamSet(H h, A5(int)) { return ps(h, G_BASIC, 0, INTS(5), V5); }
 /* AudioServer: enable, codec (0 A-law, 1 mu-law, 2-5 G.726 16/24/32/40k), duplex. Audio: mic enable,
    input level, speaker enable, output level, audio event enable, threshold, effective time, same time. */
-API int netCameraAudioServerParamGet(H h, I a, I b, I c) { return pg(h, G_AUDIOSERVER, 0, "iii", a, b, c); }
-API int netCameraAudioServerParamSet(H h, int a, int b, int c) { return ps(h, G_AUDIOSERVER, 0, "iii", a, b, c); }
-API int netCameraAudioParamGet(H h, I a, I b, I c, I d, I e, I f, I g, I i) { return pg(h, G_AUDIO, 0, "iiiiiiii", a, b, c, d, e, f, g, i); }
-API int netCameraAudioParamSet(H h, int a, int b, int c, int d, int e, int f, int g, int i) { return ps(h, G_AUDIO, 0, "iiiiiiii", a, b, c, d, e, f, g, i); }
+PAIR(AudioServer, G_AUDIOSERVER, 3)
+PAIR(Audio, G_AUDIO, 8)
 /* Jpeg: enable, ... ; Mpeg4: enable, profile, govl, govs, cbr, bitrate (kbit/s; a frame is kept within
    bitrate*1024/8 bytes), ... */
-API int netCameraJpegParamGet(H h, I a, I b, I c, I d, I e) { return pg(h, G_JPEG, 0, "iiiii", a, b, c, d, e); }
-API int netCameraJpegParamSet(H h, int a, int b, int c, int d, int e) { return ps(h, G_JPEG, 0, "iiiii", a, b, c, d, e); }
-API int netCameraMpeg4ParamGet(H h, I a, I b, I c, I d, I e, I f, I g, I i, I j, I k) { return pg(h, G_MPEG4, 0, "iiiiiiiiii", a, b, c, d, e, f, g, i, j, k); }
-API int netCameraMpeg4ParamSet(H h, int a, int b, int c, int d, int e, int f, int g, int i, int j, int k) { return ps(h, G_MPEG4, 0, "iiiiiiiiii", a, b, c, d, e, f, g, i, j, k); }
-API int netCameraNeImageParamGet(H h, I a, I b, I c, I d, I e, I f, I g, I i, I j, I k, I l) { return pg(h, G_NEIMAGE, 0, "iiiiiiiiiii", a, b, c, d, e, f, g, i, j, k, l); }
-API int netCameraNeImageParamSet(H h, int a, int b, int c, int d, int e, int f, int g, int i, int j, int k, int l) { return ps(h, G_NEIMAGE, 0, "iiiiiiiiiii", a, b, c, d, e, f, g, i, j, k, l); }
+PAIR(Jpeg, G_JPEG, 5)
+PAIR(Mpeg4, G_MPEG4, 10)
+PAIR(NeImage, G_NEIMAGE, 11)
 API int netCameraServerImageParamSet(H h, int a, int b, int c, int d, int e) { return ps(h, G_SERVERIMAGE, 0, "iiiii", a, b, c, d, e); }
 /* StreamingServer: unicast port min, max, RTSP port (netProtocolLiveConnect must use it; default 554). */
-API int netCameraStreamingServerParamGet(H h, I a, I b, I c) { return pg(h, G_STREAMING, 0, "iii", a, b, c); }
-API int netCameraStreamingServerParamSet(H h, int a, int b, int c) { return ps(h, G_STREAMING, 0, "iii", a, b, c); }
+PAIR(StreamingServer, G_STREAMING, 3)
 API int netCameraNTPParamGet(H h, I a, S b, I c) { return pg(h, G_NTP, 0, "isi", a, b, c); }
 API int netCameraNTPParamSet(H h, int a, S b, int c) { return ps(h, G_NTP, 0, "isi", a, b, c); }
 API int netCameraDDNSParamGet(H h, I a, S b, S c, I d, S e, I f) { return pg(h, G_DDNS, 0, "issisi", a, b, c, d, e, f); }
@@ -286,7 +295,7 @@ API int netCameraNetworkParamSet(H h, int a, S b, S c, S d, S e, S f, int g, S i
 API int netCameraEtcParamGet(H h, S a) { return pg(h, G_ETC, 0, "s", a); }
 API int netCameraEtcParamSet(H h, S a) { return ps(h, G_ETC, 0, "s", a); }
 /* ModelInfo (read only): total alarms, total sensors, camera type, PTZ camera, auto focus, zoom lens, day/night. */
-API int netCameraModelInfoParamGet(H h, I a, I b, I c, I d, I e, I f, I g) { return pg(h, G_MODEL, 0, "iiiiiii", a, b, c, d, e, f, g); }
+API int netCameraModelInfoParamGet(H h, A7(I)) { return pg(h, G_MODEL, 0, INTS(7), V7); }
 /* Three "same time" settings of 6 ints each (stored; no getter exists). */
 API int netCameraSensorSameTimeSet(H h, int a, int b, int c, int d, int e, int f) { return ps(h, G_SENSORST, 0, "iiiiii", a, b, c, d, e, f); }
 API int netCameraAudioSameTimeSet(H h, int a, int b, int c, int d, int e, int f) { return ps(h, G_AUDIOST, 0, "iiiiii", a, b, c, d, e, f); }
@@ -305,8 +314,7 @@ API int netCameraDateParamGet(H h, I y, I mo, I d, I hh, I mi, I se, S tz) {
     cam_t *c = cam_of(h); t_recTime t;
     if (!c) return 0;
     ms_to_rt(cam_clock_ms(c), &t);
-    if (y) *y = t.year; if (mo) *mo = t.month; if (d) *d = t.day;
-    if (hh) *hh = t.hour; if (mi) *mi = t.minute; if (se) *se = t.second;
+    put(y, t.year); put(mo, t.month); put(d, t.day); put(hh, t.hour); put(mi, t.minute); put(se, t.second);
     if (tz) strcpy(tz, c->tz);
     return 1;
 }
@@ -456,9 +464,9 @@ API int netCameraEventFileReset(H h) { cam_t *c = cam_of(h); if (!c) return 0; p
 static struct { int n, pos; t_camera_info r[MAXCAM]; } search;
 static void fill(cam_t *c, t_camera_info *r) {
     memset(r, 0, sizeof *r);
-    snprintf(r->ip, 16, "%s", NET(c).s[1]); snprintf(r->gateway, 16, "%s", NET(c).s[2]); snprintf(r->netmask, 16, "%s", NET(c).s[3]);
+    snprintf(r->ip, 16, "%.15s", NET(c).s[1]); snprintf(r->gateway, 16, "%.15s", NET(c).s[2]); snprintf(r->netmask, 16, "%.15s", NET(c).s[3]);
     memcpy(r->mac, c->mac, 6);
-    snprintf(r->name, 64, "%s", c->slot[G_ETC]->s[0]); snprintf(r->model, 32, "%s", c->model);
+    snprintf(r->name, 64, "%.63s", c->slot[G_ETC]->s[0]); snprintf(r->model, 32, "%s", c->model);
     snprintf(r->serial, 32, "SN%02X%02X%02X", c->mac[3], c->mac[4], c->mac[5]);
     r->httpPort = NET(c).v[6]; r->netMode = NET(c).v[0];
 }

@@ -39,7 +39,7 @@ int size_dims(int code, int *w, int *h) {
 static int u16(const unsigned char *p) { return p[0] | p[1] << 8; }
 static void put16(unsigned char *p, int v) { p[0] = v; p[1] = v >> 8; }
 static int planes(int gw, int gh) { return gw * gh + 2 * ((gw + 1) / 2) * ((gh + 1) / 2); }
-static int fdiv(int a, int b) { return a >= 0 ? a / b : -((-a + b - 1) / b); }
+static int floordiv(int a, int b) { return a >= 0 ? a / b : -((-a + b - 1) / b); }
 
 /* The camera's scene: a checkered world seen at the PTZ position (pan/tilt in degrees, zoom narrows the
    view), tinted per camera, with a bar sweeping across every 4 s and a seconds bar along the bottom. */
@@ -50,7 +50,7 @@ static void scene(int cam, int gw, int gh, long long ms, int pan, int tilt, int 
     for (int by = 0; by < gh; by++)
         for (int bx = 0; bx < gw; bx++) {
             int wx = pan * 10 + (2 * bx + 1 - gw) * fov / (2 * gw), wy = tilt * 10 - (2 * by + 1 - gh) * fov * 3 / 4 / (2 * gh);
-            int v = (fdiv(wx, 100) + fdiv(wy, 100)) & 1 ? 170 : 90;
+            int v = (floordiv(wx, 100) + floordiv(wy, 100)) & 1 ? 170 : 90;
             if (wy < 0) v -= 40;
             if (bx == sweep) v = 235;
             if (by == gh - 1) v = bx * 60 < (sec + 1) * gw ? 235 : 16;

@@ -38,6 +38,8 @@ enum { MT_MPEG4 = 1, MT_JPEG = 2, MT_ALAW = 0x10001, MT_ULAW = 0x10002, MT_G726 
 typedef struct cam cam_t;
 typedef void (*evcb_t)(char *ip, int no, int count, char **list);
 
+static inline void put(int *p, int v) { if (p) *p = v; }
+
 /* camera.c */
 extern pthread_mutex_t msn_lock;
 cam_t *cam_by_ip(const char *ip);

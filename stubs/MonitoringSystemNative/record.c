@@ -337,10 +337,8 @@ API int fileRecordFileRead(int dir, H h, unsigned char *buf, unsigned *len, I ty
     int r = rd(p, p->pos, &hd, buf, *len);
     if (r <= 0) { if (!r) *len = hd.len; return 0; }
     *len = hd.len;
-    if (type) *type = hd.type; if (sub) *sub = hd.sub;
-    if (stamp) *stamp = (int)(p->e[p->pos].ms - p->e[p->pos].spanstart);
-    if (y) *y = hd.t.year; if (mo) *mo = hd.t.month; if (d) *d = hd.t.day;
-    if (hh) *hh = hd.t.hour; if (mi) *mi = hd.t.minute; if (s) *s = hd.t.second; if (ms) *ms = hd.t.millisecond;
+    put(type, hd.type); put(sub, hd.sub); put(stamp, (int)(p->e[p->pos].ms - p->e[p->pos].spanstart));
+    put(y, hd.t.year); put(mo, hd.t.month); put(d, hd.t.day); put(hh, hd.t.hour); put(mi, hd.t.minute); put(s, hd.t.second); put(ms, hd.t.millisecond);
     p->pos += dir ? -1 : 1;
     return 1;
 }

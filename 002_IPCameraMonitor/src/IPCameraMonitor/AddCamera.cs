@@ -222,6 +222,12 @@ namespace IPCameraMonitor
 			m_FinishFlag = false;
 		}
 
+		// 追加ボタン 
+		private void button_Add_Click(object sender, System.EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
 		// IPアドレスラジオボタン 
 		private void radio_Address_CheckedChanged(object sender, System.EventArgs e)
 		{

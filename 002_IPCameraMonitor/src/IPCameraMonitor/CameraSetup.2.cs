@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -10,9 +11,9 @@ namespace IPCameraMonitor
 		// Size of each text buffer handed to the camera library (NUL included).
 		const int TEXT_BUFFER_SIZE = 256;
 
-		public static bool CameraPalamGet(_CAMERA_SETTING CameraSetting, int iRetryCount)
+		public static bool CameraPalamGet(_CAMERA_SETTING CameraSetting, int iTryCount)
 		{
-			for (int i = 0; i < iRetryCount; i++)
+			for (int i = 0; i < iTryCount; i++)
 			{
 				if (netCameraPalamGet(CameraSetting) == true)
 				{
@@ -207,13 +208,13 @@ namespace IPCameraMonitor
 				v + 2, t + TEXT_BUFFER_SIZE * 7, t + TEXT_BUFFER_SIZE * 8);
 			if (iRet == 1)
 			{
-				Network.iHttpPort = v[0];
+				Network.iNetworkMode = v[0];
 				Network.strIPAddress = GetText(t);
 				Network.strGateway = GetText(t + TEXT_BUFFER_SIZE);
 				Network.strSubNetmask = GetText(t + TEXT_BUFFER_SIZE * 2);
 				Network.strPrimaryDNS = GetText(t + TEXT_BUFFER_SIZE * 3);
 				Network.strSecondaryDNS = GetText(t + TEXT_BUFFER_SIZE * 4);
-				Network.iNetworkMode = v[1];
+				Network.iHttpPort = v[1];
 				Network.strUserID = GetText(t + TEXT_BUFFER_SIZE * 5);
 				Network.strUserPassword = GetText(t + TEXT_BUFFER_SIZE * 6);
 				Network.iPPPoEAutoDNS = v[2];
@@ -405,7 +406,7 @@ namespace IPCameraMonitor
 		{
 			int* v = stackalloc int[3];
 			byte* t = stackalloc byte[TEXT_BUFFER_SIZE * 2];
-			int iRet = Module1.netCameraUserParamGet(pCameraInfo, iUserNo + 1, t, t + TEXT_BUFFER_SIZE, v, v + 1, v + 2);
+			int iRet = Module1.netCameraUserParamGet(pCameraInfo, iUserNo, t, t + TEXT_BUFFER_SIZE, v, v + 1, v + 2);
 			if (iRet == 1)
 			{
 				User.strUserName = GetText(t);
@@ -419,7 +420,25 @@ namespace IPCameraMonitor
 
 		static unsafe int netCameraPalamGet_Security(void* pCameraInfo, _USERMAIL_SECURITY Security)
 		{
-			throw new NotImplementedException();
+			// The list ends at the first entry not in use (v[1] == 0) or past the camera's last entry.
+			ArrayList SecurityList = new ArrayList();
+			int* v = stackalloc int[2];
+			byte* t = stackalloc byte[TEXT_BUFFER_SIZE * 2];
+			int iRet;
+			while ((iRet = Module1.netCameraSecurityParamGet(pCameraInfo, SecurityList.Count, v, t, t + TEXT_BUFFER_SIZE, v + 1)) == 1 && v[1] == 1)
+			{
+				_USERMAIL_SECURITY_LISTITEM Item = new _USERMAIL_SECURITY_LISTITEM();
+				Item.iAllowDeny = v[0];
+				Item.strIPAddress = GetText(t);
+				Item.strSubnetMask = GetText(t + TEXT_BUFFER_SIZE);
+				SecurityList.Add(Item);
+			}
+			if (iRet != 1 && SecurityList.Count == 0)
+			{
+				return iRet;
+			}
+			Security.SecurityList = SecurityList;
+			return 1;
 		}
 
 		static unsafe int netCameraPalamGet_Mail(void* pCameraInfo, _USERMAIL_MAIL Mail)
@@ -682,7 +701,7 @@ namespace IPCameraMonitor
 		static unsafe int netCameraPalamGet_Alarm(void* pCameraInfo, _ALARMSENSOR_ALARM Alarm, int iAlarmNo)
 		{
 			int* v = stackalloc int[4];
-			int iRet = Module1.netCameraAlarmParamGet(pCameraInfo, iAlarmNo + 1, v, v + 1, v + 2, v + 3);
+			int iRet = Module1.netCameraAlarmParamGet(pCameraInfo, iAlarmNo, v, v + 1, v + 2, v + 3);
 			if (iRet == 1)
 			{
 				Alarm.iNo = v[0];
@@ -696,7 +715,7 @@ namespace IPCameraMonitor
 		static unsafe int netCameraPalamGet_Sensor(void* pCameraInfo, _ALARMSENSOR_SENSOR Sensor, int iSensorNo)
 		{
 			int* v = stackalloc int[2];
-			int iRet = Module1.netCameraSensorParamGet(pCameraInfo, iSensorNo + 1, v, v + 1);
+			int iRet = Module1.netCameraSensorParamGet(pCameraInfo, iSensorNo, v, v + 1);
 			if (iRet == 1)
 			{
 				Sensor.iNo = v[0];
@@ -743,13 +762,13 @@ namespace IPCameraMonitor
 				return 1;
 			}
 			byte* t = stackalloc byte[TEXT_BUFFER_SIZE * 9];
-			int iRet = Module1.netCameraNetworkParamSet(pCameraInfo, Network.iHttpPort,
+			int iRet = Module1.netCameraNetworkParamSet(pCameraInfo, Network.iNetworkMode,
 				PutText(t, Network.strIPAddress),
 				PutText(t + TEXT_BUFFER_SIZE, Network.strGateway),
 				PutText(t + TEXT_BUFFER_SIZE * 2, Network.strSubNetmask),
 				PutText(t + TEXT_BUFFER_SIZE * 3, Network.strPrimaryDNS),
 				PutText(t + TEXT_BUFFER_SIZE * 4, Network.strSecondaryDNS),
-				Network.iNetworkMode,
+				Network.iHttpPort,
 				PutText(t + TEXT_BUFFER_SIZE * 5, Network.strUserID),
 				PutText(t + TEXT_BUFFER_SIZE * 6, Network.strUserPassword),
 				Network.iPPPoEAutoDNS,
@@ -902,7 +921,7 @@ namespace IPCameraMonitor
 				return 1;
 			}
 			byte* t = stackalloc byte[TEXT_BUFFER_SIZE * 2];
-			int iRet = Module1.netCameraUserParamSet(pCameraInfo, iUserNo + 1, PutText(t, User.strUserName),
+			int iRet = Module1.netCameraUserParamSet(pCameraInfo, iUserNo, PutText(t, User.strUserName),
 				PutText(t + TEXT_BUFFER_SIZE, User.strPassword), User.iFTP, User.iVIEW, User.iPTZ);
 			User.bUpdate = false;
 			return iRet;
@@ -910,7 +929,31 @@ namespace IPCameraMonitor
 
 		static unsafe int netCameraPalamSet_Security(void* pCameraInfo, _USERMAIL_SECURITY Security)
 		{
-			throw new NotImplementedException();
+			int iRet = 1;
+			byte* t = stackalloc byte[TEXT_BUFFER_SIZE * 2];
+			for (int i = 0; i < Security.SecurityList.Count; i++)
+			{
+				_USERMAIL_SECURITY_LISTITEM Item = (_USERMAIL_SECURITY_LISTITEM)Security.SecurityList[i];
+				if (NoUpdate(Item.bUpdate))
+				{
+					continue;
+				}
+				if (Module1.netCameraSecurityParamSet(pCameraInfo, i, PutText(t, Item.strIPAddress),
+					PutText(t + TEXT_BUFFER_SIZE, Item.strSubnetMask), Item.iAllowDeny) != 1)
+				{
+					iRet = 0;
+				}
+				Item.bUpdate = false;
+			}
+			if (NoUpdate(Security.bUpdate) == false)
+			{
+				if (Module1.netCameraSecuritySet(pCameraInfo, Security.iEnable) != 1)
+				{
+					iRet = 0;
+				}
+				Security.bUpdate = false;
+			}
+			return iRet;
 		}
 
 		static unsafe int netCameraPalamSet_Mail(void* pCameraInfo, _USERMAIL_MAIL Mail)
@@ -1117,7 +1160,7 @@ namespace IPCameraMonitor
 			{
 				return 1;
 			}
-			int iRet = Module1.netCameraAlarmParamSet(pCameraInfo, iAlarmNo + 1, Alarm.iNo, Alarm.iKind, Alarm.iActive, Alarm.iActiveTime);
+			int iRet = Module1.netCameraAlarmParamSet(pCameraInfo, iAlarmNo, Alarm.iNo, Alarm.iKind, Alarm.iActive, Alarm.iActiveTime);
 			Alarm.bUpdate = false;
 			return iRet;
 		}
@@ -1128,7 +1171,7 @@ namespace IPCameraMonitor
 			{
 				return 1;
 			}
-			int iRet = Module1.netCameraSensorParamSet(pCameraInfo, iSensorNo + 1, Sensor.iNo, Sensor.iActive);
+			int iRet = Module1.netCameraSensorParamSet(pCameraInfo, iSensorNo, Sensor.iNo, Sensor.iActive);
 			Sensor.bUpdate = false;
 			return iRet;
 		}

@@ -930,7 +930,7 @@ namespace IPCameraMonitor
 
 		private void button2_Click(object sender, EventArgs e)
 		{
-
+			netCameraPalamGetExt(m_CameraSetting);
 
 		}
 		private void tabControl_CameraSetup_Deselecting(object sender, TabControlCancelEventArgs e)

@@ -317,8 +317,8 @@ API int fileRecordFileSeekTime(H h, I y, I mo, I d, I hh, I mi, I s) {
     int i = 0;
     while (i < p->n && p->e[i].ms < ms) i++;
     if (i == p->n) return 0;
-    for (int k = i; k >= 0 && p->e[k].span == p->e[i].span; k--)
-        if (p->e[k].type == MT_MPEG4) { if (p->e[k].key) { if (p->e[i].type == MT_MPEG4 && !p->e[i].key) i = k; break; } }
+    for (int k = i, sp = p->e[i].span; k >= 0 && p->e[k].span == sp; k--)
+        if (p->e[k].type == MT_MPEG4 && p->e[k].key) { i = k; break; }
     p->pos = i;
     time_t sec = p->e[i].ms / 1000; struct tm tm; gmtime_r(&sec, &tm);
     *y = tm.tm_year + 1900; *mo = tm.tm_mon + 1; *d = tm.tm_mday; *hh = tm.tm_hour; *mi = tm.tm_min; *s = tm.tm_sec;

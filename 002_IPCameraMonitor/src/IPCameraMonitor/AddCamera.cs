@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using System.Reflection;
+using System.Net;
+using System.Net.Sockets;
 
 //=======================================================
 // IPアドレスの設定ダイアログ
@@ -223,9 +225,45 @@ namespace IPCameraMonitor
 		}
 
 		// 追加ボタン 
-		private void button_Add_Click(object sender, System.EventArgs e)
+		private unsafe void button_Add_Click(object sender, System.EventArgs e)
 		{
-			throw new NotImplementedException();
+			IPAddress address = null;
+			int port;
+
+			// An entry that fails keeps the dialog open (AddCamera_FormClosing).
+			m_FinishFlag = true;
+			if (radio_Address.Checked)
+			{
+				if (text_Address.Text != "" && Module1.CheckString_IPAddress(text_Address.Text))
+					address = IPAddress.Parse(text_Address.Text);
+			}
+			else
+			{
+				try
+				{
+					foreach (IPAddress a in Dns.GetHostAddresses(text_DomainName.Text))
+						if (a.AddressFamily == AddressFamily.InterNetwork) { address = a; break; }
+				}
+				catch (Exception) { }	// not resolvable: reported below
+			}
+			if (address == null || !int.TryParse(text_HttpPort.Text, out port) || port < 1 || port > 65535)
+			{
+				MessageBox.Show(m_rm.GetString("msg_AddressErr_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+
+			// MACアドレス取得 
+			byte* mac = stackalloc byte[8];
+			int len = 8;
+			if (Module1.SendARP((int)BitConverter.ToUInt32(address.GetAddressBytes(), 0), 0, mac, &len) != 0)
+			{
+				MessageBox.Show(m_rm.GetString("msg_NotFoundCamera_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+			Module1.ChangeMacAddr_toString(ref m_text_MacAddr, mac, '-');
+			m_text_IPAddr = address.ToString();
+			m_text_HttpPort = port.ToString();
+			m_FinishFlag = false;
 		}
 
 		// IPアドレスラジオボタン 

@@ -710,9 +710,9 @@ namespace IPCameraMonitor
             {
                 fs.Close();
             }
-            // Per-camera files go in the same folder as the .dat file. With no backslash, i is -1
+            // Per-camera files go in the same folder as the .dat file. With no path separator, i is -1
             // and the folder becomes an empty string.
-            int i = strFilePath.LastIndexOf("\\");
+            int i = strFilePath.LastIndexOfAny(new char[] { '\\', '/' });
             string FolderPath = strFilePath.Substring(0, i + 1);
 
             //カメラ設定情報を保存

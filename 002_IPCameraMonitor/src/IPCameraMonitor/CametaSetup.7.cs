@@ -975,7 +975,7 @@ namespace IPCameraMonitor
 					SaveFileSetting( filePath, m_CameraSettingAll.RegisteredCameraSetting );
 
 					/* パレットファイルも保存 */
-					int folderEndPos = filePath.LastIndexOf( @"\" ) + 1;
+					int folderEndPos = filePath.LastIndexOfAny( new char[] { '\\', '/' } ) + 1;
 					SyncCameraSettingFiles( filePath.Substring( 0, folderEndPos ), m_CameraSettingAll.CameraSettingList );
 				}
 
@@ -1011,7 +1011,7 @@ namespace IPCameraMonitor
 				{
 					Cursor.Current = Cursors.WaitCursor;
 				
-					int nameEndPos = filePath.LastIndexOf( @"\" );
+					int nameEndPos = filePath.LastIndexOfAny( new char[] { '\\', '/' } );
 					// Camera files are read from the same folder as the chosen settings file.
 					string strPalFolder = filePath.Substring( 0, nameEndPos + 1 );
 					m_CameraSettingAll.CameraSettingList = GetCameraSettingList( 0, strPalFolder );

@@ -7,6 +7,7 @@ namespace IPCameraMonitor
 	using System.IO;
 	using System.Runtime.Serialization;
 	using System.Runtime.Serialization.Formatters.Binary;
+	using System.Threading;
 	using System.Windows.Forms;
 
 	// Holds back key and mouse input while the UI thread pumps messages for a worker.
@@ -181,19 +182,189 @@ namespace IPCameraMonitor
 		/*==============================================================================*/
 		/*	キャメラリスト                                                              */
 		/*==============================================================================*/
-		private void button_CameraList_Search_Click( object sender, EventArgs e )
+		private unsafe void button_CameraList_Search_Click( object sender, EventArgs e )
 		{
-			throw new NotImplementedException();
+			ArrayList	list = m_CameraSettingAll.CameraSettingList;
+			void*		search = null;
+			void*		rec = null;
+
+			EnableAllButtons( false );
+			Cursor.Current = Cursors.WaitCursor;
+			if ( Module1.netCameraListGet( &search ) == 1 )
+			{
+				while ( Module1.netCameraInfoGet( search, &rec ) == 1 )
+				{
+					t_camera_info* info = (t_camera_info*)rec;
+					string mac = null;
+					Module1.ChangeMacAddr_toString( ref mac, info->mac, '-' );
+					// Cameras already listed are kept as they are.
+					if ( GetSelectCameraCB_Index( list, mac ) != 0 )
+					{
+						continue;
+					}
+					_CAMERA_SETTING cam = new _CAMERA_SETTING();
+					cam.CameraListTab.strIPAddress = new string( (sbyte*)info->ip );
+					cam.CameraListTab.strMACAddress = mac;
+					cam.CameraListTab.strHttpPort = info->httpPort.ToString();
+					cam.CameraExt.strModel = new string( (sbyte*)info->model );
+					cam.CameraExt.strSerial = new string( (sbyte*)info->serial );
+					cam.NetworkTab.CameraName.strCameraName = new string( (sbyte*)info->name );
+					GetCameraModelInfo( cam );
+					list.Add( cam );
+				}
+			}
+			UpdateCameraList( list );
+			Cursor.Current = Cursors.Default;
+			EnableAllButtons( true );
+		}
+
+		// Name and model data of a camera, read from the camera itself.
+		private static unsafe bool GetCameraModelInfo( _CAMERA_SETTING cam )
+		{
+			void* h = Module1.CameraLogin( cam, 0, 1 );
+			if ( h == null )
+			{
+				return false;
+			}
+			int* v = stackalloc int[7];
+			byte* name = stackalloc byte[256];
+			if ( Module1.netCameraModelInfoParamGet( h, v, v + 1, v + 2, v + 3, v + 4, v + 5, v + 6 ) == 1 )
+			{
+				REF_MODEL_INFO mi = cam.RefCameraSetting.ModelInfo;
+				mi.iTotalAlarm = v[0];
+				mi.iTotalSensor = v[1];
+				mi.iIPCameraType = v[2];
+				mi.iPTZCamera = v[3];
+				mi.iAutoFocusLenz = v[4];
+				mi.iZoomLenz = v[5];
+				mi.iDayNight = v[6];
+			}
+			if ( Module1.netCameraEtcParamGet( h, name ) == 1 )
+			{
+				cam.NetworkTab.CameraName.strCameraName = new string( (sbyte*)name );
+			}
+			Module1.netCameraClose( h );
+			return true;
+		}
+
+		// The list view, the channel combos and the channel numbers after the camera list changed.
+		private void UpdateCameraList( ArrayList CameraSettingList )
+		{
+			SetCameraSetting( CameraSettingList );
+			foreach ( _CAMERA_SETTING_GROUP grp in m_CameraSettingList )
+			{
+				UpdateComboBox_SelectCamera( grp.cboSelectCamera, CameraSettingList );
+			}
+			tabPage_CameraList_Enter( this, EventArgs.Empty );
 		}
 
 		private int AddCameraSetting( ArrayList CameraSettingList )
 		{
-			throw new NotImplementedException();
+			AddCamera dlg = new AddCamera();
+			dlg.Owner = this;
+			if ( dlg.ShowDialog() != DialogResult.OK )
+			{
+				return 0;
+			}
+			if ( GetSelectCameraCB_Index( CameraSettingList, dlg.GetMacAddress() ) != 0 )
+			{
+				MessageBox.Show( m_rm.GetString( "msg_AlreadyRegistered_Str" ), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand );
+				return 0;
+			}
+			_CAMERA_SETTING cam = new _CAMERA_SETTING();
+			cam.CameraListTab.strIPAddress = dlg.GetIPAddress();
+			cam.CameraListTab.strMACAddress = dlg.GetMacAddress();
+			cam.CameraListTab.strHttpPort = dlg.GetHttpPort();
+			cam.bGetSetting = false;
+
+			// As for a channel's camera: the parameters are read by a worker while input is held back.
+			Thread t = new Thread( new ParameterizedThreadStart( CameraSetup.netCameraPalamGetBasicExt ) );
+			t.Start( cam );
+			KeyMouseMessageFilter KMFilter = new KeyMouseMessageFilter();
+			Application.AddMessageFilter( KMFilter );
+			while ( t.IsAlive )
+			{
+				Application.DoEvents();
+				Cursor.Current = Cursors.WaitCursor;
+				Thread.Sleep( 100 );
+			}
+			Application.RemoveMessageFilter( KMFilter );
+			Cursor.Current = Cursors.Default;
+
+			if ( !cam.bGetSetting || !GetCameraModelInfo( cam ) )
+			{
+				MessageBox.Show( m_rm.GetString( "msg_DoNotReadCameraParam_Str" ), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand );
+				return 0;
+			}
+			CameraSettingList.Add( cam );
+			UpdateCameraList( CameraSettingList );
+			return 1;
 		}
 
-		private int ChangeCameraAddr( ArrayList CameraSettingList )
+		// NUL-terminated copy of a text for the camera library; null stays null.
+		private static byte[] ToNativeText( byte[] text )
 		{
-			throw new NotImplementedException();
+			if ( text == null )
+			{
+				return null;
+			}
+			byte[] z = new byte[text.Length + 1];
+			text.CopyTo( z, 0 );
+			return z;
+		}
+
+		private unsafe int ChangeCameraAddr( ArrayList CameraSettingList )
+		{
+			if ( list_Camera.SelectedIndices.Count < 1 )
+			{
+				MessageBox.Show( m_rm.GetString( "msg_NotSelectCamera_Str" ), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand );
+				return 0;
+			}
+			int num = list_Camera.SelectedIndices[0];
+			_CAMERA_SETTING cam = (_CAMERA_SETTING)CameraSettingList[num];
+			BroadcastIP dlg = new BroadcastIP();
+			dlg.Owner = this;
+			if ( dlg.ShowDialog() != DialogResult.OK )
+			{
+				return 0;
+			}
+
+			// The camera is addressed by its MAC through a search record.
+			void* search = null;
+			void* rec = null;
+			t_camera_info* info = null;
+			if ( Module1.netCameraListGet( &search ) == 1 )
+			{
+				while ( info == null && Module1.netCameraInfoGet( search, &rec ) == 1 )
+				{
+					string mac = null;
+					Module1.ChangeMacAddr_toString( ref mac, ( (t_camera_info*)rec )->mac, '-' );
+					if ( string.Compare( mac, cam.CameraListTab.strMACAddress, true ) == 0 )
+					{
+						info = (t_camera_info*)rec;
+					}
+				}
+			}
+			int ret = 0;
+			fixed ( byte* ip = ToNativeText( dlg.byIPAddress ), mask = ToNativeText( dlg.bySubnetMask ), gw = ToNativeText( dlg.byGateway ) )
+			{
+				if ( info != null )
+				{
+					ret = Module1.netCameraSetBroad( info, ip, mask, gw, null, null, dlg.iNetMode );
+				}
+			}
+			if ( ret != 1 )
+			{
+				MessageBox.Show( m_rm.GetString( "msg_NotFoundCamera_Str" ), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand );
+				return 0;
+			}
+			cam.CameraListTab.strIPAddress = new string( (sbyte*)info->ip );
+			list_Camera.Items[num].SubItems[2].Text = cam.CameraListTab.strIPAddress;
+			foreach ( _CAMERA_SETTING c in CameraSettingList )
+			{
+				UpdateCameraEnableFlag( c, CameraSettingList );
+			}
+			return 1;
 		}
 
 		private void list_Camera_SelectedIndexChanged( object sender, EventArgs e )

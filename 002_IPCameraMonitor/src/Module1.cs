@@ -382,7 +382,7 @@ internal partial class Module1
         // A named system mutex enforces a single running instance; WaitOne(0) returns immediately
         // instead of blocking.
         Mutex mutex = new Mutex(false, "IPCameraMonitor.{3312F456-28EC-4793-BDA7-D49D9B2206CD}");
-        if (!mutex.WaitOne(0, false))
+        if (!mutex.WaitOne(0, false) || !TakeInstanceFile())
         {
             MessageBox.Show(MainForm.m_rm.GetString("msg_AlreadyExist_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             mutex.Close();
@@ -438,6 +438,30 @@ internal partial class Module1
     /// Builds "&lt;SrcPath&gt;\ChannelN" with N counted from 1; for example "D:\Rec" or "D:\Rec\"
     /// with channel 0 both give "D:\Rec\Channel1". A null or empty SrcPath gives an empty string.
     /// </summary>
+    /// <summary>
+    /// Named mutexes do not reach other processes under Mono, so the running instance also keeps
+    /// its process id in a file; false while that process is alive.
+    /// </summary>
+    internal static bool TakeInstanceFile()
+    {
+        string file = Path.Combine(Path.GetTempPath(), "IPCameraMonitor.{3312F456-28EC-4793-BDA7-D49D9B2206CD}.pid");
+        int self = System.Diagnostics.Process.GetCurrentProcess().Id;
+        try
+        {
+            int pid = int.Parse(File.ReadAllText(file));
+            if (pid != self && !System.Diagnostics.Process.GetProcessById(pid).HasExited)
+            {
+                return false;
+            }
+        }
+        catch (Exception)
+        {
+            // No file, no such process: the id is taken over.
+        }
+        File.WriteAllText(file, self.ToString());
+        return true;
+    }
+
     /// <summary>
     /// Opens a session with the camera (address, HTTP port, login ID and password of the setting):
     /// up to iTryCount tries, iWaitTime ms apart. Null when the camera can't be reached or refuses.

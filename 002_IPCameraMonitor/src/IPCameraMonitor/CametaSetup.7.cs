@@ -88,12 +88,10 @@ namespace IPCameraMonitor
 				for ( listcNo = 0; listcNo < listRecFileSpace.Count; listcNo++ )
 				{
 					recfSpaceSameDrive = (RecFileSpace) listRecFileSpace[listcNo];
-					// The first three characters of the save path, such as "C:\", are compared
-					// with the drive's root name, ignoring case. This assumes the path starts with
-					// a drive letter; a path shorter than three characters would make Substring
-					// throw.
+					// The root of the save path, such as "C:\", is compared with the drive's root
+					// name, ignoring case.
 					if ( m_RecordingSettingList[wRecCh].textSavePosition.Text.Length != 0 &&
-						string.Compare( recfSpaceSameDrive.RecFileDrive.Name, m_RecordingSettingList[wRecCh].textSavePosition.Text.Substring( 0, 3 ), true ) == 0 )
+						string.Compare( recfSpaceSameDrive.RecFileDrive.Name, Path.GetPathRoot( m_RecordingSettingList[wRecCh].textSavePosition.Text ), true ) == 0 )
 					{
 						recfSpaceSameDrive.RecFileSize += recSizePerFile;
 						break;

@@ -13,7 +13,7 @@ namespace IPCameraMonitor
         private void SetRecordingStatus(int iCamNo, int iYear, int iMonth, int iDay) { throw new NotImplementedException(); }
         private void FilePlayThread(object obj) { throw new NotImplementedException(); }
         private void btnPlay_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void MatchTime() { throw new NotImplementedException(); }
+        private void MatchTime() { if (!m_bFilePlaying) return; throw new NotImplementedException(); }
         private void MatchTime_DTP() { throw new NotImplementedException(); }
         private void FitRecordInfoAll(int iWidth, Point pt) { throw new NotImplementedException(); }
         private void FitRecordInfo(int iCamNo, int iWidth, Point pt) { throw new NotImplementedException(); }

@@ -113,6 +113,11 @@ namespace IPCameraMonitor
             m_baBeforeCameraCheckStatus = new bool[CAMERA_NUM_MAX];
             m_bProtocolThreadDisconnectCameraFlag = new bool[CAMERA_NUM_MAX];
             managedAudioMakerBit = new bool[CAMERA_NUM_MAX];
+            managedReceiveBuffer = new byte[CAMERA_NUM_MAX, THREAD_DATA_NUM_MAX, RECEIVE_BUFFER_SIZE];
+            receiveBufferFlag = new byte[CAMERA_NUM_MAX, THREAD_DATA_NUM_MAX];
+            managedFileReceiveBuffer = new byte[CAMERA_NUM_MAX, THREAD_DATA_NUM_MAX, RECEIVE_BUFFER_SIZE];
+            fileReceiveBufferFlag = new byte[CAMERA_NUM_MAX, THREAD_DATA_NUM_MAX];
+            managedCaptureAudioBuffer = new short[AUDIO_CHANNEL_NUM, AUDIO_SAMPLES_PERSEC];
 
             mutexDecode = new Mutex();
             m_PopUpMutex = new Mutex();

@@ -1177,9 +1177,12 @@ namespace IPCameraMonitor
 		}
 		#endregion
 
+		/// <summary>
+		/// The user page stays on the camera: a link to another host is not followed.
+		/// </summary>
 		private void webBrowserUser_Navigating(object sender, WebBrowserNavigatingEventArgs e)
 		{
-			throw new NotImplementedException();
+			e.Cancel = e.Url != null && e.Url.IsAbsoluteUri && e.Url.Host.Length != 0 && e.Url.Host != m_CameraSetting.CameraListTab.strIPAddress;
 		}
 
 		protected override bool ProcessDialogKey(Keys keyData)

@@ -69,6 +69,21 @@ public class CTimeSync : IDisposable
         m_iStartFlag = 1;
     }
 
+    /// <summary>
+    /// The play clock: now less the offset that Start set and ReStart grew; MinValue until Start.
+    /// </summary>
+    public DateTime GetTime()
+    {
+        DateTime time = DateTime.MinValue;
+        m_mutex.WaitOne();
+        if (m_iStartFlag == 1)
+        {
+            time = DateTime.Now - m_DifferenceTime;
+        }
+        m_mutex.ReleaseMutex();
+        return time;
+    }
+
     public void Pause()
     {
         DateTime now = DateTime.Now;

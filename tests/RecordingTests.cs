@@ -1,44 +1,90 @@
 using System;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using IPCameraMonitor;
 using Xunit;
 
-public class RecordingTests
+public unsafe class RecordingTests
 {
-    const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance;
-    static object Get(object o, string name) => (o as Type ?? o.GetType()).GetField(name, Any).GetValue(o is Type ? null : o);
-    static object Status(int cam) => ((Array)Get(typeof(MainForm), "m_CameraStatusList")).GetValue(cam);
-    static int RecType(int cam) => (int)Get(Status(cam), "iRecTypeStatus");
+    const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+    static object Get(object o, string name) => typeof(MainForm).GetField(name, Any).GetValue(o);
+    static FieldInfo RecType = typeof(MainForm).GetNestedType("CameraStatus", Any).GetField("iRecTypeStatus");
+    static object Cam0 => ((Array)Get(null, "m_CameraStatusList")).GetValue(0);
 
     static bool WaitFor(Func<bool> cond)
     {
-        for (int i = 0; i < 60 && !cond(); i++) Thread.Sleep(100);
+        for (int i = 0; i < 600 && !cond(); i++, Thread.Sleep(10)) Application.DoEvents();
         return cond();
     }
 
     [Fact]
-    public void ScheduleSetsTheScheduleBitOnlyInsideItsSpanAndEventRecordingEndsAfterItsTime()
+    public void ManualRecordingLeavesARecordingThatPlaybackOpens()
+    {
+        ProgramSetup.Init();
+        void* search = null, rec = null, list = null;
+        Assert.Equal(1, Module1.netCameraListGet(&search) & Module1.netCameraInfoGet(search, &rec));
+        t_camera_info* info = (t_camera_info*)rec;
+        _CAMERA_SETTING cam = new _CAMERA_SETTING();
+        string mac = null;
+        Module1.ChangeMacAddr_toString(ref mac, info->mac, '-');
+        cam.CameraListTab.strMACAddress = mac;
+        cam.CameraListTab.strIPAddress = new string((sbyte*)info->ip);
+        cam.CameraListTab.strHttpPort = info->httpPort.ToString();
+        Assert.True(CameraSetup.CameraPalamGet(cam) && CameraSetup.SaveFile_CameraSetting(cam, null));
+        _CONNECTION_SETTING_TAB conn = MainForm.m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab;
+        conn.CameraSetting[0].bNo = true;
+        conn.CameraSetting[0].strSelectCameraMAC = mac;
+        string folder = conn.RecordSetting[0].strSavePosition = ProgramSetup.NewFolder();
+
+        MainForm form = new MainForm();
+        form.Show();
+        try
+        {
+            Action live = () => typeof(MainForm).GetMethod("btnLiveStart_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+            live();
+            CheckBox recBox = (CheckBox)Get(form, "chkMRec1");
+            Assert.True(WaitFor(() => MainForm.m_bLiveStatus && recBox.Enabled));
+            recBox.Checked = true;
+            DateTime stop = DateTime.Now.AddSeconds(3);
+            WaitFor(() => DateTime.Now > stop);
+            recBox.Checked = false;
+            live();
+            Assert.True(WaitFor(() => !MainForm.m_bLiveStatus && !((Thread[])Get(form, "m_RecordThreadList"))[0].IsAlive));
+        }
+        finally
+        {
+            conn.CameraSetting[0].bNo = false;
+            form.Dispose();
+        }
+
+        int count = 0;
+        fixed (byte* path = System.Text.Encoding.ASCII.GetBytes(Module1.GetRecSavePath(folder, 0, false) + "\0"))
+            Assert.Equal(1, Module1.fileRecordFilePathSet(&rec, path) & Module1.fileRecordInfoGet(rec, &count, &list) & count);
+        Assert.True(((t_rec_info*)list)->videoCodec == 1 && ((t_rec_info*)list)->size > 0);
+        Module1.fileRecordFileClose(rec);
+    }
+
+    [Fact]
+    public void ScheduleBitOnlyInsideItsSpanEventBitUntilItsEnd()
     {
         ProgramSetup.Init();
         MainForm form = new MainForm();
         DateTime now = DateTime.Now;
         _SCHEDULE_SETTING sc = MainForm.m_CameraSettingAll.RegisteredCameraSetting.Schedule1Tab
             .ScheduleSelectCamera[0].ScheduleSelectDay[(int)now.DayOfWeek].RecordEvent.ScheduleSetting[0];
-        Func<int, DateTime> at = s => _SCHEDULE_SETTING.SetTime_HMS(0, 0, 0).AddSeconds(Math.Max(0, Math.Min(86399, now.TimeOfDay.TotalSeconds + s)));
+        Func<int, DateTime> at = s => now.Date.AddSeconds(Math.Max(0, Math.Min(86399, now.TimeOfDay.TotalSeconds + s)));
         sc.bEnable = true;
         sc.dtStart = at(-60);
         sc.dtEnd = at(120);
-        DateTime[] eventEnd = (DateTime[])Get(form, "m_dtEventRecordEnd");
-        eventEnd[0] = now.AddSeconds(1);
-        Status(0).GetType().GetField("iRecTypeStatus").SetValue(Status(0), 4);
-
+        ((DateTime[])Get(form, "m_dtEventRecordEnd"))[0] = now.AddSeconds(1);
+        RecType.SetValue(Cam0, 4);
         form.StartEventScheduleThread(0);
-        Assert.True(WaitFor(() => RecType(0) == 2));
-
+        Assert.True(WaitFor(() => (int)RecType.GetValue(Cam0) == 2));
         sc.dtStart = at(600);
         sc.dtEnd = at(1200);
-        Assert.True(WaitFor(() => RecType(0) == 0));
+        Assert.True(WaitFor(() => (int)RecType.GetValue(Cam0) == 0));
         form.StopEventScheduleThread(0);
+        sc.bEnable = false;
     }
 }

@@ -227,17 +227,19 @@ static int pio(H h, int g, int slot, int set, const char *f, va_list ap) {
 #define V10 V9, k
 #define V11 V10, l
 #define INTS(n) ("iiiiiiiiiii" + 11 - (n))
-/* netCamera<name>ParamGet(h, int* x n) / ...ParamSet(h, int x n) of one settings group */
+/* netCamera<name>ParamGet(h, [slot,] int* x n) / ...ParamSet(h, [slot,] int x n) of one settings group */
+#define PAIRN(name, g, cnt, slot) \
+    API int netCamera##name##ParamGet(H h, int n, A##cnt(I)) { return pg(h, g, slot, INTS(cnt), V##cnt); } \
+    API int netCamera##name##ParamSet(H h, int n, A##cnt(int)) { return ps(h, g, slot, INTS(cnt), V##cnt); }
 #define PAIR(name, g, n) \
     API int netCamera##name##ParamGet(H h, A##n(I)) { return pg(h, g, 0, INTS(n), V##n); } \
     API int netCamera##name##ParamSet(H h, A##n(int)) { return ps(h, g, 0, INTS(n), V##n); }
 static int pg(H h, int g, int slot, const char *f, ...) { va_list ap; va_start(ap, f); int r = pio(h, g, slot, 0, f, ap); va_end(ap); return r; }
 static int ps(H h, int g, int slot, const char *f, ...) { va_list ap; va_start(ap, f); int r = pio(h, g, slot, 1, f, ap); va_end(ap); return r; }
 
-API int netCameraSensorParamGet(H h, int n, I a, I b) { return pg(h, G_SENSOR, n, "ii", a, b); }
-API int netCameraSensorParamSet(H h, int n, int a, int b) { return ps(h, G_SENSOR, n, "ii", a, b); }
-API int netCameraAlarmParamGet(H h, int n, I a, I b, I c, I d) { return pg(h, G_ALARM, n, "iiii", a, b, c, d); }
-API int netCameraAlarmParamSet(H h, int n, int a, int b, int c, int d) { return ps(h, G_ALARM, n, "iiii", a, b, c, d); }
+PAIRN(Sensor, G_SENSOR, 2, n)
+PAIRN(Alarm, G_ALARM, 4, n)
+PAIRN(MotionDetection, G_MOTION, 10, n - 1)
 PAIR(PTZCtrl, G_PTZCTRL, 9)
 PAIR(PTZIRIS, G_PTZIRIS, 2)
 PAIR(SensorGlobal, G_SENSORGLOBAL, 2)
@@ -253,8 +255,6 @@ API int netCameraFTPClientEventParamGet(H h, I a, S b, I c) { return pg(h, G_FTP
 API int netCameraFTPClientEventParamSet(H h, int a, S b, int c) { return ps(h, G_FTPCEVENT, 0, "isi", a, b, c); }
 API int netCameraFTPClientParamGet(H h, I a, S b, S c, S d, I e) { return pg(h, G_FTPCLIENT, 0, "isssi", a, b, c, d, e); }
 API int netCameraFTPClientParamSet(H h, int a, S b, S c, S d, int e) { return ps(h, G_FTPCLIENT, 0, "isssi", a, b, c, d, e); }
-API int netCameraMotionDetectionParamGet(H h, int n, I a, I b, I c, I d, I e, I f, I g, I i, I j, I k) { return pg(h, G_MOTION, n - 1, "iiiiiiiiii", a, b, c, d, e, f, g, i, j, k); }
-API int netCameraMotionDetectionParamSet(H h, int n, int a, int b, int c, int d, int e, int f, int g, int i, int j, int k) { return ps(h, G_MOTION, n - 1, "iiiiiiiiii", a, b, c, d, e, f, g, i, j, k); }
 PAIR(MotionDetectionGlobal, G_MOTIONGLOBAL, 6)
 PAIR(MailPeriod, G_MAILPERIOD, 5)
 PAIR(MailEvent, G_MAILEVENT, 3)
@@ -283,7 +283,7 @@ PAIR(Audio, G_AUDIO, 8)
 PAIR(Jpeg, G_JPEG, 5)
 PAIR(Mpeg4, G_MPEG4, 10)
 PAIR(NeImage, G_NEIMAGE, 11)
-API int netCameraServerImageParamSet(H h, int a, int b, int c, int d, int e) { return ps(h, G_SERVERIMAGE, 0, "iiiii", a, b, c, d, e); }
+API int netCameraServerImageParamSet(H h, A5(int)) { return ps(h, G_SERVERIMAGE, 0, INTS(5), V5); }
 /* StreamingServer: unicast port min, max, RTSP port (netProtocolLiveConnect must use it; default 554). */
 PAIR(StreamingServer, G_STREAMING, 3)
 API int netCameraNTPParamGet(H h, I a, S b, I c) { return pg(h, G_NTP, 0, "isi", a, b, c); }
@@ -297,9 +297,9 @@ API int netCameraEtcParamSet(H h, S a) { return ps(h, G_ETC, 0, "s", a); }
 /* ModelInfo (read only): total alarms, total sensors, camera type, PTZ camera, auto focus, zoom lens, day/night. */
 API int netCameraModelInfoParamGet(H h, A7(I)) { return pg(h, G_MODEL, 0, INTS(7), V7); }
 /* Three "same time" settings of 6 ints each (stored; no getter exists). */
-API int netCameraSensorSameTimeSet(H h, int a, int b, int c, int d, int e, int f) { return ps(h, G_SENSORST, 0, "iiiiii", a, b, c, d, e, f); }
-API int netCameraAudioSameTimeSet(H h, int a, int b, int c, int d, int e, int f) { return ps(h, G_AUDIOST, 0, "iiiiii", a, b, c, d, e, f); }
-API int netCameraMotionDetectionSameTimeSet(H h, int a, int b, int c, int d, int e, int f) { return ps(h, G_MOTIONST, 0, "iiiiii", a, b, c, d, e, f); }
+API int netCameraSensorSameTimeSet(H h, A6(int)) { return ps(h, G_SENSORST, 0, INTS(6), V6); }
+API int netCameraAudioSameTimeSet(H h, A6(int)) { return ps(h, G_AUDIOST, 0, INTS(6), V6); }
+API int netCameraMotionDetectionSameTimeSet(H h, A6(int)) { return ps(h, G_MOTIONST, 0, INTS(6), V6); }
 
 /* netCameraMacAddressParamGet(h, out): 6 raw bytes. */
 API int netCameraMacAddressParamGet(H h, unsigned char *out) {

@@ -301,10 +301,6 @@ API int fileRecordInfoGet(H h, I count, void **list) {
         if (s->videoCodec) o->videoCodec = s->videoCodec, o->videoSize = s->videoSize;
         if (s->audioCodec) o->audioCodec = s->audioCodec, o->audioMode = s->audioMode;
     }
-    for (int i = 1; i < n; i++)
-        for (int k = i; k > 0 && rt_to_ms(&p->spans[k].start) < rt_to_ms(&p->spans[k - 1].start); k--) {
-            t_rec_info t = p->spans[k]; p->spans[k] = p->spans[k - 1]; p->spans[k - 1] = t;
-        }
     free(id);
     *count = p->nspans = n; *list = p->spans;
     return 1;

@@ -59,10 +59,38 @@ namespace IPCameraMonitor
             HMS = 1,
         };
 
-        public BackupWindow()
+        public unsafe BackupWindow()
         {
             InitializeComponent();
-
+            m_rm = MainForm.m_rm;
+            m_BackupWindow = new _BACKUPWINDOW();
+            m_chkBackupCamera = new CheckBox[] { chkSelectedCamera1, chkSelectedCamera2, chkSelectedCamera3, chkSelectedCamera4, chkSelectedCamera5, chkSelectedCamera6, chkSelectedCamera7, chkSelectedCamera8 };
+            m_dtpDateTime_Start = new DateTimePicker[] { dtpStartYMD, dtpStartHMS };
+            m_dtpDateTime_End = new DateTimePicker[] { dtpEndYMD, dtpEndHMS };
+            m_paFilePlayInfoList = new void*[CAMERA_NUM_MAX];
+            m_paExtractionThreadList = new Thread[CAMERA_NUM_MAX];
+            m_baExtractionThreadActiveList = new Boolean[CAMERA_NUM_MAX];
+            m_baExtractionThreadStopSignalList = new Boolean[CAMERA_NUM_MAX];
+            m_iaExtractionProgress = new int[CAMERA_NUM_MAX];
+            m_strReadPathList = new string[CAMERA_NUM_MAX];
+            m_strSavePathList = new string[CAMERA_NUM_MAX];
+            m_bSelectCameraList = new Boolean[CAMERA_NUM_MAX];
+            m_ibackupResult = new int[CAMERA_NUM_MAX];
+            m_ibackupResultDetails = new int[CAMERA_NUM_MAX];
+            m_pSelectCameraEnableState = new Boolean[CAMERA_NUM_MAX];
+            for (int i = 0; i < CAMERA_NUM_MAX; i++)
+            {
+                m_paExtractionThreadList[i] = new Thread(ExtractionThread);
+                // Copied from the camera's recording folder; a camera without one can't be chosen.
+                m_strReadPathList[i] = Module1.GetRecSavePath(MainForm.m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[i].strSavePosition, i, false);
+                m_pSelectCameraEnableState[i] = System.IO.Directory.Exists(m_strReadPathList[i]);
+                m_chkBackupCamera[i].Enabled = m_pSelectCameraEnableState[i];
+            }
+            m_ProgressMutex = new Mutex();
+            m_pBackupProcessEndEvent = new AutoResetEvent(false);
+            m_pResultMessage = new System.Collections.ArrayList();
+            m_pMessageWindow = new MyMessageWindow.MessageWindow();
+            m_pMessageWindow.SetWindowTitle(m_rm.GetString("msg_Title_Str"));
         }
 
         /// <summary>
@@ -70,11 +98,14 @@ namespace IPCameraMonitor
         /// </summary>
         /// <param name="iCamNo"></param>
         /// <returns></returns>
-        private int StopExtractionThread(int iCamNo)
+        private unsafe int StopExtractionThread(int iCamNo)
         {
-            if (m_paExtractionThreadList[iCamNo].IsAlive == false)
+            if (m_paExtractionThreadList[iCamNo].IsAlive == true)
             {
                 m_baExtractionThreadStopSignalList[iCamNo] = true;
+                m_ProgressMutex.WaitOne();
+                if (m_paFilePlayInfoList[iCamNo] != null) Module1.fileRecordExtractCancel(m_paFilePlayInfoList[iCamNo]);
+                m_ProgressMutex.ReleaseMutex();
             }
             
             return 0;

@@ -167,12 +167,12 @@ namespace IPCameraMonitor
 		/// </summary>
 		private unsafe void CloseFilePlay(int iCamNo)
 		{
-			// The pointer is read before the thread is signalled. StopFilePlayThread only sets a
-			// flag and does not wait, so the file can be closed while the thread is still
-			// finishing.
+			// The pointer is read before the thread is signalled; the thread is given time to end
+			// before its file is closed.
 			void* pFileInfo = m_CameraStatusList[iCamNo].pFileInfo;
 
 			StopFilePlayThread(iCamNo);
+			if (m_FilePlayThreadList[iCamNo].IsAlive) m_FilePlayThreadList[iCamNo].Join(5000);
 
 			if (pFileInfo != null)
 			{

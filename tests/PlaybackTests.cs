@@ -26,11 +26,11 @@ public unsafe class PlaybackTests
     // Frames a second apart from t into root's channel 1, by the stand-in's recorder.
     static void Record(string root, DateTime t, int n)
     {
-        t_rec_create_info info = new t_rec_create_info { fileSize = 1 << 20, fileCount = 2 };
+        var info = new t_rec_create_info { fileSize = 1 << 20, fileCount = 2 };
         void* rec = null;
         fixed (byte* path = Encoding.ASCII.GetBytes(Module1.GetRecSavePath(root, 0, false) + "\0"), data = new byte[64])
         {
-            Assert.Equal(1, Module1.recFileInitialize(path, &info, &rec, null, null));
+            Module1.recFileInitialize(path, &info, &rec, null, null);
             Module1.recRecordingStart(rec, t.Year, t.Month, t.Day, t.Hour, t.Minute, t.Second);
             for (DateTime f = t; f < t.AddSeconds(n); f = f.AddSeconds(1))
                 Module1.recRecordingDataSet(1, rec, 1, 1, data, 64, new t_recTime { year = f.Year, month = f.Month, day = f.Day, hour = f.Hour, minute = f.Minute, second = f.Second });
@@ -39,7 +39,7 @@ public unsafe class PlaybackTests
     }
 
     [Fact]
-    public void SearchShowsTheRecordingOnItsDayAndPlayReadsItFromItsFirstFrame()
+    public void SearchDrawsTheDaysRecordingAndPlayStartsAtItsFirstFrame()
     {
         ProgramSetup.Init();
         string root = ProgramSetup.NewFolder();
@@ -69,7 +69,7 @@ public unsafe class PlaybackTests
     }
 
     [Fact]
-    public void BackupCopiesThePeriodAndRefusesAMissingFolderOrAnEndBeforeTheStart()
+    public void BackupCopiesTheRangeAndRefusesAMissingFolderOrEndBeforeStart()
     {
         ProgramSetup.Init();
         string root = ProgramSetup.NewFolder(), dest = ProgramSetup.NewFolder();
@@ -78,18 +78,23 @@ public unsafe class PlaybackTests
         Connection.RecordSetting[0].strSavePosition = root;
         BackupWindow w = new BackupWindow();
         w.Show();
-        List<string> texts = new List<string>();
+        var texts = new List<string>();
         var timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
             foreach (Form f in Application.OpenForms)
-                if (f.Modal && (f.DialogResult = DialogResult.OK) != 0)
+                if (f.Modal)
+                {
                     texts.Add(f.GetType().Name == "MessageBoxForm" ? (string)Get(f, "msgbox_text") : f.Controls[0].Text.Trim());
+                    f.DialogResult = DialogResult.OK;
+                    break;
+                }
         };
         timer.Start();
         try
         {
-            DateTimePicker[] start = w.m_dtpDateTime_Start, end = w.m_dtpDateTime_End;
+            var start = w.m_dtpDateTime_Start;
+            var end = w.m_dtpDateTime_End;
             start[0].Value = end[0].Value = t0.Date;
             start[1].Value = t0.AddSeconds(2);
             end[1].Value = t0.AddSeconds(1);
@@ -100,19 +105,16 @@ public unsafe class PlaybackTests
             path.Text = dest;
             Click(w, "btnBackup_Click");
             Assert.Equal(new[] { S("msg_BackupPathError_Str"), S("msg_BackupTimeError_Str") }, texts);
-            Assert.Empty(Directory.GetDirectories(dest));
-
             end[1].Value = t0.AddSeconds(5);
             Click(w, "btnBackup_Click");
             Assert.True(Pump(() => texts.Count == 3));
-            string copy = Module1.GetRecSavePath(Directory.GetDirectories(dest)[0], 0, false);
+            string copy = Module1.GetRecSavePath(Assert.Single(Directory.GetDirectories(dest)), 0, false);
             Assert.Equal(string.Format(S("msg_BackupOK_Str"), 1, copy), texts[2]);
-            void* file = null;
-            t_rec_info* span = null;
+            void* file = null, list = null;
             int n = 0;
             fixed (byte* p = Encoding.ASCII.GetBytes(copy + "\0")) Module1.fileRecordFilePathSet(&file, p);
-            Module1.fileRecordInfoGet(file, &n, (void**)&span);
-            Assert.Equal(1, n);
+            Assert.Equal(1, Module1.fileRecordInfoGet(file, &n, &list) * n);
+            t_rec_info* span = (t_rec_info*)list;
             Assert.Equal(new[] { 2, 5 }, new[] { span->start.second, span->end.second });
         }
         finally

@@ -93,8 +93,7 @@ public unsafe class PlaybackTests
         timer.Start();
         try
         {
-            var start = w.m_dtpDateTime_Start;
-            var end = w.m_dtpDateTime_End;
+            DateTimePicker[] start = w.m_dtpDateTime_Start, end = w.m_dtpDateTime_End;
             start[0].Value = end[0].Value = t0.Date;
             start[1].Value = t0.AddSeconds(2);
             end[1].Value = t0.AddSeconds(1);

@@ -45,28 +45,26 @@ public unsafe class LiveViewTests
         MainForm.m_bCompulsionExitFlag = true;
         MainForm form = new MainForm();
         form.Show();
+        PictureBox box = ((PictureBox[])Get(form, "m_picAspectCameraList"))[0];
+        Image before = box.Image;
+        MethodInfo liveButton = typeof(MainForm).GetMethod("btnLiveStart_Click", Any);
+        Func<bool> stopped = () => ((Button)Get(form, "btnLiveStart")).Enabled && !MainForm.m_bLiveStatus;
+        liveButton.Invoke(form, new object[] { null, EventArgs.Empty });
         try
         {
-            PictureBox box = ((PictureBox[])Get(form, "m_picAspectCameraList"))[0];
-            Image before = box.Image;
-            MethodInfo liveButton = typeof(MainForm).GetMethod("btnLiveStart_Click", Any);
-            liveButton.Invoke(form, new object[] { null, EventArgs.Empty });
-            Assert.True(Pump(() => box.Image != before && box.Image.Size == box.Size));
+            Assert.True(Pump(() => box.Image != before && box.Image != null && box.Image.Size == box.Size));
             Image first = box.Image;
             Assert.True(Pump(() => box.Image != first));
-            Assert.True(MainForm.m_bLiveStatus);
-
-            liveButton.Invoke(form, new object[] { null, EventArgs.Empty });
-            Thread[] protocol = (Thread[])Get(form, "m_ProtocolThreadList");
-            Thread[] decode = (Thread[])Get(form, "m_VideoDecodeThreadList");
-            Assert.True(Pump(() => ((Button)Get(form, "btnLiveStart")).Enabled && !MainForm.m_bLiveStatus));
-            Assert.False(protocol[0].IsAlive || decode[0].IsAlive);
-            Assert.Equal("NonActive", ((Array)Get(form, "m_ImageStatus")).GetValue(0).ToString());
         }
         finally
         {
+            liveButton.Invoke(form, new object[] { null, EventArgs.Empty });
+            Pump(stopped);
             channel.bNo = false;
-            form.Dispose();
         }
+        Assert.True(stopped());
+        Assert.False(((Thread[])Get(form, "m_ProtocolThreadList"))[0].IsAlive || ((Thread[])Get(form, "m_VideoDecodeThreadList"))[0].IsAlive);
+        Assert.Equal("NonActive", ((Array)Get(form, "m_ImageStatus")).GetValue(0).ToString());
+        form.Dispose();
     }
 }

@@ -33,7 +33,7 @@ public unsafe class PlaybackTests
             Module1.recFileInitialize(path, &info, &rec, null, null);
             Module1.recRecordingStart(rec, t.Year, t.Month, t.Day, t.Hour, t.Minute, t.Second);
             for (DateTime f = t; f < t.AddSeconds(n); f = f.AddSeconds(1))
-                Module1.recRecordingDataSet(1, rec, 1, 1, data, 64, new t_recTime { year = f.Year, month = f.Month, day = f.Day, hour = f.Hour, minute = f.Minute, second = f.Second });
+                Module1.recRecordingDataSet(1, rec, 1, 1, data, 64, new t_recTime { year = f.Year, month = f.Month, day = f.Day, hour = f.Hour, minute = f.Minute, second = f.Second, millisecond = f.Millisecond });
             Module1.recFileClose(rec);
         }
     }
@@ -43,7 +43,7 @@ public unsafe class PlaybackTests
     {
         ProgramSetup.Init();
         string root = ProgramSetup.NewFolder();
-        DateTime t0 = DateTime.Today.AddDays(-2).AddHours(12);
+        DateTime t0 = DateTime.Today.AddDays(-2).AddHours(12).AddMilliseconds(500);
         Record(root, t0, 3);
         Connection.RecordSetting[0].strSavePosition = root;
         Connection.CameraSetting[0].bNo = MainForm.m_bCompulsionExitFlag = true;

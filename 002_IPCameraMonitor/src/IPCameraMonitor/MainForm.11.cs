@@ -68,14 +68,17 @@ namespace IPCameraMonitor
                         {
                             for (int i = 0; i < iCount; i++)
                             {
+                                // Spans are kept in whole seconds, as the pickers show them.
+                                t_rec_info info = pList[i];
+                                info.start.millisecond = info.end.millisecond = 0;
                                 RecordedInfoDetail stDetail = new RecordedInfoDetail();
-                                stDetail.stStartDate = ToDateTime(pList[i].start);
-                                stDetail.stEndDate = ToDateTime(pList[i].end);
-                                stDetail.iVideoCodec = pList[i].videoCodec;
-                                stDetail.iVideoSize = pList[i].videoSize;
-                                stDetail.iVideoFps = pList[i].frameRate;
-                                stDetail.iAudioCodec = pList[i].audioCodec;
-                                stDetail.iAudioMode = pList[i].audioMode;
+                                stDetail.stStartDate = ToDateTime(info.start);
+                                stDetail.stEndDate = ToDateTime(info.end);
+                                stDetail.iVideoCodec = info.videoCodec;
+                                stDetail.iVideoSize = info.videoSize;
+                                stDetail.iVideoFps = info.frameRate;
+                                stDetail.iAudioCodec = info.audioCodec;
+                                stDetail.iAudioMode = info.audioMode;
                                 stRecInfo.pInfoDetail.Add(stDetail);
                             }
                         }
@@ -203,7 +206,7 @@ namespace IPCameraMonitor
                         continue;
                     }
                     DateTime dtFrame = (ret == 1) ? ToDateTime(time) : DateTime.MaxValue;
-                    if (dtFrame > dtTime) break;
+                    if (dtFrame >= dtTime.AddSeconds(1)) break;
                     if (!bStarted)
                     {
                         m_pTimeSync.Set(dtFrame);

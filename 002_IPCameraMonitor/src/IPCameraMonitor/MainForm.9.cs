@@ -319,7 +319,7 @@ namespace IPCameraMonitor
                     BitmapData data = bmp.LockBits(new Rectangle(0, 0, w, h), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
                     for (int y = 0; y < h; y++) Marshal.Copy(rgb, y * w * 3, data.Scan0 + y * data.Stride, w * 3);
                     bmp.UnlockBits(data);
-                    bmp.Dispose();
+                    SetImage(box, bmp);
                 }
             }
             for (ReadStruct item; (item = TakeReadStruct(m_VideoDecodeDataList[iCamNo], m_VideoDecodeDataListMutex[iCamNo])) != null; )

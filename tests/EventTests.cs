@@ -1,4 +1,8 @@
 using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using IPCameraMonitor;
 using Xunit;
 
 public class EventTests
@@ -39,5 +43,31 @@ public class EventTests
         Assert.Equal(2, list.GetEventItem(EventItemList.ThroughFilter, null).Length);
         list.Clear(t.AddHours(1));
         Assert.Equal(t.AddHours(2), list.GetEventItem(EventItemList.ThroughFilter, null)[0].dtEvent);
+    }
+
+    [Fact]
+    public unsafe void CameraEventFromTheLibraryIsListedAndStartsEventRecording()
+    {
+        ProgramSetup.Init();
+        using (MainForm form = new MainForm())
+        {
+            Assert.NotEqual(IntPtr.Zero, form.Handle);
+            Array status = (Array)typeof(MainForm).GetField("m_CameraStatusList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            object cam = status.GetValue(1);
+            cam.GetType().GetField("bActive").SetValue(cam, true);
+            cam.GetType().GetField("strIP").SetValue(cam, "127.0.0.3");
+            cam.GetType().GetField("strName").SetValue(cam, "Camera2");
+            MainForm.EventCallBackFunc callback = (MainForm.EventCallBackFunc)typeof(MainForm).GetField("m_fpEventCallBackProc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            IntPtr other = Marshal.StringToHGlobalAnsi("127.0.0.9"), ip = Marshal.StringToHGlobalAnsi("127.0.0.3"), name = Marshal.StringToHGlobalAnsi("CAM2.bmp");
+            byte* list = (byte*)name;
+            callback((byte*)other, 0x100, 1, &list);
+            callback((byte*)ip, 0x100, 1, &list);
+            EventItem item = form.m_pLiveEventList.GetEventItem(EventItemList.ThroughFilter, null).Single();
+            Assert.Equal(EventType.MotionDetection, item.Type);
+            Assert.Equal(1, item.iCameraNo);
+            Assert.Equal("CAM2.bmp", item.strJpegFileName);
+            Assert.Equal(4, (int)cam.GetType().GetField("iRecTypeStatus").GetValue(cam) & 4);
+            cam.GetType().GetField("bActive").SetValue(cam, false);
+        }
     }
 }

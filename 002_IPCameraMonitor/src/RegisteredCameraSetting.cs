@@ -305,6 +305,21 @@ public class _SCHEDULE_LIST_DAY
 		}
 	}
 
+	/// <summary>
+	/// A record-event day of a new install: camera events (slots 1-3) are taken all day long,
+	/// scheduled recording (slot 0) is off.
+	/// </summary>
+	public _SCHEDULE_LIST_DAY(bool bRecordEvent) : this()
+	{
+		for (int i = 1; bRecordEvent && i < ScheduleSetting.Length; i++)
+		{
+			ScheduleSetting[i].Status = ScheduleStatus.AlwaysOn;
+			ScheduleSetting[i].oldStatus = ScheduleStatus.AlwaysOn;
+			ScheduleSetting[i].bEnable = true;
+			ScheduleSetting[i].dtEnd = _SCHEDULE_SETTING.SetTime_HMS(23, 59, 59);
+		}
+	}
+
 	public virtual Object Clone()
 	{
 		_SCHEDULE_LIST_DAY New = new _SCHEDULE_LIST_DAY();
@@ -334,7 +349,7 @@ public class _SCHEDULE_LIST_CAMERA
 		PeriodicWorkList	= new _SCHEDULE_LIST_DAY[5];
 		for (int i = 0; i < RecordEventList.Length; i++)
 		{
-			RecordEventList[i]	= new _SCHEDULE_LIST_DAY();
+			RecordEventList[i]	= new _SCHEDULE_LIST_DAY(true);
 			PeriodicWorkList[i]	= new _SCHEDULE_LIST_DAY();
 		}
 	}
@@ -409,7 +424,7 @@ public class _SCHEDULE_SELECT_DAY
 	public _SCHEDULE_SELECT_DAY()
 	{
 		SelectedSchedule	= ScheduleDay.WorkingDay1;
-		RecordEvent			= new _SCHEDULE_LIST_DAY();
+		RecordEvent			= new _SCHEDULE_LIST_DAY(true);
 		PeriodicWork		= new _SCHEDULE_LIST_DAY();
 	}
 

@@ -51,7 +51,7 @@ public class EventTests
         ProgramSetup.Init();
         using (MainForm form = new MainForm())
         {
-            Assert.NotEqual(IntPtr.Zero, form.Handle);
+            form.Show();
             Array status = (Array)typeof(MainForm).GetField("m_CameraStatusList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             object cam = status.GetValue(1);
             cam.GetType().GetField("bActive").SetValue(cam, true);
@@ -68,6 +68,7 @@ public class EventTests
             Assert.Equal("CAM2.bmp", item.strJpegFileName);
             Assert.Equal(4, (int)cam.GetType().GetField("iRecTypeStatus").GetValue(cam) & 4);
             cam.GetType().GetField("bActive").SetValue(cam, false);
+            System.Windows.Forms.Application.DoEvents();
         }
     }
 }

@@ -24,23 +24,9 @@ public unsafe class LiveViewTests
     [Fact]
     public void LiveStartShowsTheCameraPictureUntilLiveStop()
     {
-        // The first camera the stand-in's search finds, registered on channel 1 as the setup dialog does.
         ProgramSetup.Init();
-        void* search = null, rec = null;
-        Assert.Equal(1, Module1.netCameraListGet(&search));
-        Assert.Equal(1, Module1.netCameraInfoGet(search, &rec));
-        t_camera_info* info = (t_camera_info*)rec;
-        _CAMERA_SETTING cam = new _CAMERA_SETTING();
-        string mac = null;
-        Module1.ChangeMacAddr_toString(ref mac, info->mac, '-');
-        cam.CameraListTab.strMACAddress = mac;
-        cam.CameraListTab.strIPAddress = new string((sbyte*)info->ip);
-        cam.CameraListTab.strHttpPort = info->httpPort.ToString();
-        Assert.True(CameraSetup.CameraPalamGet(cam));
-        Assert.True(CameraSetup.SaveFile_CameraSetting(cam, null));
+        ProgramSetup.RegisterFirstCamera(0);
         _CAMERA_SETTING_8 channel = MainForm.m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[0];
-        channel.bNo = true;
-        channel.strSelectCameraMAC = mac;
 
         MainForm.m_bCompulsionExitFlag = true;
         MainForm form = new MainForm();
@@ -61,6 +47,7 @@ public unsafe class LiveViewTests
             liveButton.Invoke(form, new object[] { null, EventArgs.Empty });
             Pump(stopped);
             channel.bNo = false;
+            channel.strSelectCameraMAC = "";
         }
         Assert.True(stopped());
         Assert.False(((Thread[])Get(form, "m_ProtocolThreadList"))[0].IsAlive || ((Thread[])Get(form, "m_VideoDecodeThreadList"))[0].IsAlive);

@@ -43,4 +43,26 @@ internal static class ProgramSetup
         Directory.CreateDirectory(path);
         return path;
     }
+
+    /// <summary>
+    /// The first camera the stand-in's search finds, registered on a channel as the setup dialog
+    /// does; returns its MAC.
+    /// </summary>
+    public static unsafe string RegisterFirstCamera(int channel)
+    {
+        void* search = null, rec = null;
+        Xunit.Assert.Equal(1, Module1.netCameraListGet(&search) & Module1.netCameraInfoGet(search, &rec));
+        t_camera_info* info = (t_camera_info*)rec;
+        _CAMERA_SETTING cam = new _CAMERA_SETTING();
+        string mac = null;
+        Module1.ChangeMacAddr_toString(ref mac, info->mac, '-');
+        cam.CameraListTab.strMACAddress = mac;
+        cam.CameraListTab.strIPAddress = new string((sbyte*)info->ip);
+        cam.CameraListTab.strHttpPort = info->httpPort.ToString();
+        Xunit.Assert.True(CameraSetup.CameraPalamGet(cam) && CameraSetup.SaveFile_CameraSetting(cam, null));
+        _CAMERA_SETTING_8 setting = MainForm.m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[channel];
+        setting.bNo = true;
+        setting.strSelectCameraMAC = mac;
+        return mac;
+    }
 }

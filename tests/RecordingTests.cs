@@ -22,19 +22,9 @@ public unsafe class RecordingTests
     public void ManualRecordingLeavesARecordingThatPlaybackOpens()
     {
         ProgramSetup.Init();
-        void* search = null, rec = null, list = null;
-        Assert.Equal(1, Module1.netCameraListGet(&search) & Module1.netCameraInfoGet(search, &rec));
-        t_camera_info* info = (t_camera_info*)rec;
-        _CAMERA_SETTING cam = new _CAMERA_SETTING();
-        string mac = null;
-        Module1.ChangeMacAddr_toString(ref mac, info->mac, '-');
-        cam.CameraListTab.strMACAddress = mac;
-        cam.CameraListTab.strIPAddress = new string((sbyte*)info->ip);
-        cam.CameraListTab.strHttpPort = info->httpPort.ToString();
-        Assert.True(CameraSetup.CameraPalamGet(cam) && CameraSetup.SaveFile_CameraSetting(cam, null));
+        void* rec = null, list = null;
+        ProgramSetup.RegisterFirstCamera(0);
         _CONNECTION_SETTING_TAB conn = MainForm.m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab;
-        conn.CameraSetting[0].bNo = true;
-        conn.CameraSetting[0].strSelectCameraMAC = mac;
         string folder = conn.RecordSetting[0].strSavePosition = ProgramSetup.NewFolder();
 
         MainForm form = new MainForm();
@@ -50,7 +40,7 @@ public unsafe class RecordingTests
             WaitFor(() => DateTime.Now > stop);
             recBox.Checked = false;
             live();
-            Assert.True(WaitFor(() => !MainForm.m_bLiveStatus && !((Thread[])Get(form, "m_RecordThreadList"))[0].IsAlive));
+            Assert.True(WaitFor(() => ((Button)Get(form, "btnLiveStart")).Enabled && !MainForm.m_bLiveStatus && !((Thread[])Get(form, "m_RecordThreadList"))[0].IsAlive));
         }
         finally
         {

@@ -25,9 +25,9 @@ namespace IPCameraMonitor
             for (int iCamNo = 0; iCamNo < CAMERA_NUM_MAX; iCamNo++)
             {
                 CamInfoBar bar = m_CameraInfoBarList[iCamNo];
-                // A search repeated from the backup folder controls must not save the search look as
-                // the live one that SEARCH_TO_LIVE restores.
-                if (!m_bLiveStatus || m_pControlOperationDefine.ControlVisible(bar.chkREC) || m_pControlOperationDefine.ControlVisible(bar.chkSPK) || m_pControlOperationDefine.ControlVisible(bar.chkMIC))
+                // A search repeated from the backup folder controls (live decoding stopped, REC and MIC
+                // hidden) must not save the search look as the live one that SEARCH_TO_LIVE restores.
+                if (!m_bLiveStatus || m_VideoDecodeThreadList[iCamNo].IsAlive || m_pControlOperationDefine.ControlVisible(bar.chkREC) || m_pControlOperationDefine.ControlVisible(bar.chkMIC))
                 {
                     bar.chkRECEventDisable = true;
                     m_pSPKCheckBoxTransition[iCamNo].Transition(state);

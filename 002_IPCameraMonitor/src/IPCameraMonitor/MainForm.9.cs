@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -24,7 +23,7 @@ namespace IPCameraMonitor
 
         /// <summary>
         /// Live start: logs in to each active camera and starts its threads, then the capture thread and the
-        /// event callback timer; the REC boxes follow live and the buttons come back.
+        /// event callback timer; the REC boxes follow live and the buttons come back unless a stop came first.
         /// </summary>
         public void StarterThread()
         {
@@ -47,14 +46,16 @@ namespace IPCameraMonitor
             {
                 StartCaptureThread();
                 this.Invoke(m_timCallBackSet_StartDelegate);
+                // The timer retries every ten minutes; the first registration is made at once.
+                this.Invoke(new EventHandler(timCallBackSet_Tick), this, EventArgs.Empty);
+                for (int i = 0; i < CAMERA_NUM_MAX; i++)
+                {
+                    m_CameraInfoBarList[i].chkRECEventDisable = true;
+                    m_pRECCheckBoxTransition[i].Transition(CControlTransition.STATE.LOGIN_TO_LIVE);
+                    m_CameraInfoBarList[i].chkRECEventDisable = false;
+                }
+                EnableLiveStopButtons(true);
             }
-            for (int i = 0; i < CAMERA_NUM_MAX; i++)
-            {
-                m_CameraInfoBarList[i].chkRECEventDisable = true;
-                m_pRECCheckBoxTransition[i].Transition(CControlTransition.STATE.LOGIN_TO_LIVE);
-                m_CameraInfoBarList[i].chkRECEventDisable = false;
-            }
-            EnableLiveStopButtons(true);
             m_bLiveStarting = false;
             m_bStarterThreadStopSignal = false;
         }
@@ -315,9 +316,16 @@ namespace IPCameraMonitor
                 ReleaseReceiveBuffer(iCamNo, item, ReceiveBufferFlag.USE_DECODE);
                 if (ret == 1)
                 {
-                    Bitmap bmp = new Bitmap(w, h, PixelFormat.Format24bppRgb);
-                    BitmapData data = bmp.LockBits(new Rectangle(0, 0, w, h), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
-                    for (int y = 0; y < h; y++) Marshal.Copy(rgb, y * w * 3, data.Scan0 + y * data.Stride, w * 3);
+                    // 32-bit pixels: a 24-bit bitmap is drawn black on screen under Mono.
+                    Bitmap bmp = new Bitmap(w, h, PixelFormat.Format32bppRgb);
+                    BitmapData data = bmp.LockBits(new Rectangle(0, 0, w, h), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
+                    fixed (byte* src = rgb)
+                    {
+                        for (int i = 0; i < w * h; i++)
+                        {
+                            *(int*)((byte*)data.Scan0 + i / w * data.Stride + i % w * 4) = src[i * 3] | src[i * 3 + 1] << 8 | src[i * 3 + 2] << 16;
+                        }
+                    }
                     bmp.UnlockBits(data);
                     SetImage(box, bmp);
                 }

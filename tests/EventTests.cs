@@ -62,7 +62,7 @@ public class EventTests
             byte* list = (byte*)name;
             callback((byte*)other, 0x100, 1, &list);
             callback((byte*)ip, 0x100, 1, &list);
-            EventItem item = form.m_pLiveEventList.GetEventItem(EventItemList.ThroughFilter, null).Single();
+            EventItem item = form.m_pLiveEventList.GetEventItem(EventItemList.CameraNoFilter, new object[] { 1 }).Single();
             Assert.Equal(EventType.MotionDetection, item.Type);
             Assert.Equal(1, item.iCameraNo);
             Assert.Equal("CAM2.bmp", item.strJpegFileName);

@@ -88,11 +88,12 @@ namespace IPCameraMonitor
                 if (this.m_nextPlayTime != DateTime.MaxValue)
                 {
                     // Same day: the flag tells datepicTimeYMD_ValueChanged to skip its reload
-                    // thread when the date picker is set below. A different day needs the reload,
-                    // so the camera and event states are reset and the flag stays clear.
+                    // thread when the date picker set below changes (an unchanged value raises no
+                    // event to clear it). A different day needs the reload, so the camera and event
+                    // states are reset and the flag stays clear.
                     if (((this.datepicTimeYMD.Value.Year == this.m_nextPlayTime.Year) && (this.datepicTimeYMD.Value.Month == this.m_nextPlayTime.Month)) && (this.datepicTimeYMD.Value.Day == this.m_nextPlayTime.Day))
                     {
-                        this.m_iTimeBarClockFlag = 1;
+                        this.m_iTimeBarClockFlag = (this.datepicTimeYMD.Value != this.m_nextPlayTime.Date) ? 1 : 0;
                     }
                     else
                     {

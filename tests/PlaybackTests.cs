@@ -23,7 +23,7 @@ public unsafe class PlaybackTests
         return done();
     }
 
-    // Frames a second apart from t into root's channel 1, by the stand-in's recorder.
+    // n frames 1 s apart from t, into root's channel 1 (stand-in recorder).
     static void Record(string root, DateTime t, int n)
     {
         var info = new t_rec_create_info { fileSize = 1 << 20, fileCount = 2 };
@@ -39,7 +39,7 @@ public unsafe class PlaybackTests
     }
 
     [Fact]
-    public void SearchDrawsTheDaysRecordingAndPlayStartsAtItsFirstFrame()
+    public void SearchDrawsTheDayAndPlayStartsAtTheFirstFrame()
     {
         ProgramSetup.Init();
         string root = ProgramSetup.NewFolder();
@@ -69,7 +69,7 @@ public unsafe class PlaybackTests
     }
 
     [Fact]
-    public void BackupCopiesTheRangeAndRefusesAMissingFolderOrEndBeforeStart()
+    public void BackupCopiesARangeAndRefusesBadInput()
     {
         ProgramSetup.Init();
         string root = ProgramSetup.NewFolder(), dest = ProgramSetup.NewFolder();

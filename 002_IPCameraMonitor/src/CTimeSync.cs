@@ -31,6 +31,9 @@ public class CTimeSync : IDisposable
 
     public void Set(DateTime value)
     {
+        // The play threads report at the same time; unguarded, a decrement could be lost and
+        // Start would wait its full 30 s.
+        m_mutex.WaitOne();
         int count = m_iManageCount;
 
         // The count never drops below zero when Set is called more often than expected.
@@ -43,6 +46,7 @@ public class CTimeSync : IDisposable
         {
             m_BasicTime = value;
         }
+        m_mutex.ReleaseMutex();
     }
 
     public void Start()

@@ -294,9 +294,11 @@ namespace IPCameraMonitor
             pnlLiveMode.Visible = false;
             pnlPlaySwitch.Visible = false;
             pnlPlayCameraGroup.Visible = false;
-            groupBox1.Visible = false;
-            btnEventTime.Visible = false;
-            btnBackUp.Visible = false;
+            // The event search starts on the whole day.
+            cboEventStartH.SelectedIndex = 0;
+            cboEventStartM.SelectedIndex = 0;
+            cboEventEndH.SelectedIndex = 24;
+            cboEventEndM.SelectedIndex = 0;
 
             // m_CameraInfoBarList is indexed up to 8 here, so it must hold at least nine entries.
             for (int i = 0; i < 9; i++)

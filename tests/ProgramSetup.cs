@@ -6,8 +6,8 @@ using IPCameraMonitor;
 using MyMessageWindow;
 
 /// <summary>
-/// The static set-up that Module1.Main does before the main window opens, for tests; the settings
-/// folder is a fresh temporary one.
+/// The static set-up that Module1.Main does before the main window opens, for tests. Each call
+/// gives the state of a new install at the program's start: a fresh settings folder and settings.
 /// </summary>
 internal static class ProgramSetup
 {
@@ -18,6 +18,9 @@ internal static class ProgramSetup
     {
         lock (sync)
         {
+            MainForm.m_strDefaultFilePath = NewFolder();
+            MainForm.m_CameraSettingAll = new _CAMERA_SETTING_ALL();
+            MainForm.m_bLiveStatus = MainForm.m_bCompulsionExitFlag = false;
             if (done) return;
             Assembly asm = typeof(MainForm).Assembly;
             MainForm.m_rm = new ResourceManager("IPCameraMonitor.MainForm_String", asm);
@@ -29,9 +32,6 @@ internal static class ProgramSetup
             CametaSetup.m_msg = new MessageWindow();
             CameraSetup.m_rm = new ResourceManager("IPCameraMonitor.CameraSetup_String", asm);
             CameraSetup.m_msg = new MessageWindow();
-            MainForm.m_strDefaultFilePath = NewFolder();
-            MainForm.m_CameraSettingAll = new _CAMERA_SETTING_ALL();
-            MainForm.m_CameraSettingAll.RegisteredCameraSetting = new _REGISTERED_CAMERA_SETTING();
             done = true;
         }
     }

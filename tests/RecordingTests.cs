@@ -59,22 +59,23 @@ public unsafe class RecordingTests
     public void ScheduleBitOnlyInsideItsSpanEventBitUntilItsEnd()
     {
         ProgramSetup.Init();
-        MainForm form = new MainForm();
-        DateTime now = DateTime.Now;
-        _SCHEDULE_SETTING sc = MainForm.m_CameraSettingAll.RegisteredCameraSetting.Schedule1Tab
-            .ScheduleSelectCamera[0].ScheduleSelectDay[(int)now.DayOfWeek].RecordEvent.ScheduleSetting[0];
-        Func<int, DateTime> at = s => now.Date.AddSeconds(Math.Max(0, Math.Min(86399, now.TimeOfDay.TotalSeconds + s)));
-        sc.bEnable = true;
-        sc.dtStart = at(-60);
-        sc.dtEnd = at(120);
-        ((DateTime[])Get(form, "m_dtEventRecordEnd"))[0] = now.AddSeconds(1);
-        RecType.SetValue(Cam0, 4);
-        form.StartEventScheduleThread(0);
-        Assert.True(WaitFor(() => (int)RecType.GetValue(Cam0) == 2));
-        sc.dtStart = at(600);
-        sc.dtEnd = at(1200);
-        Assert.True(WaitFor(() => (int)RecType.GetValue(Cam0) == 0));
-        form.StopEventScheduleThread(0);
-        sc.bEnable = false;
+        using (MainForm form = new MainForm())
+        {
+            DateTime now = DateTime.Now;
+            _SCHEDULE_SETTING sc = MainForm.m_CameraSettingAll.RegisteredCameraSetting.Schedule1Tab
+                .ScheduleSelectCamera[0].ScheduleSelectDay[(int)now.DayOfWeek].RecordEvent.ScheduleSetting[0];
+            Func<int, DateTime> at = s => now.Date.AddSeconds(Math.Max(0, Math.Min(86399, now.TimeOfDay.TotalSeconds + s)));
+            sc.bEnable = true;
+            sc.dtStart = at(-60);
+            sc.dtEnd = at(120);
+            ((DateTime[])Get(form, "m_dtEventRecordEnd"))[0] = now.AddSeconds(1);
+            RecType.SetValue(Cam0, 4);
+            form.StartEventScheduleThread(0);
+            Assert.True(WaitFor(() => (int)RecType.GetValue(Cam0) == 2));
+            sc.dtStart = at(600);
+            sc.dtEnd = at(1200);
+            Assert.True(WaitFor(() => (int)RecType.GetValue(Cam0) == 0));
+            form.StopEventScheduleThread(0);
+        }
     }
 }

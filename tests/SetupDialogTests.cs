@@ -7,16 +7,20 @@ using Xunit;
 using static SettingsTests;
 
 [Collection("Setup dialog")]
-public class SetupDialogTests
+public class SetupDialogTests : IDisposable
 {
-    static CametaSetup Open(params string[] macs)
+    MainForm owner;
+
+    public void Dispose() => owner.Dispose();
+
+    CametaSetup Open(params string[] macs)
     {
         ProgramSetup.Init();
         File.Delete(Saved);
         ArrayList cams = new ArrayList();
         foreach (string mac in macs) cams.Add(Camera(mac));
         Call(null, "SyncCameraSettingFiles", null, cams);
-        CametaSetup setup = new CametaSetup(MainForm.m_CameraSettingAll) { Owner = new MainForm() };
+        CametaSetup setup = new CametaSetup(MainForm.m_CameraSettingAll) { Owner = owner = new MainForm() };
         setup.Show();
         return setup;
     }

@@ -9,7 +9,6 @@ public class StartupTests
     public void MainWindowLoadsTodaysEventsAndListsTheStart()
     {
         ProgramSetup.Init();
-        MainForm.m_strDefaultFilePath = ProgramSetup.NewFolder();
         // An event of earlier today in the application's event file is read back at the start.
         EventItemList earlier = new EventItemList();
         earlier.Add(DateTime.Today, int.MinValue, EventType.ApplicationLogout, -1, "Application", "earlier");

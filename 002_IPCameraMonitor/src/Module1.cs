@@ -435,10 +435,6 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Builds "&lt;SrcPath&gt;\ChannelN" with N counted from 1; for example "D:\Rec" or "D:\Rec\"
-    /// with channel 0 both give "D:\Rec\Channel1". A null or empty SrcPath gives an empty string.
-    /// </summary>
-    /// <summary>
     /// Named mutexes do not reach other processes under Mono, so the running instance also keeps
     /// its process id in a file; false while that process is alive.
     /// </summary>
@@ -495,6 +491,10 @@ internal partial class Module1
         return null;
     }
 
+    /// <summary>
+    /// Builds "&lt;SrcPath&gt;\ChannelN" with N counted from 1; for example "D:\Rec" or "D:\Rec\"
+    /// with channel 0 both give "D:\Rec\Channel1". A null or empty SrcPath gives an empty string.
+    /// </summary>
     internal static string GetRecSavePath(string SrcPath, int ChannelNo, bool IsCreateDirectory)
     {
         string path;

@@ -34,7 +34,8 @@ public unsafe class RecordingTests
             Action live = () => typeof(MainForm).GetMethod("btnLiveStart_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
             live();
             CheckBox recBox = (CheckBox)Get(form, "chkMRec1");
-            Assert.True(WaitFor(() => MainForm.m_bLiveStatus && recBox.Enabled));
+            // Live start ends with the REC boxes' LOGIN_TO_LIVE transition, which unchecks them.
+            Assert.True(WaitFor(() => MainForm.m_bLiveStatus && recBox.Enabled && ((Button)Get(form, "btnLiveStart")).Enabled));
             recBox.Checked = true;
             DateTime stop = DateTime.Now.AddSeconds(3);
             WaitFor(() => DateTime.Now > stop);

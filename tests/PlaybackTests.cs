@@ -38,6 +38,25 @@ public unsafe class PlaybackTests
         }
     }
 
+    // A new main window with channel 1 registered and recording under root, disposed after run.
+    static void WithForm(string root, Action<MainForm> run)
+    {
+        Connection.RecordSetting[0].strSavePosition = root;
+        Connection.CameraSetting[0].bNo = MainForm.m_bCompulsionExitFlag = true;
+        MainForm form = new MainForm();
+        form.Show();
+        try
+        {
+            run(form);
+        }
+        finally
+        {
+            Connection.CameraSetting[0].bNo = false;
+            Connection.RecordSetting[0].strSavePosition = "";
+            form.Dispose();
+        }
+    }
+
     [Fact]
     public void SearchDrawsTheDayAndPlayStartsAtTheFirstFrame()
     {
@@ -45,11 +64,7 @@ public unsafe class PlaybackTests
         string root = ProgramSetup.NewFolder();
         DateTime t0 = DateTime.Today.AddDays(-2).AddHours(12).AddMilliseconds(500);
         Record(root, t0, 3);
-        Connection.RecordSetting[0].strSavePosition = root;
-        Connection.CameraSetting[0].bNo = MainForm.m_bCompulsionExitFlag = true;
-        MainForm form = new MainForm();
-        form.Show();
-        try
+        WithForm(root, form =>
         {
             Click(form, "btnSearch_Click");
             Bitmap graph = (Bitmap)((PictureBox[])Get(form, "m_picRecHistoryGraphList"))[0].Image;
@@ -59,13 +74,25 @@ public unsafe class PlaybackTests
             Assert.True(Pump(() => clock.GetTime() != DateTime.MinValue));
             Assert.InRange(clock.GetTime() - t0, TimeSpan.Zero, TimeSpan.FromSeconds(1));
             Assert.True(Pump(() => !(bool)Get(form, "m_bFilePlaying")));
-        }
-        finally
+        });
+    }
+
+    [Fact]
+    public void PlayFromTheSearchDefaultRunsOnThroughATouchingSpan()
+    {
+        ProgramSetup.Init();
+        string root = ProgramSetup.NewFolder();
+        DateTime t0 = DateTime.Today.AddDays(-2).AddHours(12).AddMilliseconds(500);
+        Record(root, t0, 3);
+        Record(root, t0.AddSeconds(2.3), 3);
+        WithForm(root, form =>
         {
-            Connection.CameraSetting[0].bNo = false;
-            Connection.RecordSetting[0].strSavePosition = "";
-            form.Dispose();
-        }
+            Click(form, "btnSearch_Click");
+            Assert.True(Pump(() => (DateTime)Get(form, "m_dtRecordTime") == t0.AddSeconds(1.5)));
+            Click(form, "btnPlay_Click");
+            Assert.True(Pump(() => !(bool)Get(form, "m_bFilePlaying")));
+            Assert.True(((CTimeSync)Get(form, "m_pTimeSync")).GetTime() >= t0.AddSeconds(4));
+        });
     }
 
     [Fact]

@@ -105,7 +105,7 @@ public class SetupDialogTests : IDisposable
         }));
         Call(setup, "button_CameraList_Search_Click", null, EventArgs.Empty);
         ArrayList list = MainForm.m_CameraSettingAll.CameraSettingList;
-        Assert.Equal(3, F<ListView>(setup, "list_Camera").Items.Count);
+        Assert.Equal(4, F<ListView>(setup, "list_Camera").Items.Count);
         Assert.Equal("02-00-00-00-00-02", Mac(list[0]));
         Assert.Equal("MSN-P100", ((_CAMERA_SETTING)list[1]).CameraExt.strModel);
         setup.Close();

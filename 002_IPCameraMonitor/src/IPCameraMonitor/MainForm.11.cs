@@ -164,10 +164,10 @@ namespace IPCameraMonitor
         }
 
         /// <summary>
-        /// Plays the camera's span that holds m_dtRecordTime: seeks there, starts the shared play clock at the
-        /// earliest first frame of the cameras and hands each record to the decode threads when the clock
-        /// reaches its time. At the span's end, or with no span there, it offers the camera's next span as
-        /// m_nextPlayTime and ends.
+        /// Plays the camera's span that holds m_dtRecordTime, with the spans that touch it: seeks there, starts
+        /// the shared play clock at the earliest first frame of the cameras and hands each record to the decode
+        /// threads when the clock reaches its time. At their end, or with no span there, it offers the camera's
+        /// next span as m_nextPlayTime and ends.
         /// </summary>
         private unsafe void FilePlayThread(object obj)
         {
@@ -188,6 +188,11 @@ namespace IPCameraMonitor
                 if (stRecInfo.iAudioCodec != 0) media.ACodec = (AudioCodec)stRecInfo.iAudioCodec;
                 media.iAMode = stRecInfo.iAudioMode;
                 dtTime = (DateTime)stRecInfo.stEndDate;
+                // Spans come in time order; one that starts by the second this one ends plays on with it.
+                foreach (RecordedInfoDetail stNext in st.stFilePlayInfo.pRecordedInfoList.pInfoDetail)
+                {
+                    if ((DateTime)stNext.stStartDate <= dtTime && (DateTime)stNext.stEndDate > dtTime) dtTime = (DateTime)stNext.stEndDate;
+                }
 
                 byte[] buffer = new byte[RECEIVE_BUFFER_SIZE];
                 while (!st.bFilePlayThreadStopSignal)

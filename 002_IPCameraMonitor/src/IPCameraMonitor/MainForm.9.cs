@@ -548,11 +548,11 @@ namespace IPCameraMonitor
 
         /// <summary>
         /// One camera full size with the PTZ panel in place of the main buttons; the PTZ buttons work only
-        /// for a camera registered with PTZ.
+        /// with the account's PTZ permission.
         /// </summary>
         public void DispPTZMode(int iCamNo)
         {
-            bool bPTZ = m_CameraStatusList[iCamNo].bPTZPermission;
+            bool bPTZ = m_AppStatus.bPTZPermission;
             m_AppStatus.ControlMode = ControlMODE.PTZ;
             pnlMainControl.Enabled = false;
             pnlMainControl.Visible = false;

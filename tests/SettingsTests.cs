@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
@@ -20,14 +21,15 @@ public class SettingsTests
 
     internal static string S(string key) => CametaSetup.m_rm.GetString(key);
 
-    // Runs act, answering message boxes (texts returned) and handing other dialogs to dialog.
+    // Runs act, answering message boxes (texts returned) and handing other dialogs to dialog; the
+    // newest dialog first.
     internal static List<string> Answer(Action act, Action<Form> dialog = null)
     {
         List<string> texts = new List<string>();
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
-            foreach (Form f in Application.OpenForms)
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse())
                 if (f.Modal && f.GetType().Name != "MessageBoxForm") { dialog(f); break; }
                 else if (f.Modal) { texts.Add(F<string>(f, "msgbox_text")); f.DialogResult = DialogResult.OK; break; }
         };
@@ -107,5 +109,20 @@ public class SettingsTests
         list.RemoveAt(0);
         Call(null, "SyncCameraSettingFiles", folder, list);
         Assert.Equal("02-00-00-00-00-02", Mac(Assert.Single(CametaSetup.GetCameraSettingList(0, folder))));
+    }
+
+    [Fact]
+    public void ACameraFileThatCantBeReadIsReportedAtTheStartAndTheOthersLoad()
+    {
+        ProgramSetup.Init();
+        Call(null, "SyncCameraSettingFiles", null, new ArrayList { Camera("02-00-00-00-00-02") });
+        File.WriteAllText(MainForm.m_strDefaultFilePath + "Camera_Setting\\02-00-00-00-00-01.dat", "not a camera file");
+        string shown = null;
+        using (MainForm form = new MainForm())
+        {
+            Answer(form.Show, f => { shown = F<TextBox>(f, "text_Message").Text; f.DialogResult = DialogResult.OK; });
+            Assert.Equal("02-00-00-00-00-02", Mac(Assert.Single(MainForm.m_CameraSettingAll.CameraSettingList)));
+        }
+        Assert.Contains("02-00-00-00-00-01.dat", shown);
     }
 }

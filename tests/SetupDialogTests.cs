@@ -1,8 +1,12 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Resources;
 using System.Windows.Forms;
 using IPCameraMonitor;
+using MyMessageWindow;
 using Xunit;
 using static SettingsTests;
 
@@ -31,6 +35,16 @@ public class SetupDialogTests : IDisposable
         return Answer(() => Call(setup, "button_OK_Click", null, EventArgs.Empty)).ToArray();
     }
 
+    // Runs act in the dialog shown modally, as the program shows it (messages answered and returned),
+    // and closes the dialog if act left it open.
+    static List<string> Modal(Form dialog, Action act)
+    {
+        List<string> texts = null;
+        dialog.Shown += (s, e) => { texts = Answer(act); if (dialog.DialogResult == DialogResult.None) dialog.Close(); };
+        dialog.ShowDialog();
+        return texts;
+    }
+
     [Fact]
     public void OkRefusesAnEmptyOrDuplicateCameraAndSavesAGoodEntry()
     {
@@ -56,19 +70,26 @@ public class SetupDialogTests : IDisposable
     [Fact]
     public void PasswordChangeNeedsTheOldPasswordAndTheSameRetype()
     {
-        CametaSetup setup = Open();
-        const string tab = "tabPage_AccountControl";
+        ProgramSetup.Init();
+        CametaSetup setup = new CametaSetup(MainForm.m_CameraSettingAll) { Owner = owner = new MainForm() };
+        F<TabControl>(setup, "tabControl_SystemSetup").SelectedTab = F<TabPage>(setup, "tabPage_AccountControl");
         TextBox old = F<TextBox>(setup, "text_Admin_Password_Old"), retype = F<TextBox>(setup, "text_Admin_Password_New2");
-        old.Text = "wrong";
-        F<TextBox>(setup, "text_Admin_Password_New").Text = retype.Text = "k3y";
-        Assert.Equal(new[] { S("msg_AdminPrePasswordWrong") }, OK(setup, tab));
-        old.Text = "admin";
-        retype.Text = "k3z";
-        Assert.Equal(new[] { S("msg_AdminPasswordCmpDifferent") }, OK(setup, tab));
-        retype.Text = "k3y";
-        Assert.Empty(OK(setup, tab));
+        List<DialogResult> left = new List<DialogResult>();
+        Action ok = () => { F<Button>(setup, "button_OK").PerformClick(); left.Add(setup.DialogResult); };
+        Assert.Equal(new[] { S("msg_AdminPrePasswordWrong"), S("msg_AdminPasswordCmpDifferent") }, Modal(setup, () =>
+        {
+            old.Text = "wrong";
+            F<TextBox>(setup, "text_Admin_Password_New").Text = retype.Text = "k3y";
+            ok();
+            old.Text = "admin";
+            retype.Text = "k3z";
+            ok();
+            retype.Text = "k3y";
+            ok();
+        }));
+        // A refused entry leaves the dialog open; the good one closes it.
+        Assert.Equal(new[] { DialogResult.None, DialogResult.None, DialogResult.OK }, left.ToArray());
         Assert.Equal(Module1.ChangeMD5("k3y"), Load().LoginSetting.ID_Password_Admin.UserPassword);
-        setup.Close();
     }
 
     [Fact]
@@ -108,6 +129,36 @@ public class SetupDialogTests : IDisposable
         Assert.Equal(4, F<ListView>(setup, "list_Camera").Items.Count);
         Assert.Equal("02-00-00-00-00-02", Mac(list[0]));
         Assert.Equal("MSN-P100", ((_CAMERA_SETTING)list[1]).CameraExt.strModel);
+        setup.Close();
+    }
+
+    [Fact]
+    public void AddRefusesABadAddressWithItsDialogOpen()
+    {
+        using (AddCamera add = new AddCamera { Owner = Open() })
+        {
+            DialogResult left = DialogResult.Abort;
+            List<string> texts = Modal(add, () => { F<Button>(add, "button_Add").PerformClick(); left = add.DialogResult; });
+            Assert.Equal(DialogResult.None, left);
+            Assert.Equal(new[] { F<ResourceManager>(add, "m_rm").GetString("msg_AddressErr_Str") }, texts);
+        }
+    }
+
+    [Fact]
+    public void LoadOfAFileThatIsNotASettingsFileKeepsTheSettingsInForce()
+    {
+        CametaSetup setup = Open();
+        _REGISTERED_CAMERA_SETTING before = MainForm.m_CameraSettingAll.RegisteredCameraSetting;
+        string bad = ProgramSetup.NewFolder() + "bad.dat", shown = null;
+        File.WriteAllText(bad, "not a settings file");
+        Answer(() => Call(setup, "button_Load_Click", null, EventArgs.Empty), f =>
+        {
+            if (f is MessageWindow) { shown = F<TextBox>(f, "text_Message").Text; f.DialogResult = DialogResult.OK; return; }
+            f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = bad;
+            ((Button)f.AcceptButton).PerformClick();
+        });
+        Assert.Contains(bad, shown);
+        Assert.Same(before, MainForm.m_CameraSettingAll.RegisteredCameraSetting);
         setup.Close();
     }
 }

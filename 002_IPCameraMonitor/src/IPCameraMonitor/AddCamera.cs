@@ -152,7 +152,6 @@ namespace IPCameraMonitor
 			// 
 			// button_Add
 			// 
-			this.button_Add.DialogResult = System.Windows.Forms.DialogResult.OK;
             resources.ApplyResources(this.button_Add, "button_Add");
 			this.button_Add.Name = "button_Add";
 			this.button_Add.UseVisualStyleBackColor = true;
@@ -230,8 +229,6 @@ namespace IPCameraMonitor
 			IPAddress address = null;
 			int port;
 
-			// An entry that fails keeps the dialog open (AddCamera_FormClosing).
-			m_FinishFlag = true;
 			if (radio_Address.Checked)
 			{
 				if (text_Address.Text != "" && Module1.CheckString_IPAddress(text_Address.Text))
@@ -263,7 +260,8 @@ namespace IPCameraMonitor
 			Module1.ChangeMacAddr_toString(ref m_text_MacAddr, mac, '-');
 			m_text_IPAddr = address.ToString();
 			m_text_HttpPort = port.ToString();
-			m_FinishFlag = false;
+			// Only an entry that passed the checks closes the dialog.
+			DialogResult = DialogResult.OK;
 		}
 
 		// IPアドレスラジオボタン 
@@ -284,7 +282,7 @@ namespace IPCameraMonitor
 		private void AddCamera_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			// Closing is blocked while m_FinishFlag is true; both buttons leave it false, so the
-			// dialog closes as their DialogResult requests.
+			// dialog closes with the DialogResult they give.
 			e.Cancel = m_FinishFlag;
 		}
 

@@ -327,7 +327,6 @@ namespace IPCameraMonitor
             //
             // button_OK
             //
-            this.button_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             resources.ApplyResources(this.button_OK, "button_OK");
             this.button_OK.Name = "button_OK";
             this.button_OK.UseVisualStyleBackColor = true;

@@ -386,11 +386,11 @@ namespace IPCameraMonitor
 			MainForm					mainFormOwner	= (MainForm)this.Owner;
 
 			m_FinishFlag = false;
-			// If validation fails, m_FinishFlag is set to true, and the FormClosing handler then
-			// cancels the close so the dialog stays open.
+			// Only settings that pass the checks close the dialog (DialogResult at the end); a
+			// failed check clears m_FinishFlag, so that Cancel still closes it.
 			if ( !CheckUI_Dialog( tabControl_SystemSetup.SelectedTab ) )
 			{
-				m_FinishFlag = true;
+				m_FinishFlag = false;
 				m_bDoneErrorMessage = false;
 			}
 			else
@@ -404,6 +404,7 @@ namespace IPCameraMonitor
 				// that happens, nothing is saved and the dialog stays open.
 				if ( m_FinishFlag == flag16 )
 				{
+					m_FinishFlag = false;
 					m_bDoneErrorMessage = false;
 					return;
 				}
@@ -500,6 +501,7 @@ namespace IPCameraMonitor
 				}
 
 				m_bDoneErrorMessage = false;
+				DialogResult = DialogResult.OK;
 			}
 		}
 
@@ -809,7 +811,7 @@ namespace IPCameraMonitor
 		/*==============================================================================*/
 		private void CametaSetup_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// m_FinishFlag set by OK keeps the form open after a validation failure.
+			// A check that left m_FinishFlag set keeps the form open.
 			e.Cancel = m_FinishFlag;
 		}
 
@@ -1003,10 +1005,12 @@ namespace IPCameraMonitor
 			if ( filePath != null )
 			{
 				/* 設定取り出し */
-				m_CameraSettingAll.RegisteredCameraSetting = LoadFileSetting( filePath, m_msg );
+				_REGISTERED_CAMERA_SETTING loaded = LoadFileSetting( filePath, m_msg );
 
-				if ( m_CameraSettingAll.RegisteredCameraSetting != null )
+				// A file that can't be loaded leaves the settings in force.
+				if ( loaded != null )
 				{
+					m_CameraSettingAll.RegisteredCameraSetting = loaded;
 					Cursor.Current = Cursors.WaitCursor;
 				
 					int nameEndPos = filePath.LastIndexOfAny( new char[] { '\\', '/' } );

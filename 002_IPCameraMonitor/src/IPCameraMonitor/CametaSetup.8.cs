@@ -71,7 +71,16 @@ namespace IPCameraMonitor
 			Array.Sort( files );
 			foreach ( string file in files )
 			{
-				_CAMERA_SETTING cam = CameraSetup.LoadFile_CameraSetting( file, m_msg );
+				_CAMERA_SETTING cam = null;
+				try
+				{
+					cam = CameraSetup.LoadFile_CameraSetting( file, m_msg );
+				}
+				catch ( SerializationException )
+				{
+					// A file that can't be read is reported, as a settings file is, and left out.
+					m_msg.AddMessage( string.Format( m_rm.GetString( "msg_SettingVersionMismatch_Str" ), file ) );
+				}
 				if ( cam != null )
 				{
 					list.Add( cam );

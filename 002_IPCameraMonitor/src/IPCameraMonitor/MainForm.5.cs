@@ -188,6 +188,14 @@ namespace IPCameraMonitor
             // MSS 設定ファイルの設定値を m_CameraSettingAll に保存
             // (Save the setting value of the MSS setting file to m_CameraSettingAll)
             m_CameraSettingAll.CameraSettingList = CametaSetup.GetCameraSettingList(0, null);
+            // Camera files that were not loaded are reported before the window shows, as Main
+            // reports the settings file.
+            if (CametaSetup.m_msg.TextLength() != 0)
+            {
+                CametaSetup.m_msg.StartPosition = FormStartPosition.CenterScreen;
+                CametaSetup.m_msg.ShowDialog();
+                CametaSetup.m_msg.Clear();
+            }
             LoadCameraSettingAll();
 
             // イベントフォルダ内只今監視中ファイル以外削除

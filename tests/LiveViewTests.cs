@@ -127,4 +127,32 @@ public unsafe class LiveViewTests
             form.Dispose();
         }
     }
+
+    [Fact]
+    public void UsersLiveStartAndStopLeaveQuitDisabled()
+    {
+        ProgramSetup.Init();
+        ProgramSetup.RegisterFirstCamera(0);
+        MainForm.m_bCompulsionExitFlag = true;
+        using (MainForm form = new MainForm())
+        {
+            form.Show();
+            Type level = typeof(MainForm).GetNestedType("AccountType", Any);
+            typeof(MainForm).GetMethod("SetAccountLevel", Any).Invoke(form, new object[] { Enum.Parse(level, "User") });
+            Button live = (Button)Get(form, "btnLiveStart"), quit = (Button)Get(form, "btnQuit");
+            MethodInfo liveButton = typeof(MainForm).GetMethod("btnLiveStart_Click", Any);
+            try
+            {
+                liveButton.Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.True(Pump(() => live.Enabled && MainForm.m_bLiveStatus));
+                Assert.False(quit.Enabled);
+            }
+            finally
+            {
+                liveButton.Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.True(Pump(() => live.Enabled && !MainForm.m_bLiveStatus));
+            }
+            Assert.False(quit.Enabled);
+        }
+    }
 }

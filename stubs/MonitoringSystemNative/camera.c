@@ -393,16 +393,18 @@ API int netCameraAcclogUnlock(H h, int n) { cam_t *c = cam_of(h); if (!c || n < 
    unregisters; netCameraClose does too). A camera whose table entry has an event period raises event
    evno (group bits: sensor n = 1<<(n-1), 0x100 motion, 0x200 audio, ...) every period seconds from a
    library thread: fn gets the camera's dotted IP, evno and list = array of count (1) char* picture names
-   held by the camera (valid during the call only). The camera keeps the last 16 event pictures.
+   held by the camera (valid during the call only). The camera keeps the last 16 event pictures. The
+   thread ends once the camera has no callback (a new one starts it again).
    netCameraEventFileSave(h, folder, &count, &list) writes them there as 320x240 24-bit BMP files under
    those names; *list = library-owned block of count packed NUL-terminated names (valid until the next
    Save/Reset of that camera). netCameraEventFileReset(h) empties the camera's picture buffer. */
 static void *evloop(void *p) {
     cam_t *c = p;
     for (;;) {
-        for (int i = 0; i < c->evsec * 10; i++) usleep(100000);
+        for (int i = 0; i < c->evsec * 10 && c->cb; i++) usleep(100000);
         char ip[TXT], name[64], *list[1] = {name}; t_recTime t;
         pthread_mutex_lock(&msn_lock);
+        if (!c->cb) { c->evrun = 0; pthread_mutex_unlock(&msn_lock); return NULL; }
         if (c->nev == MAXEV) memmove(c->ev, c->ev + 1, sizeof c->ev[0] * --c->nev);
         long long ms = cam_clock_ms(c);
         ms_to_rt(ms, &t);

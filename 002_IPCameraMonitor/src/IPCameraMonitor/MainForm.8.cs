@@ -165,7 +165,7 @@ namespace IPCameraMonitor
             {
                 btnLiveStart.Enabled = fEnable;
                 btnLogout.Enabled = fEnable;
-                btnQuit.Enabled = fEnable;
+                btnQuit.Enabled = fEnable && m_AppStatus.LoginStatus == AccountType.Admin;
                 btnSearch.Enabled = fEnable && m_AppStatus.LoginStatus != AccountType.LogOUT;
                 btnSetup.Enabled = fEnable && m_AppStatus.LoginStatus == AccountType.Admin;
             }

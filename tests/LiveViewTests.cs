@@ -27,7 +27,6 @@ public unsafe class LiveViewTests
     {
         ProgramSetup.Init();
         ProgramSetup.RegisterFirstCamera(0);
-        _CAMERA_SETTING_8 channel = MainForm.m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[0];
 
         MainForm.m_bCompulsionExitFlag = true;
         MainForm form = new MainForm();
@@ -47,8 +46,6 @@ public unsafe class LiveViewTests
         {
             liveButton.Invoke(form, new object[] { null, EventArgs.Empty });
             Pump(stopped);
-            channel.bNo = false;
-            channel.strSelectCameraMAC = "";
         }
         Assert.True(stopped());
         Assert.False(((Thread[])Get(form, "m_ProtocolThreadList"))[0].IsAlive || ((Thread[])Get(form, "m_VideoDecodeThreadList"))[0].IsAlive);

@@ -51,8 +51,6 @@ public unsafe class PlaybackTests
         }
         finally
         {
-            Connection.CameraSetting[0].bNo = false;
-            Connection.RecordSetting[0].strSavePosition = "";
             form.Dispose();
         }
     }
@@ -147,7 +145,6 @@ public unsafe class PlaybackTests
         {
             timer.Stop();
             w.Dispose();
-            Connection.RecordSetting[0].strSavePosition = "";
         }
     }
 }

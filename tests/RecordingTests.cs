@@ -45,7 +45,6 @@ public unsafe class RecordingTests
         }
         finally
         {
-            conn.CameraSetting[0].bNo = false;
             form.Dispose();
         }
 

@@ -20,7 +20,6 @@ public class SetupDialogTests : IDisposable
     CametaSetup Open(params string[] macs)
     {
         ProgramSetup.Init();
-        File.Delete(Saved);
         ArrayList cams = new ArrayList();
         foreach (string mac in macs) cams.Add(Camera(mac));
         Call(null, "SyncCameraSettingFiles", null, cams);
@@ -154,8 +153,14 @@ public class SetupDialogTests : IDisposable
         Answer(() => Call(setup, "button_Load_Click", null, EventArgs.Empty), f =>
         {
             if (f is MessageWindow) { shown = F<TextBox>(f, "text_Message").Text; f.DialogResult = DialogResult.OK; return; }
-            f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = bad;
-            ((Button)f.AcceptButton).PerformClick();
+            // Mono's file dialog opens in the folder it last showed, which may be gone: go to the
+            // file's folder first, then open the file.
+            ComboBox name = f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            foreach (string entry in new[] { Path.GetDirectoryName(bad), bad })
+            {
+                name.Text = entry;
+                ((Button)f.AcceptButton).PerformClick();
+            }
         });
         Assert.Contains(bad, shown);
         Assert.Same(before, MainForm.m_CameraSettingAll.RegisteredCameraSetting);

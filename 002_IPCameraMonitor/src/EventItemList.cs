@@ -197,20 +197,26 @@ public partial class EventItemList
         }
         ArrayList al = new ArrayList();
         ListMutex.WaitOne();
-        foreach (EventItem item in ItemList)
+        try
         {
-            if (filter(item, @params)==THROUGH)
+            foreach (EventItem item in ItemList)
             {
-                al.Add(item);
+                if (filter(item, @params)==THROUGH)
+                {
+                    al.Add(item);
+                }
+                
             }
-            
+            // Keeps only the last count matches in list order, dropping the earlier ones. If count is
+            // negative, RemoveRange throws.
+            if (al.Count > count) {
+                al.RemoveRange(0, (al.Count - count));
+            }
         }
-        // Keeps only the last count matches in list order, dropping the earlier ones. If count is
-        // negative, RemoveRange throws while the mutex is still held.
-        if (al.Count > count) {
-            al.RemoveRange(0, (al.Count - count));
+        finally
+        {
+            ListMutex.ReleaseMutex();
         }
-        ListMutex.ReleaseMutex();
         return ((EventItem[])al.ToArray(typeof(EventItem)));
     }
     public EventItem[] GetEventItem(EventItemFilterDelegate filter, object[] @params)
@@ -222,15 +228,21 @@ public partial class EventItemList
         }
         ArrayList al = new ArrayList();
         ListMutex.WaitOne();
-        foreach (EventItem item in ItemList)
+        try
         {
-            if (filter(item, @params) == THROUGH)
+            foreach (EventItem item in ItemList)
             {
-                al.Add(item);
+                if (filter(item, @params) == THROUGH)
+                {
+                    al.Add(item);
+                }
             }
         }
-        // If the filter throws, the mutex is never released.
-        ListMutex.ReleaseMutex();
+        finally
+        {
+            // The mutex is released even if the filter throws.
+            ListMutex.ReleaseMutex();
+        }
         return ((EventItem[])al.ToArray(typeof(EventItem)));
     }
 
@@ -246,20 +258,28 @@ public partial class EventItemList
     /// <returns></returns>
     public bool Save(string foler)
     {
-        // Copies the list without taking the mutex, so it can run while other threads are adding
-        // items.
-        EventItem[] items= ((EventItem[])ItemList.ToArray(typeof(EventItem)));
+        // Copies the list while holding the mutex.
+        EventItem[] items;
+        ListMutex.WaitOne();
+        try
+        {
+            items = ((EventItem[])ItemList.ToArray(typeof(EventItem)));
+        }
+        finally
+        {
+            ListMutex.ReleaseMutex();
+        }
         return (Save(foler, items));
     }
     public bool FlushLoad(string folder, DateTime dateTime)
     {
-        // Clears the list without taking the mutex before loading.
-        this.ItemList.Clear();
+        // Clears the list under the mutex before loading.
+        this.Clear();
         return (AddLoad(folder, dateTime));
     }
     public bool FlushLoad(string folder, int cameraNo, DateTime dateTime)
     {
-        this.ItemList.Clear();
+        this.Clear();
         return (AddLoad(folder, cameraNo, dateTime));
     }
 

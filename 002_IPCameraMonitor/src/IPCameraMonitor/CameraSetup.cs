@@ -891,6 +891,7 @@ namespace IPCameraMonitor
 				_wabBrowser.Navigate(string.Empty);
 				return 0;
 			}
+			Module1.netCameraClose(CameraInfo);
 
 			_CAMERA_ADDRESS CameraListTab = m_CameraSetting.CameraListTab;
 			string str1 = ":";

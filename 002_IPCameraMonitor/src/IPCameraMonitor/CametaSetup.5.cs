@@ -621,7 +621,7 @@ namespace IPCameraMonitor
 			Bitmap srcBitmap = new Bitmap(strFilePath);
 	        Bitmap newBitmap = new Bitmap(srcBitmap.Width, srcBitmap.Height);
 	        Graphics surface = Graphics.FromImage(newBitmap);
-	        surface.DrawImage(srcBitmap, 0, 0);
+	        surface.DrawImage(srcBitmap, 0, 0, srcBitmap.Width, srcBitmap.Height);
 	        if (surface != null) surface.Dispose();
 	        srcBitmap.Dispose();
 	        return newBitmap;

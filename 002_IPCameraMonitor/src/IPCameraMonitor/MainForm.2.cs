@@ -44,7 +44,8 @@ namespace IPCameraMonitor
                 this.EnableLiveStartButton(true);
                 this.ControlEnableOperation(this.btnQuit, false);
                 AppStatus appStatus = this.m_AppStatus;
-                if (!appStatus.bUserPTZPermission)
+                appStatus.bUserPTZPermission = m_CameraSettingAll.RegisteredCameraSetting.AccountControlTab.iPermitPTZ == 1;
+                if (appStatus.bUserPTZPermission)
                 {
                     appStatus.bPTZPermission = true;
                 }

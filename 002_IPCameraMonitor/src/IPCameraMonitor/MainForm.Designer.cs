@@ -524,6 +524,7 @@ namespace IPCameraMonitor
             this.btnLiveStop.ForeColor = global::System.Drawing.Color.Black;
             this.btnLiveStop.Name = "btnLiveStop";
             this.btnLiveStop.UseVisualStyleBackColor = false;
+            this.btnLiveStop.Click += new System.EventHandler(this.btnLiveStop_Click);
             // 
             // btnSetup
             // 

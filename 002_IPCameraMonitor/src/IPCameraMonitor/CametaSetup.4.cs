@@ -95,11 +95,13 @@ namespace IPCameraMonitor
 				num2 = (int)(Convert.ToUInt32(list_Camera.Items[num].SubItems[0].Text) - 1u);
 				camera_SETTING_ = this.m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[num2];
 			}
-			if (Module1.CameraLogin(camera_SETTING, 0, 1) == null)
+			void* CameraInfo = Module1.CameraLogin(camera_SETTING, 0, 1);
+			if (CameraInfo == null)
 			{
 				MessageBox.Show(m_rm.GetString("msg_NotFoundCamera_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return 0;
 			}
+			Module1.netCameraClose(CameraInfo);
 			DateTime now = DateTime.Now;
 			_EVENT_ITEM evt_item = new _EVENT_ITEM
 			{

@@ -68,6 +68,24 @@ public unsafe class LiveViewTests
         }
     }
 
+    [Fact]
+    public void AUsersPTZButtonsFollowTheSetupsPTZPermission()
+    {
+        ProgramSetup.Init();
+        using (MainForm form = new MainForm())
+        {
+            form.Show();
+            Type account = typeof(MainForm).GetNestedType("AccountType", Any);
+            foreach (int permit in new[] { 0, 1 })
+            {
+                MainForm.m_CameraSettingAll.RegisteredCameraSetting.AccountControlTab.iPermitPTZ = permit;
+                typeof(MainForm).GetMethod("SetAccountLevel", Any).Invoke(form, new[] { Enum.Parse(account, "User") });
+                form.DispPTZMode(0);
+                Assert.Equal(permit == 1, ((Button)Get(form, "btnPTUp")).Enabled);
+            }
+        }
+    }
+
     // The stand-in's audio renderer counts the samples it is given (8 bytes at 16) and its live session
     // the bytes the camera's speaker takes (8 bytes at 56): dev_t2 and live_t in its media.c. Mono's
     // FieldInfo.GetValue misreads a pointer field, so a small method loads the field itself.

@@ -1573,7 +1573,7 @@ internal partial class Module1
 		long offset = (byte*)_Dest - (byte*)_First;
 		for (std.cn* ptr = _First; ptr != _Last; ptr = (std.cn*)((byte*)ptr + 28))
 		{
-			StringAssign((std.cn*)((byte*)ptr + offset), ptr);
+			StringConstruct((std.cn*)((byte*)ptr + offset), ptr);
 		}
 		return result;
 	}
@@ -2796,7 +2796,7 @@ internal partial class Module1
 		long offset = (byte*)_Dest - (byte*)_First;
 		for (std.dr* ptr = _First; ptr != _Last; ptr = (std.dr*)((byte*)ptr + 28))
 		{
-			WStringAssign((std.dr*)((byte*)ptr + offset), ptr);
+			WStringConstruct((std.dr*)((byte*)ptr + offset), ptr);
 		}
 		return result;
 	}

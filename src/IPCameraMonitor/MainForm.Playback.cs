@@ -243,7 +243,7 @@ namespace IPCameraMonitor
 
         /// <summary>
         /// Hands one read record to the camera's running video or audio decode thread through a free slot of
-        /// the file receive buffer (see MainForm.9.cs), waiting for one while the thread is busy.
+        /// the file receive buffer (see MainForm.Live.cs), waiting for one while the thread is busy.
         /// </summary>
         private unsafe void QueueFileData(int iCamNo, byte[] data, int iLength, int iType, int iSubType, t_recTime time)
         {

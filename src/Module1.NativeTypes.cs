@@ -1,4 +1,4 @@
-// Native types and members that Module1 of 001_part uses: opaque structs sized by the (32-bit) offsets the code reads.
+// Native types and members that Module1.NativeRuntime.cs uses: opaque structs sized by the (32-bit) offsets the code reads.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;

@@ -9,7 +9,7 @@ using MonitoringSystemSoftware;
 namespace IPCameraMonitor
 {
     // Recording: manual, scheduled and event recording, disk bars.
-    // The stream reaches RecordThread through m_RecordDataList (item format: MainForm.9.cs).
+    // The stream reaches RecordThread through m_RecordDataList (item format: MainForm.Live.cs).
     public partial class MainForm
     {
         /// <summary>

@@ -251,8 +251,7 @@ namespace IPCameraMonitor
                 DispNonActiveCameraImage(i);
             }
 
-            Color color = Color.FromArgb(202, 201, 199);
-            txtFileBackUpPath.BackColor = color;
+            txtFileBackUpPath.BackColor = Color.FromArgb(202, 201, 199);
             SetAccountLevel(AccountType.LogOUT);
 
             // 録画履歴グラフのサイズ設定
@@ -400,8 +399,7 @@ namespace IPCameraMonitor
             btnLogin.Enabled = true;
 
             _EVENT_ITEM event_ITEM = new _EVENT_ITEM();
-            System.DateTime dateTime = System.DateTime.Now;
-            event_ITEM.dtEvent = dateTime;
+            event_ITEM.dtEvent = System.DateTime.Now;
             event_ITEM.iCameraNo = -1;
             event_ITEM.strCameraName = m_rm.GetString("evt_Application_Str");
             event_ITEM.Group = int.MinValue;
@@ -477,7 +475,6 @@ namespace IPCameraMonitor
             // A fixed half-second pause lets the threads stopped above wind down before the modal
             // dialog is shown.
             Thread.Sleep(500);
-            System.DateTime localTime;
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 do
@@ -487,13 +484,11 @@ namespace IPCameraMonitor
                     // logged as a login error and the dialog is shown again through the loop
                     // condition.
                     int num2 = frm.CheckIdPassword();
-                    int num3 = num2;
-                    if (num3 != 0 && num3 != 1)
+                    if (num2 != 0 && num2 != 1)
                     {
                         frm.Hide();
                         _EVENT_ITEM event_ITEM2 = new _EVENT_ITEM();
-                        System.DateTime dateTime2 = System.DateTime.Now;
-                        event_ITEM2.dtEvent = dateTime2;
+                        event_ITEM2.dtEvent = System.DateTime.Now;
                         event_ITEM2.iCameraNo = -1;
                         event_ITEM2.strCameraName = m_rm.GetString("evt_Application_Str");
                         event_ITEM2.Group = int.MinValue;
@@ -526,8 +521,7 @@ namespace IPCameraMonitor
 
                     btnSearch.Select();
                     _EVENT_ITEM event_ITEM = new _EVENT_ITEM();
-                    localTime = System.DateTime.Now;
-                    event_ITEM.dtEvent = localTime;
+                    event_ITEM.dtEvent = System.DateTime.Now;
                     event_ITEM.iCameraNo = -1;
                     event_ITEM.strCameraName = m_rm.GetString("evt_Application_Str");
                     event_ITEM.Group = int.MinValue;
@@ -564,8 +558,7 @@ namespace IPCameraMonitor
 
             frm.Hide();
             _EVENT_ITEM event_ITEM3 = new _EVENT_ITEM();
-            localTime = System.DateTime.Now;
-            event_ITEM3.dtEvent = localTime;
+            event_ITEM3.dtEvent = System.DateTime.Now;
             event_ITEM3.iCameraNo = -1;
             event_ITEM3.strCameraName = m_rm.GetString("evt_Application_Str");
             event_ITEM3.Group = int.MinValue;
@@ -595,10 +588,7 @@ namespace IPCameraMonitor
             _RECORDING_SETTING[] array = new _RECORDING_SETTING[8];
             _RECORDING_SETTING[] array2 = new _RECORDING_SETTING[8];
 
-            System.DateTime dateTime;
-            System.DateTime dateTime2;
-            System.DateTime dateTime3 = System.DateTime.Now;
-            item.dtEvent = dateTime3;
+            item.dtEvent = System.DateTime.Now;
             item.iCameraNo = -1;
             item.strCameraName = m_rm.GetString("evt_Application_Str");
             item.Group = int.MinValue;
@@ -635,8 +625,7 @@ namespace IPCameraMonitor
                 num++;
             }
 
-            dateTime2 = System.DateTime.Now;
-            item.dtEvent = dateTime2;
+            item.dtEvent = System.DateTime.Now;
             item.iCameraNo = -1;
             item.strCameraName = m_rm.GetString("evt_Application_Str");
             item.Group = int.MinValue;
@@ -678,8 +667,7 @@ namespace IPCameraMonitor
             EnableLiveStartButton(true);
             if (cametaSetup.DialogResult == DialogResult.OK)
             {
-                dateTime = System.DateTime.Now;
-                item.dtEvent = dateTime;
+                item.dtEvent = System.DateTime.Now;
                 item.iCameraNo = -1;
                 item.strCameraName = m_rm.GetString("evt_Application_Str");
                 item.Group = int.MinValue;
@@ -691,8 +679,7 @@ namespace IPCameraMonitor
             }
             else
             {
-                dateTime = System.DateTime.Now;
-                item.dtEvent = dateTime;
+                item.dtEvent = System.DateTime.Now;
                 item.iCameraNo = -1;
                 item.strCameraName = m_rm.GetString("evt_Application_Str");
                 item.Group = int.MinValue;
@@ -734,36 +721,22 @@ namespace IPCameraMonitor
         {
             char[] array;
             string text;
-            string text2;
-            char c;
-            char c2;
-            char c3;
-            char c4;
-            char c5;
-            char c6;
             System.DateTime localTime = System.DateTime.Now;
             // The fixed "HH:mm:ss" format puts digits at indices 0, 1, 3, 4, 6 and 7, with the
             // separators at 2 and 5.
             array = localTime.ToString("HH:mm:ss").ToCharArray();
-            c6 = array[0];
-            lblClockH1.Text = c6.ToString();
-            c5 = array[1];
-            lblClockH2.Text = c5.ToString();
-            c4 = array[3];
-            lblClockM1.Text = c4.ToString();
-            c3 = array[4];
-            lblClockM2.Text = c3.ToString();
-            c2 = array[6];
-            lblClockS1.Text = c2.ToString();
-            c = array[7];
-            lblClockS2.Text = c.ToString();
+            lblClockH1.Text = array[0].ToString();
+            lblClockH2.Text = array[1].ToString();
+            lblClockM1.Text = array[3].ToString();
+            lblClockM2.Text = array[4].ToString();
+            lblClockS1.Text = array[6].ToString();
+            lblClockS2.Text = array[7].ToString();
             text = localTime.ToString("d");
             // The date labels are rewritten only when the short date string changes, which happens
             // once a day or when the culture format changes.
             if (text != m_OldDisplayDateStr)
             {
-                text2 = localTime.ToString("dddd");
-                label_DayNames.Text = text2;
+                label_DayNames.Text = localTime.ToString("dddd");
                 label_Date.Text = text;
                 m_OldDisplayDateStr = text;
             }
@@ -780,8 +753,7 @@ namespace IPCameraMonitor
             else
             {
                 _EVENT_ITEM item = new _EVENT_ITEM();
-                System.DateTime dateTime = System.DateTime.Now;
-                item.dtEvent = dateTime;
+                item.dtEvent = System.DateTime.Now;
                 item.iCameraNo = -1;
                 item.strCameraName = m_rm.GetString("evt_Application_Str");
                 item.Group = int.MinValue;
@@ -882,8 +854,7 @@ namespace IPCameraMonitor
         private void optDispCameraGroup1_CheckedChanged(object sender, EventArgs e)
         {
             // Group 0 when the first option is checked, otherwise 1.
-            int num = ((!optDispCameraGroup1.Checked) ? 1 : 0);
-            m_AppStatus.i4chPlayGrpNo = num;
+            m_AppStatus.i4chPlayGrpNo = ((!optDispCameraGroup1.Checked) ? 1 : 0);
             Disp4chMode(ControlMODE.PlayEvent, m_AppStatus.i4chPlayGrpNo);
         }
 

@@ -108,12 +108,10 @@ namespace IPCameraMonitor
                     }
                     // Milliseconds are dropped when the time is rebuilt, so the time picker is
                     // given whole seconds.
-                    DateTime time = new DateTime(this.m_nextPlayTime.Year, this.m_nextPlayTime.Month, this.m_nextPlayTime.Day, this.m_nextPlayTime.Hour, this.m_nextPlayTime.Minute, this.m_nextPlayTime.Second);
-                    this.datepicTimeHMS.Value = time;
-                    DateTime time2 = new DateTime(this.m_nextPlayTime.Year, this.m_nextPlayTime.Month, this.m_nextPlayTime.Day);
+                    this.datepicTimeHMS.Value = new DateTime(this.m_nextPlayTime.Year, this.m_nextPlayTime.Month, this.m_nextPlayTime.Day, this.m_nextPlayTime.Hour, this.m_nextPlayTime.Minute, this.m_nextPlayTime.Second);
                     // The date is set after the time, so the ValueChanged handling of the date
                     // runs with the new time already in place.
-                    this.datepicTimeYMD.Value = time2;
+                    this.datepicTimeYMD.Value = new DateTime(this.m_nextPlayTime.Year, this.m_nextPlayTime.Month, this.m_nextPlayTime.Day);
                 }
             }
             // Runs on every tick, whether or not playback ended.
@@ -420,12 +418,11 @@ namespace IPCameraMonitor
             }
             this.m_EventList_AddMutex.ReleaseMutex();
             int num = this.m_iEventItemSaveInterval;
-            int num2 = num;
             this.m_iEventItemSaveInterval = num - 1;
-            // Post-decrement test: num2 is the value before the decrement, so a save starts only
+            // Post-decrement test: num is the value before the decrement, so a save starts only
             // once the counter has already gone negative. Starting from 60, the checks see 60, 59
             // … 0, then -1, so a save runs on every 62nd tick.
-            if (num2 < 0)
+            if (num < 0)
             {
                 this.m_iEventItemSaveInterval = 60;
                 // m_eventUpdate lags behind once midnight passes. The finished day is then saved
@@ -444,8 +441,7 @@ namespace IPCameraMonitor
                 }
                 else
                 {
-                    DateTime dtLimit = DateTime.Today;
-                    this.EventFileAllSave(dtLimit);
+                    this.EventFileAllSave(DateTime.Today);
                 }
             }
         }
@@ -460,8 +456,7 @@ namespace IPCameraMonitor
                 // The flag is raised before the date is assigned, so the ValueChanged handler this
                 // assignment triggers skips its reload thread.
                 this.m_iTimeBarClockFlag = 1;
-                DateTime time = new DateTime(this.datepicEventYMD.Value.Year, this.datepicEventYMD.Value.Month, this.datepicEventYMD.Value.Day, this.datepicEventYMD.Value.Hour, this.datepicEventYMD.Value.Minute, this.datepicEventYMD.Value.Second, this.datepicEventYMD.Value.Millisecond);
-                this.datepicTimeYMD.Value = time;
+                this.datepicTimeYMD.Value = new DateTime(this.datepicEventYMD.Value.Year, this.datepicEventYMD.Value.Month, this.datepicEventYMD.Value.Day, this.datepicEventYMD.Value.Hour, this.datepicEventYMD.Value.Minute, this.datepicEventYMD.Value.Second, this.datepicEventYMD.Value.Millisecond);
             }
         }
 
@@ -472,8 +467,7 @@ namespace IPCameraMonitor
         private unsafe void btnPTUp_Click(object sender, EventArgs e)
         {
             // Pan, tilt and zoom always act on the camera selected in single-channel view.
-            int i1chSelectedNo = this.m_AppStatus.i1chSelectedNo;
-            void* pSystemInfo = m_CameraStatusList[i1chSelectedNo].pSystemInfo;
+            void* pSystemInfo = m_CameraStatusList[this.m_AppStatus.i1chSelectedNo].pSystemInfo;
             // A camera with no handle ignores the button. Each PTZ button sets exactly one of the
             // six direction or zoom arguments to 1.
             if (pSystemInfo != null)
@@ -484,8 +478,7 @@ namespace IPCameraMonitor
 
         private unsafe void btnPTLeft_Click(object sender, EventArgs e)
         {
-            int i1chSelectedNo = this.m_AppStatus.i1chSelectedNo;
-            void* pSystemInfo = m_CameraStatusList[i1chSelectedNo].pSystemInfo;
+            void* pSystemInfo = m_CameraStatusList[this.m_AppStatus.i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
                 Module1.netCameraPTZSet(pSystemInfo, 0, 1, 0, 0, 0, 0);
@@ -494,8 +487,7 @@ namespace IPCameraMonitor
 
         private unsafe void btnPTDown_Click(object sender, EventArgs e)
         {
-            int i1chSelectedNo = this.m_AppStatus.i1chSelectedNo;
-            void* pSystemInfo = m_CameraStatusList[i1chSelectedNo].pSystemInfo;
+            void* pSystemInfo = m_CameraStatusList[this.m_AppStatus.i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
                 Module1.netCameraPTZSet(pSystemInfo, 0, 0, 0, 1, 0, 0);
@@ -504,8 +496,7 @@ namespace IPCameraMonitor
 
         private unsafe void btnPTRight_Click(object sender, EventArgs e)
         {
-            int i1chSelectedNo = this.m_AppStatus.i1chSelectedNo;
-            void* pSystemInfo = m_CameraStatusList[i1chSelectedNo].pSystemInfo;
+            void* pSystemInfo = m_CameraStatusList[this.m_AppStatus.i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
                 Module1.netCameraPTZSet(pSystemInfo, 1, 0, 0, 0, 0, 0);
@@ -514,8 +505,7 @@ namespace IPCameraMonitor
 
         private unsafe void btnZMinus_Click(object sender, EventArgs e)
         {
-            int i1chSelectedNo = this.m_AppStatus.i1chSelectedNo;
-            void* pSystemInfo = m_CameraStatusList[i1chSelectedNo].pSystemInfo;
+            void* pSystemInfo = m_CameraStatusList[this.m_AppStatus.i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
                 Module1.netCameraPTZSet(pSystemInfo, 0, 0, 0, 0, 0, 1);
@@ -524,8 +514,7 @@ namespace IPCameraMonitor
 
         private unsafe void btnZPlus_Click(object sender, EventArgs e)
         {
-            int i1chSelectedNo = this.m_AppStatus.i1chSelectedNo;
-            void* pSystemInfo = m_CameraStatusList[i1chSelectedNo].pSystemInfo;
+            void* pSystemInfo = m_CameraStatusList[this.m_AppStatus.i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
                 Module1.netCameraPTZSet(pSystemInfo, 0, 0, 0, 0, 1, 0);
@@ -551,7 +540,6 @@ namespace IPCameraMonitor
         private void btnApply_Click(object sender, EventArgs e)
         {
             DateTime time;
-            DateTime time2;
             bool flag = true;
             ArrayList groupFilter = new ArrayList();
             // End-hour index 24 stands for end of day, giving 23:59:59 of the chosen date. Other
@@ -559,13 +547,11 @@ namespace IPCameraMonitor
             // 13:15:00.
             if (this.cboEventEndH.SelectedIndex == 0x18)
             {
-                time2 = new DateTime(this.datepicEventYMD.Value.Year, this.datepicEventYMD.Value.Month, this.datepicEventYMD.Value.Day, 0x17, 0x3b, 0x3b);
-                time = time2;
+                time = new DateTime(this.datepicEventYMD.Value.Year, this.datepicEventYMD.Value.Month, this.datepicEventYMD.Value.Day, 0x17, 0x3b, 0x3b);
             }
             else
             {
-                time2 = new DateTime(this.datepicEventYMD.Value.Year, this.datepicEventYMD.Value.Month, this.datepicEventYMD.Value.Day, this.cboEventEndH.SelectedIndex, this.cboEventEndM.SelectedIndex * 5, 0);
-                time = time2;
+                time = new DateTime(this.datepicEventYMD.Value.Year, this.datepicEventYMD.Value.Month, this.datepicEventYMD.Value.Day, this.cboEventEndH.SelectedIndex, this.cboEventEndM.SelectedIndex * 5, 0);
             }
             // The start time follows the same 5-minute step but has no end-of-day case, so the
             // start hour index must stay within 0–23 or the DateTime constructor throws.
@@ -686,8 +672,7 @@ namespace IPCameraMonitor
                 if ((pathName != string.Empty) && !this.m_pFileEventList.FlushLoad(pathName, index, time3))
                 {
                     _EVENT_ITEM item = new _EVENT_ITEM();
-                    DateTime time4 = DateTime.Now;
-                    item.dtEvent = time4;
+                    item.dtEvent = DateTime.Now;
                     item.iCameraNo = index;
                     // A camera with no name is shown as Channel1 … Channel8, i.e. the zero-based
                     // index plus one.
@@ -697,8 +682,7 @@ namespace IPCameraMonitor
                     }
                     else
                     {
-                        object[] objArray2 = new object[] { index + 1 };
-                        item.strCameraName = string.Format("Channel{0}", objArray2);
+                        item.strCameraName = string.Format("Channel{0}", index + 1);
                     }
                     item.Group = 0x40000000;
                     item.Type = EventType.EventFileReadError;
@@ -726,8 +710,7 @@ namespace IPCameraMonitor
             if (!this.m_pFileEventList.FlushLoad(path, time3))
             {
                 _EVENT_ITEM item2 = new _EVENT_ITEM();
-                DateTime time5 = DateTime.Now;
-                item2.dtEvent = time5;
+                item2.dtEvent = DateTime.Now;
                 item2.iCameraNo = -1;
                 item2.strCameraName = m_rm.GetString("evt_Application_Str");
                 item2.Group = 0x40000000;

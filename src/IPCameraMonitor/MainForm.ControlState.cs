@@ -105,8 +105,7 @@ namespace IPCameraMonitor
                     // Copies each EventItem field by field into the _EVENT_ITEM struct that
                     // AddEventListView takes.
                     _EVENT_ITEM stEventItem = new _EVENT_ITEM();
-                    System.DateTime dtEvent = item.dtEvent;
-                    stEventItem.dtEvent = dtEvent;
+                    stEventItem.dtEvent = item.dtEvent;
                     stEventItem.Type = item.Type;
                     stEventItem.iCameraNo = item.iCameraNo;
                     stEventItem.strCameraName = item.strCameraName;
@@ -503,18 +502,15 @@ namespace IPCameraMonitor
                 {
                     // With no matching camera the IP and MAC are cleared, so stale addresses from
                     // an earlier load do not stay behind.
-                    string strIP = "";
-                    m_CameraStatusList[i].strIP = strIP;
-                    string strMAC = "";
-                    m_CameraStatusList[i].strMAC = strMAC;
+                    m_CameraStatusList[i].strIP = "";
+                    m_CameraStatusList[i].strMAC = "";
                 }
 
                 GetMediaInfo(i);
 
                 _RECORDING_SETTING RecordSetting =
                     m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[i];
-                _RECORDING_SETTING CameraRecordSetting = m_CameraStatusList[i].RecSetting;
-                if (RecordSetting != CameraRecordSetting)
+                if (RecordSetting != m_CameraStatusList[i].RecSetting)
                 {
                     m_CameraStatusList[i].RecSetting = RecordSetting;
                 }
@@ -936,10 +932,8 @@ namespace IPCameraMonitor
                 // bit.
                 if ((m_CameraStatusList[iCamNo].iRecTypeStatus & 1) != 0)
                 {
-                    System.DateTime dtLocalTime;
                     stEventItem = new _EVENT_ITEM();
-                    dtLocalTime = System.DateTime.Now;
-                    stEventItem.dtEvent = dtLocalTime;
+                    stEventItem.dtEvent = System.DateTime.Now;
                     stEventItem.iCameraNo = iCamNo;
                     stEventItem.strCameraName = System.String.Copy(m_CameraStatusList[iCamNo].strName);
                     stEventItem.Group = EVENT_MOTIONDETECTION;
@@ -950,17 +944,14 @@ namespace IPCameraMonitor
                     m_EventScheduleMutex[iCamNo].WaitOne();
                     AddEventItem(iCamNo, m_EventList_Live, stEventItem);
                     m_EventScheduleMutex[iCamNo].ReleaseMutex();
-                    int iRecTypeStatus = m_CameraStatusList[iCamNo].iRecTypeStatus & -2;
-                    m_CameraStatusList[iCamNo].iRecTypeStatus = iRecTypeStatus;
+                    m_CameraStatusList[iCamNo].iRecTypeStatus = m_CameraStatusList[iCamNo].iRecTypeStatus & -2;
                 }
 
                 // Bit 1 marks a scheduled recording; the mask -3 clears only that bit.
                 if ((m_CameraStatusList[iCamNo].iRecTypeStatus & 2) != 0)
                 {
-                    System.DateTime dtLocalTime;
                     stEventItem = new _EVENT_ITEM();
-                    dtLocalTime = System.DateTime.Now;
-                    stEventItem.dtEvent = dtLocalTime;
+                    stEventItem.dtEvent = System.DateTime.Now;
                     stEventItem.iCameraNo = iCamNo;
                     stEventItem.strCameraName = System.String.Copy(m_CameraStatusList[iCamNo].strName);
                     stEventItem.Group = EVENT_MOTIONDETECTION;
@@ -969,8 +960,7 @@ namespace IPCameraMonitor
                     m_EventScheduleMutex[iCamNo].WaitOne();
                     AddEventItem(iCamNo, m_EventList_Live, stEventItem);
                     m_EventScheduleMutex[iCamNo].ReleaseMutex();
-                    int iRecTypeStatus = m_CameraStatusList[iCamNo].iRecTypeStatus & -3;
-                    m_CameraStatusList[iCamNo].iRecTypeStatus = iRecTypeStatus;
+                    m_CameraStatusList[iCamNo].iRecTypeStatus = m_CameraStatusList[iCamNo].iRecTypeStatus & -3;
                 }
 
                 m_CameraStatusList[iCamNo].bRecordThreadStopSignal = true;

@@ -12,12 +12,9 @@ namespace IPCameraMonitor
             // The live and play bottom panels share one spot, as do the main, PTZ and play control
             // panels, because only one of each set is shown at a time. DispLiveMode and
             // DispPlayMode switch which one is visible.
-            Point location = this.pnlBottomLiveInfo.Location;
-            this.pnlBottomPlayInfo.Location = location;
-            Point point2 = this.pnlMainControl.Location;
-            this.pnlPlayControl.Location = point2;
-            Point point3 = this.pnlMainControl.Location;
-            this.pnlPTZControl.Location = point3;
+            this.pnlBottomPlayInfo.Location = this.pnlBottomLiveInfo.Location;
+            this.pnlPlayControl.Location = this.pnlMainControl.Location;
+            this.pnlPTZControl.Location = this.pnlMainControl.Location;
         }
 
         private void SetAccountLevel(AccountType AccountLevel)
@@ -630,16 +627,13 @@ namespace IPCameraMonitor
 
         private void ChkRec_Click(int iCamNo)
         {
-            Color red;
             if (this.m_pControlOperationDefine.CheckBoxChecked(this.m_CameraInfoBarList[iCamNo].chkREC))
             {
-                red = Color.Red;
-                this.m_pControlOperationDefine.ControlForeColor(this.m_CameraInfoBarList[iCamNo].chkREC, red);
+                this.m_pControlOperationDefine.ControlForeColor(this.m_CameraInfoBarList[iCamNo].chkREC, Color.Red);
             }
             else
             {
-                red = Color.White;
-                this.m_pControlOperationDefine.ControlForeColor(this.m_CameraInfoBarList[iCamNo].chkREC, red);
+                this.m_pControlOperationDefine.ControlForeColor(this.m_CameraInfoBarList[iCamNo].chkREC, Color.White);
             }
             CamInfoBar bar = this.m_CameraInfoBarList[iCamNo];
             // When chkRECEventDisable is set, only the check colour changes and the record status

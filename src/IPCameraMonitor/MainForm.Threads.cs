@@ -451,13 +451,11 @@ namespace IPCameraMonitor
 			{
 				PictureBox pictureBox = ((PictureBox)sender);
 
-				Point pt = pictureBox.Location;
 				// Index 8 is the spare picture box laid over the chosen view in Live 4-channel
 				// mode.
-				m_picAspectCameraList[8].Location = pt;
+				m_picAspectCameraList[8].Location = pictureBox.Location;
 
-				Size size = pictureBox.Size;
-				m_picAspectCameraList[8].Size = size;
+				m_picAspectCameraList[8].Size = pictureBox.Size;
 
 				m_picAspectCameraList[8].BringToFront();
 				m_picAspectCameraList[8].Visible = true;
@@ -533,8 +531,7 @@ namespace IPCameraMonitor
 						// of the loop.
 						bTemp = bComplete;
 					}
-					bool bTemp1 = bTemp;
-					bComplete = bTemp1;
+					bComplete = bTemp;
 				}
 	
 			}
@@ -615,8 +612,7 @@ namespace IPCameraMonitor
 				btnPlay.Image = (System.Drawing.Image)(m_rm_img.GetObject("button_Pause_Img"));
 			}
 
-			bool bEnable = (m_bFilePlaying) ? true : false;
-			btnStop.Enabled = bEnable;
+			btnStop.Enabled = m_bFilePlaying;
 		}
 
 		/// <summary>
@@ -646,8 +642,7 @@ namespace IPCameraMonitor
 			// done event is logged after the threads end.
 			if (m_bLiveStatus == bTemp)
 			{
-				DateTime time = DateTime.Now;
-				stEventItem.dtEvent = time;
+				stEventItem.dtEvent = DateTime.Now;
 				stEventItem.iCameraNo = -1;
 				stEventItem.strCameraName = m_rm.GetString("evt_Application_Str");
 				stEventItem.Group = Int32.MinValue;
@@ -744,8 +739,7 @@ namespace IPCameraMonitor
 			//----- live中logoutイベント表示 ---
 			if(bLiveActive == bTemp)
 			{
-				DateTime time = DateTime.Now;
-				stEventItem.dtEvent = time;
+				stEventItem.dtEvent = DateTime.Now;
 				stEventItem.iCameraNo = -1;
 				stEventItem.strCameraName = m_rm.GetString("evt_Application_Str");
 				stEventItem.Group = Int32.MinValue;
@@ -759,8 +753,7 @@ namespace IPCameraMonitor
 			// event完了待ち
 			System.Threading.Thread.Sleep(THREAD_EVENT_NUM_MAX);
 
-			DateTime timeLogout = DateTime.Now;
-			stEventItem.dtEvent = timeLogout;
+			stEventItem.dtEvent = DateTime.Now;
 			stEventItem.iCameraNo = -1;
 			stEventItem.strCameraName = m_rm.GetString("evt_Application_Str");
 			stEventItem.Group = Int32.MinValue;
@@ -896,8 +889,7 @@ namespace IPCameraMonitor
 						{
 							tmp = new _EVENT_ITEM();
 
-							DateTime time = DateTime.Now;
-							tmp.dtEvent = time;
+							tmp.dtEvent = DateTime.Now;
 							tmp.iCameraNo = iCamNo;
 
 							if (m_CameraStatusList[iCamNo].strName != String.Empty &&
@@ -947,8 +939,7 @@ namespace IPCameraMonitor
 			{
 				tmp = new _EVENT_ITEM();
 
-				DateTime time = DateTime.Now;
-				tmp.dtEvent = time;
+				tmp.dtEvent = DateTime.Now;
 				tmp.iCameraNo = -1;
 				tmp.strCameraName = m_rm.GetString("evt_Application_Str");
 				tmp.Group = 0x40000000;
@@ -1017,8 +1008,7 @@ namespace IPCameraMonitor
 
 			//---- Play/Pauseボタン --------
 			m_pControlOperationDefine.ControlEnabled(btnPlay, true);
-			bool bTemp2 = (m_bFilePlaying) ? (true) : (false);
-			m_pControlOperationDefine.ControlEnabled(btnStop, bTemp2);
+			m_pControlOperationDefine.ControlEnabled(btnStop, m_bFilePlaying);
 		}
 
 		/// <summary>
@@ -1053,9 +1043,7 @@ namespace IPCameraMonitor
 
 			for (int i = 0; i < ip.Length; ++i)
 			{
-				IPAddress ipAddress = ip[i];
-
-				m_pIPAddressList.Add(ipAddress.ToString());
+				m_pIPAddressList.Add(ip[i].ToString());
 			}
 
 			m_pQuitProcessEndEvent.Set();

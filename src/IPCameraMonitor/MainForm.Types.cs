@@ -34,8 +34,7 @@ namespace IPCameraMonitor
                     m_iTimeBarClockFlag = 1;
                     // Copies every field down to the millisecond, so the picker gets exactly the
                     // event time.
-                    DateTime dt1 = new DateTime(dtEventTime.Year, dtEventTime.Month, dtEventTime.Day, dtEventTime.Hour, dtEventTime.Minute, dtEventTime.Second, dtEventTime.Millisecond);
-                    this.datepicTimeYMD.Value = dt1;
+                    this.datepicTimeYMD.Value = new DateTime(dtEventTime.Year, dtEventTime.Month, dtEventTime.Day, dtEventTime.Hour, dtEventTime.Minute, dtEventTime.Second, dtEventTime.Millisecond);
                 }
             }
         }
@@ -115,8 +114,7 @@ namespace IPCameraMonitor
 
                 srcSize = 0;
                 // DateTime(1,1,1) is DateTime.MinValue, used here as "no play time yet".
-                DateTime dt1 = new DateTime(1, 1, 1, 0, 0, 0, 0);
-                dtPlayTime = (DateTime)dt1;
+                dtPlayTime = new DateTime(1, 1, 1, 0, 0, 0, 0);
 
                 readDataNumber = 0;
 
@@ -188,8 +186,7 @@ namespace IPCameraMonitor
 
             public RecordedInfoDetail()
             {
-                DateTime dt1 = new DateTime(); DateTime dt2 = new DateTime();
-                this.stStartDate = dt1; this.stEndDate = dt2;
+                this.stStartDate = new DateTime(); this.stEndDate = new DateTime();
                 iVideoCodec = 0; iVideoSize = 0; iVideoFps = 0;
                 iAudioCodec = 0; iAudioMode = 0;
             }

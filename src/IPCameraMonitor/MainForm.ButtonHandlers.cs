@@ -578,7 +578,6 @@ namespace IPCameraMonitor
 
         private void btnSetup_Click(object sender, EventArgs e)
         {
-            bool flag = true;
             _EVENT_ITEM item = new _EVENT_ITEM();
             int num;
 
@@ -609,9 +608,9 @@ namespace IPCameraMonitor
             // GetIPAddressThread signals m_pQuitProcessEndEvent when done; the event was Reset
             // just before Start so an earlier signal cannot end this wait early. Messages keep
             // pumping in 128 ms slices meanwhile.
-            if (m_pQuitProcessEndEvent.WaitOne(128) != flag)
+            if (!m_pQuitProcessEndEvent.WaitOne(128))
             {
-                do { Application.DoEvents(); } while (m_pQuitProcessEndEvent.WaitOne(128) != flag);
+                do { Application.DoEvents(); } while (!m_pQuitProcessEndEvent.WaitOne(128));
             }
 
             num = 0;
@@ -744,9 +743,8 @@ namespace IPCameraMonitor
 
         private unsafe void btnLiveStart_Click(object sender, EventArgs e)
         {
-            bool flag = true;
             // The same button toggles: while live is running it acts as stop.
-            if (m_bLiveStatus == flag)
+            if (m_bLiveStatus)
             {
                 btnLiveStop_Click(sender, e);
             }
@@ -864,7 +862,6 @@ namespace IPCameraMonitor
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            bool flag = true;
             // A forced exit skips the confirmation and the shutdown thread.
             if (m_bCompulsionExitFlag)
             {
@@ -892,9 +889,9 @@ namespace IPCameraMonitor
                 // The closing thread must set the new m_pQuitProcessEndEvent; until it does,
                 // DoEvents keeps the message pump running so the form can still repaint, and the
                 // close only continues once shutdown work has signalled.
-                if (m_pQuitProcessEndEvent.WaitOne(128) != flag)
+                if (!m_pQuitProcessEndEvent.WaitOne(128))
                 {
-                    do { Application.DoEvents(); } while (m_pQuitProcessEndEvent.WaitOne(128) != flag);
+                    do { Application.DoEvents(); } while (!m_pQuitProcessEndEvent.WaitOne(128));
                 }
             }
         }

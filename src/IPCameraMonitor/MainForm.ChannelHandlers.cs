@@ -540,7 +540,6 @@ namespace IPCameraMonitor
         private void btnApply_Click(object sender, EventArgs e)
         {
             DateTime time;
-            bool flag = true;
             ArrayList groupFilter = new ArrayList();
             // End-hour index 24 stands for end of day, giving 23:59:59 of the chosen date. Other
             // hours use the minute index in 5-minute steps, e.g. hour 13 with minute index 3 gives
@@ -557,91 +556,91 @@ namespace IPCameraMonitor
             // start hour index must stay within 0–23 or the DateTime constructor throws.
             DateTime time3 = new DateTime(this.datepicEventYMD.Value.Year, this.datepicEventYMD.Value.Month, this.datepicEventYMD.Value.Day, this.cboEventStartH.SelectedIndex, this.cboEventStartM.SelectedIndex * 5, 0);
             ArrayList typeFilter = new ArrayList();
-            if (this.chkEventRecord.Checked == flag)
+            if (this.chkEventRecord.Checked)
             {
                 typeFilter.Add(EVENT_MOTIONDETECTION);
             }
-            if (this.chkEventM.Checked == flag)
+            if (this.chkEventM.Checked)
             {
                 typeFilter.Add(EVENT_AUDIO);
             }
-            if (this.chkEventS.Checked == flag)
+            if (this.chkEventS.Checked)
             {
                 typeFilter.Add(0x400);
             }
-            if (this.chkEventS1.Checked == flag)
+            if (this.chkEventS1.Checked)
             {
                 typeFilter.Add(1);
             }
-            if (this.chkEventS2.Checked == flag)
+            if (this.chkEventS2.Checked)
             {
                 typeFilter.Add(2);
             }
-            if (this.chkEventS3.Checked == flag)
+            if (this.chkEventS3.Checked)
             {
                 typeFilter.Add(4);
             }
-            if (this.chkEventS4.Checked == flag)
+            if (this.chkEventS4.Checked)
             {
                 typeFilter.Add(8);
             }
-            if (this.chkEventS5.Checked == flag)
+            if (this.chkEventS5.Checked)
             {
                 typeFilter.Add(0x10);
             }
-            if (this.chkEventS6.Checked == flag)
+            if (this.chkEventS6.Checked)
             {
                 typeFilter.Add(THREAD_DATA_NUM_MAX);
             }
-            if (this.chkEventS7.Checked == flag)
+            if (this.chkEventS7.Checked)
             {
                 typeFilter.Add(0x40);
             }
-            if (this.chkEventS8.Checked == flag)
+            if (this.chkEventS8.Checked)
             {
                 typeFilter.Add(0x80);
             }
-            if (this.chkEventError.Checked == flag)
+            if (this.chkEventError.Checked)
             {
                 typeFilter.Add(0x40000000);
             }
             ArrayList cameraFilter = new ArrayList();
             // The global check box adds both camera -1 and the int.MinValue group, so
             // application-wide items pass both the camera and the type filter.
-            if (this.chkEventGlobal.Checked == flag)
+            if (this.chkEventGlobal.Checked)
             {
                 cameraFilter.Add(-1);
                 typeFilter.Add(int.MinValue);
             }
-            if (this.chkEventCamera1.Checked == flag)
+            if (this.chkEventCamera1.Checked)
             {
                 cameraFilter.Add(0);
             }
-            if (this.chkEventCamera2.Checked == flag)
+            if (this.chkEventCamera2.Checked)
             {
                 cameraFilter.Add(1);
             }
-            if (this.chkEventCamera3.Checked == flag)
+            if (this.chkEventCamera3.Checked)
             {
                 cameraFilter.Add(2);
             }
-            if (this.chkEventCamera4.Checked == flag)
+            if (this.chkEventCamera4.Checked)
             {
                 cameraFilter.Add(3);
             }
-            if (this.chkEventCamera5.Checked == flag)
+            if (this.chkEventCamera5.Checked)
             {
                 cameraFilter.Add(4);
             }
-            if (this.chkEventCamera6.Checked == flag)
+            if (this.chkEventCamera6.Checked)
             {
                 cameraFilter.Add(5);
             }
-            if (this.chkEventCamera7.Checked == flag)
+            if (this.chkEventCamera7.Checked)
             {
                 cameraFilter.Add(6);
             }
-            if (this.chkEventCamera8.Checked == flag)
+            if (this.chkEventCamera8.Checked)
             {
                 cameraFilter.Add(7);
             }
@@ -659,7 +658,7 @@ namespace IPCameraMonitor
                 string pathName;
                 // Backup mode reads every channel from the single user-entered folder. Otherwise
                 // each camera's own save position is used.
-                if (this.m_pControlOperationDefine.CheckBoxChecked(this.chkFileSearch) == flag)
+                if (this.m_pControlOperationDefine.CheckBoxChecked(this.chkFileSearch))
                 {
                     pathName = Module1.GetRecSavePath(this.m_pControlOperationDefine.ControlText(this.txtFileBackUpPath), index, false);
                 }
@@ -697,7 +696,7 @@ namespace IPCameraMonitor
             }
             while (index < 8);
             string path;
-            if (this.m_pControlOperationDefine.CheckBoxChecked(this.chkFileSearch) == flag)
+            if (this.m_pControlOperationDefine.CheckBoxChecked(this.chkFileSearch))
             {
                 // The backslash is appended here for the application-wide file. The per-camera
                 // paths above are built by GetRecSavePath.
@@ -733,7 +732,6 @@ namespace IPCameraMonitor
 
         private unsafe void timCallBackSet_Tick(object sender, EventArgs e)
         {
-            bool flag = true;
             bool flag2 = true;
             int index = 0;
             do
@@ -741,7 +739,7 @@ namespace IPCameraMonitor
                 void* pSystemInfo = m_CameraStatusList[index].pSystemInfo;
                 // A callback is registered only for an active camera with a handle that has none
                 // yet. Cameras already registered are skipped on later ticks.
-                if ((m_CameraStatusList[index].bActive == flag) && ((pSystemInfo != null) && !m_CameraStatusList[index].bEventCallBackEnable))
+                if (m_CameraStatusList[index].bActive && ((pSystemInfo != null) && !m_CameraStatusList[index].bEventCallBackEnable))
                 {
                     if (Module1.netEventCallBackSet(pSystemInfo, ((IntPtr) this.m_ipEventCallBackProc).ToPointer()) == 1)
                     {
@@ -758,7 +756,7 @@ namespace IPCameraMonitor
             // The timer stops only after a tick with no failed registration, so failed cameras are
             // retried on the next tick. Inactive cameras or those without a handle do not keep it
             // running.
-            if (flag2 == flag)
+            if (flag2)
             {
                 this.timCallBackSet.Stop();
             }
@@ -768,7 +766,6 @@ namespace IPCameraMonitor
         {
             int index;
             bool flag2;
-            bool flag = true;
             // With no map bitmap there is nothing to draw, so all blink counts are dropped and the
             // timer stops.
             if (this.m_MappingSetting.BmpCameraPosition == null)
@@ -789,7 +786,7 @@ namespace IPCameraMonitor
                 {
                     // Each tick swaps red and orange and uses up one count. Unchecked or finished
                     // markers are forced back to red so none is left orange.
-                    if ((this.m_MappingSetting.CameraPosition[index].bCheck == flag) && (this.m_iBrinkCountList[index] > 0))
+                    if (this.m_MappingSetting.CameraPosition[index].bCheck && (this.m_iBrinkCountList[index] > 0))
                     {
                         if (this.m_MappingSetting.CameraPosition[index].PointColor == Color.Red)
                         {
@@ -813,7 +810,7 @@ namespace IPCameraMonitor
                 // every tick, including the final one that restores red.
                 Module1.DrawCameraPosition(this.m_picAspectCameraList[8], mAPPING_SETTING.BmpCameraPosition, mAPPING_SETTING.CameraPosition, this.m_ScaleWidth, this.m_ScaleHeight);
                 // The timer stops once a tick finds no marker still blinking.
-                if (flag2 == flag)
+                if (flag2)
                 {
                     this.timIconBrink.Stop();
                 }

@@ -620,8 +620,6 @@ namespace IPCameraMonitor
 		/// </summary>
 		public void LogoutThread()
 		{
-			bool bTemp = true;
-
 			_EVENT_ITEM stEventItem = new _EVENT_ITEM();
 
 			// This runs on a worker thread, so controls are disabled through the thread-safe
@@ -640,7 +638,7 @@ namespace IPCameraMonitor
 			bool bLiveActive = false;
 			// The live-stopping event is logged only if live view was running, and the matching
 			// done event is logged after the threads end.
-			if (m_bLiveStatus == bTemp)
+			if (m_bLiveStatus)
 			{
 				stEventItem.dtEvent = DateTime.Now;
 				stEventItem.iCameraNo = -1;
@@ -737,7 +735,7 @@ namespace IPCameraMonitor
 			}
 
 			//----- live中logoutイベント表示 ---
-			if(bLiveActive == bTemp)
+			if(bLiveActive)
 			{
 				stEventItem.dtEvent = DateTime.Now;
 				stEventItem.iCameraNo = -1;
@@ -818,7 +816,6 @@ namespace IPCameraMonitor
 		/// </summary>
 		public void datepicTimeYMD_ValueChangedThread()
 		{
-			bool bTemp = true;
 			int iCamNo;
 			_EVENT_ITEM tmp;
 
@@ -857,7 +854,7 @@ namespace IPCameraMonitor
 				{
 					string strSavePath;
 					// フォルダ検索チェック時はそのパスをセット、そうでない時はレジストリから取る。
-					if (m_pControlOperationDefine.CheckBoxChecked(chkFileSearch) == bTemp)
+					if (m_pControlOperationDefine.CheckBoxChecked(chkFileSearch))
 					{
 						strSavePath = Module1.GetRecSavePath(m_pControlOperationDefine.ControlText(txtFileBackUpPath), iCamNo, false);
 					}
@@ -924,7 +921,7 @@ namespace IPCameraMonitor
 			string date_serch_path;
 			// A date-wide load is always tried, even when no camera is active, so events from the
 			// date's files can still be found.
-			if (m_pControlOperationDefine.CheckBoxChecked(chkFileSearch) == bTemp)
+			if (m_pControlOperationDefine.CheckBoxChecked(chkFileSearch))
 			{
 				//フォルダ検索
 				date_serch_path = m_pControlOperationDefine.ControlText(txtFileBackUpPath) + "\\";
@@ -986,7 +983,7 @@ namespace IPCameraMonitor
 			}
 
 			// The backup button stays disabled while a folder search is in use.
-			if (m_pControlOperationDefine.CheckBoxChecked(chkFileSearch) == bTemp)
+			if (m_pControlOperationDefine.CheckBoxChecked(chkFileSearch))
 			{
 				m_pControlOperationDefine.ControlEnabled(btnBackUp, false);
 			}

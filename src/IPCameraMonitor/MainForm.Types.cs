@@ -17,12 +17,11 @@ namespace IPCameraMonitor
 	{
         private void list_EventList_DoubleClick(object sender, EventArgs e)
         {
-            bool success = true;
             DateTime dtEventTime = new DateTime();
 
             // Acts only in event playback mode, and only when the selected list entry converts to
             // a date; otherwise the double-click is ignored.
-            if ((m_AppStatus.ControlMode == ControlMODE.PlayEvent) && (this.ChangeEventStringtoDate(ref dtEventTime) == success) )
+            if ((m_AppStatus.ControlMode == ControlMODE.PlayEvent) && this.ChangeEventStringtoDate(ref dtEventTime) )
             {
                 m_dtRecordTime = dtEventTime;
                 // The picker is only written when the event time differs from its current value,

@@ -741,7 +741,7 @@ namespace IPCameraMonitor
                 // yet. Cameras already registered are skipped on later ticks.
                 if (m_CameraStatusList[index].bActive && ((pSystemInfo != null) && !m_CameraStatusList[index].bEventCallBackEnable))
                 {
-                    if (Module1.netEventCallBackSet(pSystemInfo, ((IntPtr) this.m_ipEventCallBackProc).ToPointer()) == 1)
+                    if (Module1.netEventCallBackSet(pSystemInfo, this.m_ipEventCallBackProc.ToPointer()) == 1)
                     {
                         m_CameraStatusList[index].bEventCallBackEnable = true;
                     }

@@ -704,7 +704,7 @@ namespace IPCameraMonitor
         {
             if (InvokeRequired == true)
             {
-                object[] param = { (object)iCamera, (object)fEnable };
+                object[] param = { iCamera, fEnable };
                 this.Invoke(m_EnabeleRecButtonDelegate, param);
             }
             else

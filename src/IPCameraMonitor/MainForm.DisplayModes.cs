@@ -80,8 +80,8 @@ namespace IPCameraMonitor
             // Each tile is one third of the draw area less a 40 px margin, and the height also
             // loses one info bar. With a 940x700 draw area and a 20 px bar, the tile is (940-40)/3
             // = 300 wide and (700-40)/3 - 20 = 200 high.
-            int picHeight = (int)Math.Round((double)(((double)((double)(drawSize.Height - 40) / 3d)) - infoBarSize.Height));
-            int picWidth = (int)Math.Round((double)((double)((double)(drawSize.Width - 40) / 3d)));
+            int picHeight = (int)Math.Round((drawSize.Height - 40) / 3d - infoBarSize.Height);
+            int picWidth = (int)Math.Round((drawSize.Width - 40) / 3d);
             this.m_pControlOperationDefine.ControlVisible(this.pnlPlayCameraGroup, false);
             int row = 0;
             int col = 0;
@@ -136,9 +136,9 @@ namespace IPCameraMonitor
                 this.m_ScaleHeight = this.m_pControlOperationDefine.ControlHeight(this.m_picAspectCameraList[index]);
                 // The 4:3 box is centred in its tile. For 300x200 with a 268x199 box, the offsets
                 // are 16 left and 1 top after rounding.
-                int topOffset = (int)Math.Round((double)(this.m_pControlOperationDefine.ControlHeight(this.m_picCameraList[index]) - this.m_pControlOperationDefine.ControlHeight(this.m_picAspectCameraList[index])) / 2d);
+                int topOffset = (int)Math.Round((this.m_pControlOperationDefine.ControlHeight(this.m_picCameraList[index]) - this.m_pControlOperationDefine.ControlHeight(this.m_picAspectCameraList[index])) / 2d);
                 this.m_pControlOperationDefine.ControlTop(this.m_picAspectCameraList[index], this.m_pControlOperationDefine.ControlTop(this.m_picCameraList[index]) + topOffset);
-                int leftOffset = (int)Math.Round((double)(this.m_pControlOperationDefine.ControlWidth(this.m_picCameraList[index]) - this.m_pControlOperationDefine.ControlWidth(this.m_picAspectCameraList[index])) / 2d);
+                int leftOffset = (int)Math.Round((this.m_pControlOperationDefine.ControlWidth(this.m_picCameraList[index]) - this.m_pControlOperationDefine.ControlWidth(this.m_picAspectCameraList[index])) / 2d);
                 this.m_pControlOperationDefine.ControlLeft(this.m_picAspectCameraList[index], this.m_pControlOperationDefine.ControlLeft(this.m_picCameraList[index]) + leftOffset);
                 this.m_pControlOperationDefine.ControlVisible(this.m_picAspectCameraList[index], true);
             }
@@ -170,7 +170,7 @@ namespace IPCameraMonitor
                 // The interval is the tile rotation period in milliseconds, so 5 s gives 5000.
                 // Zero or negative seconds are forced to 1 s. checked makes an overflow throw
                 // instead of wrapping.
-                this.tim4chCtrl.Interval = checked((int)Math.Round((double)(ChangeTimeSec * 1000)));
+                this.tim4chCtrl.Interval = checked(ChangeTimeSec * 1000);
             }
             else
             {
@@ -248,8 +248,8 @@ namespace IPCameraMonitor
             Size infoBarSize = this.m_pControlOperationDefine.ControlSize(this.pnlCamInfoBar1);
             // A 2x2 grid uses a 30 px margin. A 940x700 area with a 20 px bar gives (940-30)/2 =
             // 455 wide and (700-30)/2 - 20 = 315 high.
-            int picHeight = checked((int)Math.Round((double)((double)((double)(drawSize.Height - 30) / 2) - infoBarSize.Height)));
-            int picWidth = (int)Math.Round((double)((double)((double)(drawSize.Width - 30) / 2)));
+            int picHeight = checked((int)Math.Round((double)(drawSize.Height - 30) / 2 - infoBarSize.Height));
+            int picWidth = (int)Math.Round((double)(drawSize.Width - 30) / 2);
             this.m_pControlOperationDefine.ControlVisible(this.pnlPlayCameraGroup, true);
             // The ninth tile is used only in 8-channel and 1-channel layouts, so it is hidden
             // here.
@@ -303,9 +303,9 @@ namespace IPCameraMonitor
                     this.m_pControlOperationDefine.ControlHeight(this.m_picAspectCameraList[index], unit * 3);
                 }
                 this.m_pControlOperationDefine.ControlHeight(this.m_picAspectCameraList[index], this.m_pControlOperationDefine.ControlHeight(this.m_picAspectCameraList[index]) - 2);
-                int topOffset = (int)Math.Round((double)(this.m_pControlOperationDefine.ControlHeight(this.m_picCameraList[index]) - this.m_pControlOperationDefine.ControlHeight(this.m_picAspectCameraList[index])) / 2d);
+                int topOffset = (int)Math.Round((this.m_pControlOperationDefine.ControlHeight(this.m_picCameraList[index]) - this.m_pControlOperationDefine.ControlHeight(this.m_picAspectCameraList[index])) / 2d);
                 this.m_pControlOperationDefine.ControlTop(this.m_picAspectCameraList[index], this.m_pControlOperationDefine.ControlTop(this.m_picCameraList[index]) + topOffset);
-                int leftOffset = (int)Math.Round((double)(this.m_pControlOperationDefine.ControlWidth(this.m_picCameraList[index]) - this.m_pControlOperationDefine.ControlWidth(this.m_picAspectCameraList[index])) / 2d);
+                int leftOffset = (int)Math.Round((this.m_pControlOperationDefine.ControlWidth(this.m_picCameraList[index]) - this.m_pControlOperationDefine.ControlWidth(this.m_picAspectCameraList[index])) / 2d);
                 this.m_pControlOperationDefine.ControlLeft(this.m_picAspectCameraList[index], this.m_pControlOperationDefine.ControlLeft(this.m_picCameraList[index]) + leftOffset);
             }
             for (int index = 0; index < 8; index++)
@@ -369,14 +369,14 @@ namespace IPCameraMonitor
             int heightBy4 = areaHeight * 4;
             if (heightBy4 > widthBy3)
             {
-                areaHeight = (int)Math.Round((double)(((double)widthBy3) / 4d));
+                areaHeight = (int)Math.Round(widthBy3 / 4d);
             }
             else
             {
-                areaWidth = (int)Math.Round((double)(((double)heightBy4) / 3d));
+                areaWidth = (int)Math.Round(heightBy4 / 3d);
             }
-            int videoHeight = (int)Math.Round((double)(format.iVHeight * 4));
-            int videoWidth = (int)Math.Round((double)(format.iVWidth * 4));
+            int videoHeight = format.iVHeight * 4;
+            int videoWidth = format.iVWidth * 4;
             int dispHeight;
             int dispWidth;
             // The video is shown at four times its native size only if that fits. A 160x120 stream
@@ -401,8 +401,8 @@ namespace IPCameraMonitor
                     this.m_picCameraList[index].Height = ((-20 - this.m_CameraInfoBarList[iCamNo].pnlFrame.Height) + this.pnlDraw.Height);
                     this.m_picCameraList[index].Width = this.pnlDraw.Width - 20;
                     this.m_CameraInfoBarList[index].pnlFrame.Width = this.m_picCameraList[index].Width;
-                    this.m_picCameraList[index].Left = (int)Math.Round((double)(((double)(this.pnlDraw.Width - this.m_picCameraList[index].Width)) / 2d));
-                    this.m_picCameraList[index].Top = (int)Math.Round((double)((double)((double)((this.pnlDraw.Height - this.m_picCameraList[index].Height) - this.m_CameraInfoBarList[index].pnlFrame.Height)) / 2d));
+                    this.m_picCameraList[index].Left = (int)Math.Round((this.pnlDraw.Width - this.m_picCameraList[index].Width) / 2d);
+                    this.m_picCameraList[index].Top = (int)Math.Round(((this.pnlDraw.Height - this.m_picCameraList[index].Height) - this.m_CameraInfoBarList[index].pnlFrame.Height) / 2d);
                     this.m_CameraInfoBarList[index].pnlFrame.Left = this.m_picCameraList[index].Left;
                     this.m_CameraInfoBarList[index].pnlFrame.Top = this.m_picCameraList[index].Top + this.m_picCameraList[index].Height;
                     this.m_CameraInfoBarList[index].pnlFrame.Visible = true;
@@ -434,9 +434,9 @@ namespace IPCameraMonitor
                         this.m_picAspectCameraList[index].Height = unit * 3;
                     }
                     // The extra 2 px moves the aspect box down inside the tile.
-                    int topOffset = ((int)Math.Round((double)(((double)(((double)this.m_picCameraList[index].Height) - ((double)this.m_picAspectCameraList[index].Height))) / 2d))) + 2;
+                    int topOffset = ((int)Math.Round(((double)this.m_picCameraList[index].Height - this.m_picAspectCameraList[index].Height) / 2d)) + 2;
                     this.m_picAspectCameraList[index].Top = this.m_picCameraList[index].Top + topOffset;
-                    int leftOffset = (int)Math.Round((double)((double)((double)(((double)this.m_picCameraList[index].Width) - ((double)this.m_picAspectCameraList[index].Width)) / 2d)));
+                    int leftOffset = (int)Math.Round(((double)this.m_picCameraList[index].Width - this.m_picAspectCameraList[index].Width) / 2d);
                     this.m_picAspectCameraList[index].Left = this.m_picCameraList[index].Left + leftOffset;
                     this.m_picAspectCameraList[index].Visible = true;
                 }

@@ -26,7 +26,7 @@ namespace IPCameraMonitor
                 m_dtRecordTime = dtEventTime;
                 // The picker is only written when the event time differs from its current value,
                 // so picking the entry already shown raises no change.
-                if (DateTime.Compare(this.datepicTimeYMD.Value, (DateTime)dtEventTime) != 0)
+                if (DateTime.Compare(this.datepicTimeYMD.Value, dtEventTime) != 0)
                 {
                     // Set before the date picker changes so that code reacting to the new value
                     // can tell the jump came from the event list.

@@ -25,7 +25,7 @@ namespace IPCameraMonitor
             }
 
             DispPlayMode();
-            for (int num = 0; num < 8; num++)
+            for (int num = 0; num < CAMERA_NUM_MAX; num++)
             {
                 ClearRecordingInfo(m_picRecHistoryGraphList[num]);
             }
@@ -74,7 +74,7 @@ namespace IPCameraMonitor
             gbxSelectCamera.Enabled = true;
             m_bFilePlaying = false;
 
-            for (int num = 0; num < 8; num++)
+            for (int num = 0; num < CAMERA_NUM_MAX; num++)
             {
                 CloseFilePlay(num);
                 StopVideoDecodeThread(num);
@@ -86,14 +86,14 @@ namespace IPCameraMonitor
                 Module1.renAudioStop(m_pAudioRenderingInfo);
             }
 
-            for (int num = 0; num < 8; num++)
+            for (int num = 0; num < CAMERA_NUM_MAX; num++)
             {
                 // Raised for the duration of the transitions below and lowered right after, in
                 // that order.
                 m_CameraInfoBarList[num].chkRECEventDisable = true;
             }
 
-            for (int num = 0; num < 8; num++)
+            for (int num = 0; num < CAMERA_NUM_MAX; num++)
             {
                 if (m_bLiveStatus)
                 {
@@ -109,12 +109,12 @@ namespace IPCameraMonitor
                 }
             }
 
-            for (int num = 0; num < 8; num++)
+            for (int num = 0; num < CAMERA_NUM_MAX; num++)
             {
                 m_CameraInfoBarList[num].chkRECEventDisable = false;
             }
 
-            for (int num = 0; num < 8; num++)
+            for (int num = 0; num < CAMERA_NUM_MAX; num++)
             {
                 m_CameraInfoBarList[num].lblS.Enabled = true;
                 m_CameraInfoBarList[num].lblE.Enabled = true;
@@ -147,7 +147,7 @@ namespace IPCameraMonitor
             DispLiveMode();
             btnSearch.Select();
             m_bFilePlaying = false;
-            for (int num = 0; num < 8; num++)
+            for (int num = 0; num < CAMERA_NUM_MAX; num++)
             {
                 if (m_CameraStatusList[num].bActive && m_bLiveStatus)
                 {
@@ -169,7 +169,7 @@ namespace IPCameraMonitor
             ImageSizeModeUpdate();
             if (m_bLiveStatus)
             {
-                for (int num = 0; num < 8; num++)
+                for (int num = 0; num < CAMERA_NUM_MAX; num++)
                 {
                     ReStarterThread(num);
                 }
@@ -223,7 +223,7 @@ namespace IPCameraMonitor
 
             // Live を開始していないので、REC をプログラムでの REC_OFF 状態にする
             // (Since Live has not been started, REC is set to the REC_OFF state in the program)
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < CAMERA_NUM_MAX; i++)
             {
                 // chkRECEventDisable is raised around the programmatic Transition calls and
                 // lowered afterwards, so the checkbox state changes made here can be told apart
@@ -232,14 +232,14 @@ namespace IPCameraMonitor
                 m_CameraInfoBarList[i].chkRECEventDisable = true;
             }
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < CAMERA_NUM_MAX; i++)
             {
                 m_pSPKCheckBoxTransition[i].Transition(CControlTransition.STATE.NONE);
                 m_pMICCheckBoxTransition[i].Transition(CControlTransition.STATE.NONE);
                 m_pRECCheckBoxTransition[i].Transition(CControlTransition.STATE.NONE);
             }
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < CAMERA_NUM_MAX; i++)
             {
                 m_CameraInfoBarList[i].chkRECEventDisable = false;
             }
@@ -409,7 +409,7 @@ namespace IPCameraMonitor
             AddAppEventItem(m_EventList_Live, event_ITEM);
             m_AppEventMutex.ReleaseMutex();
 
-            for (int num3 = 0; num3 < 8; num3++)
+            for (int num3 = 0; num3 < CAMERA_NUM_MAX; num3++)
             {
                 // MIC availability is taken from bSPK and SPK availability from bMIC; these
                 // assignments are crossed as written, and the same crossing appears in
@@ -449,7 +449,7 @@ namespace IPCameraMonitor
             // in always starts from a stopped live state.
             StopStarterThread();
             StopCaptureThread();
-            for (int num = 0; num < 8; num++)
+            for (int num = 0; num < CAMERA_NUM_MAX; num++)
             {
                 StopProtocolThread(num);
                 StopVideoDecodeThread(num);
@@ -466,7 +466,7 @@ namespace IPCameraMonitor
                 DispNonActiveCameraImage(num);
             }
 
-            for (int num = 0; num < 8; num++)
+            for (int num = 0; num < CAMERA_NUM_MAX; num++)
             {
                 m_pbarDiskInfoList[num].Style = ProgressBarStyle.Blocks;
                 m_pbarDiskInfoList[num].Value = 0;
@@ -530,21 +530,21 @@ namespace IPCameraMonitor
                     m_AppEventMutex.WaitOne();
                     AddAppEventItem(m_EventList_Live, event_ITEM);
                     m_AppEventMutex.ReleaseMutex();
-                    for (int num4 = 0; num4 < 8; num4++)
+                    for (int num4 = 0; num4 < CAMERA_NUM_MAX; num4++)
                     {
                         // Raise the disable flag, move all three checkboxes to TO_LOGIN, then
                         // lower it again; keep this order.
                         m_CameraInfoBarList[num4].chkRECEventDisable = true;
                     }
 
-                    for (int num4 = 0; num4 < 8; num4++)
+                    for (int num4 = 0; num4 < CAMERA_NUM_MAX; num4++)
                     {
                         m_pRECCheckBoxTransition[num4].Transition(CControlTransition.STATE.TO_LOGIN);
                         m_pSPKCheckBoxTransition[num4].Transition(CControlTransition.STATE.TO_LOGIN);
                         m_pMICCheckBoxTransition[num4].Transition(CControlTransition.STATE.TO_LOGIN);
                     }
 
-                    for (int num4 = 0; num4 < 8; num4++)
+                    for (int num4 = 0; num4 < CAMERA_NUM_MAX; num4++)
                     {
                         m_CameraInfoBarList[num4].chkRECEventDisable = false;
                     }
@@ -584,8 +584,8 @@ namespace IPCameraMonitor
             CametaSetup cametaSetup = new CametaSetup(m_CameraSettingAll);
             cametaSetup.Owner = this;
 
-            _RECORDING_SETTING[] array = new _RECORDING_SETTING[8];
-            _RECORDING_SETTING[] array2 = new _RECORDING_SETTING[8];
+            _RECORDING_SETTING[] array = new _RECORDING_SETTING[CAMERA_NUM_MAX];
+            _RECORDING_SETTING[] array2 = new _RECORDING_SETTING[CAMERA_NUM_MAX];
 
             item.dtEvent = System.DateTime.Now;
             item.iCameraNo = -1;
@@ -614,7 +614,7 @@ namespace IPCameraMonitor
             }
 
             num = 0;
-            while (num < 8)
+            while (num < CAMERA_NUM_MAX)
             {
                 // These fresh objects are overwritten on the next line and by the loop after the
                 // dialog, so the arrays end up holding whatever RecordSetting returns.
@@ -637,7 +637,7 @@ namespace IPCameraMonitor
             cametaSetup.ShowDialog();
 
             num = 0;
-            while (num < 8)
+            while (num < CAMERA_NUM_MAX)
             {
                 array2[num] = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[num];
                 // != on _RECORDING_SETTING decides whether a channel gets bNewRecSetting. With
@@ -693,7 +693,7 @@ namespace IPCameraMonitor
             if (!m_bLiveStatus)
             {
                 num = 0;
-                while (num < 8)
+                while (num < CAMERA_NUM_MAX)
                 {
                     // Same crossed mapping as in MainForm_Load: MIC follows bSPK and SPK follows
                     // bMIC.
@@ -773,7 +773,7 @@ namespace IPCameraMonitor
                 // flag cleared, so the starter thread begins with closed decoders.
                 if (!m_bLiveStatus)
                 {
-                    for (int i = 0; i < 8; i++)
+                    for (int i = 0; i < CAMERA_NUM_MAX; i++)
                     {
                         CDecoderCtrl* ptr = (CDecoderCtrl*)m_DecoderCtrl[i].ToPointer();
                         if (ptr->mp4DecInitFlag == 1)
@@ -791,7 +791,7 @@ namespace IPCameraMonitor
                 }
 
                 StartStarterThread();
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < CAMERA_NUM_MAX; i++)
                 {
                     if (m_CameraStatusList[i].bActive)
                     {
@@ -811,7 +811,7 @@ namespace IPCameraMonitor
                 }
 
                 ImageSizeModeUpdate();
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < CAMERA_NUM_MAX; i++)
                 {
                     m_pSPKCheckBoxTransition[i].Transition(CControlTransition.STATE.LOGIN_TO_LIVE);
                     m_pMICCheckBoxTransition[i].Transition(CControlTransition.STATE.LOGIN_TO_LIVE);

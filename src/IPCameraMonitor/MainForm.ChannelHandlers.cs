@@ -78,7 +78,7 @@ namespace IPCameraMonitor
                 }
                 index++;
             }
-            while (index < 8);
+            while (index < CAMERA_NUM_MAX);
             if (!flag && this.m_bFilePlaying)
             {
                 // Stops every channel first. This resets m_bFilePlaying, so this block runs once
@@ -103,7 +103,7 @@ namespace IPCameraMonitor
                             this.ChangeEventAndSelectedCameraState(index, 2);
                             index++;
                         }
-                        while (index < 8);
+                        while (index < CAMERA_NUM_MAX);
                         this.EventFilterCheckBoxControl(true);
                     }
                     // Milliseconds are dropped when the time is rebuilt, so the time picker is
@@ -322,7 +322,7 @@ namespace IPCameraMonitor
                 this.DispNonActiveCameraImage(index);
                 index++;
             }
-            while (index < 8);
+            while (index < CAMERA_NUM_MAX);
             // In backup mode the folder controls come back. Otherwise the backup button returns.
             if (!this.chkFileSearch.Checked)
             {
@@ -694,7 +694,7 @@ namespace IPCameraMonitor
                 }
                 index++;
             }
-            while (index < 8);
+            while (index < CAMERA_NUM_MAX);
             string path;
             if (this.m_pControlOperationDefine.CheckBoxChecked(this.chkFileSearch))
             {
@@ -752,7 +752,7 @@ namespace IPCameraMonitor
                 }
                 index++;
             }
-            while (index < 8);
+            while (index < CAMERA_NUM_MAX);
             // The timer stops only after a tick with no failed registration, so failed cameras are
             // retried on the next tick. Inactive cameras or those without a handle do not keep it
             // running.
@@ -776,13 +776,13 @@ namespace IPCameraMonitor
                     this.m_iBrinkCountList[index] = 0;
                     index++;
                 }
-                while (index < 8);
+                while (index < CAMERA_NUM_MAX);
                 this.timIconBrink.Stop();
             }
             else
             {
                 flag2 = true;
-                for (index = 0; index < 8; index++)
+                for (index = 0; index < CAMERA_NUM_MAX; index++)
                 {
                     // Each tick swaps red and orange and uses up one count. Unchecked or finished
                     // markers are forced back to red so none is left orange.

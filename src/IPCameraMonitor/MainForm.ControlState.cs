@@ -171,7 +171,7 @@ namespace IPCameraMonitor
             {
                 // Setting Checked on the other boxes may raise their own events; the flags are
                 // cleared here as well either way.
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < CAMERA_NUM_MAX; i++)
                 {
                     if (i != iCamNo)
                     {
@@ -189,14 +189,14 @@ namespace IPCameraMonitor
                 while (m_CameraInfoBarList[i].chkMIC.Checked != true)
                 {
                     i++;
-                    if (i >= 8)
+                    if (i >= CAMERA_NUM_MAX)
                     {
                         break;
                     }
                 }
 
                 // Audio rendering is stopped only when no camera has its microphone on.
-                if (i == 8)
+                if (i == CAMERA_NUM_MAX)
                 {
                     Module1.renAudioStop(m_pAudioRenderingInfo);
                 }
@@ -225,7 +225,7 @@ namespace IPCameraMonitor
             m_CameraStatusList[iCamNo].bSpkEnable = m_CameraInfoBarList[iCamNo].chkSPK.Checked;
             if (m_CameraInfoBarList[iCamNo].chkSPK.Checked == true)
             {
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < CAMERA_NUM_MAX; i++)
                 {
                     if (i != iCamNo)
                     {
@@ -321,7 +321,7 @@ namespace IPCameraMonitor
             }
             else
             {
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < CAMERA_NUM_MAX; i++)
                 {
                     m_CameraInfoBarList[i].chkRECEventDisable = true;
                     if (m_CameraStatusList[i].bActive == true)
@@ -355,7 +355,7 @@ namespace IPCameraMonitor
             }
             else
             {
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < CAMERA_NUM_MAX; i++)
                 {
                     m_CameraInfoBarList[i].chkRECEventDisable = true;
                     m_CameraInfoBarList[i].chkREC.Enabled = false;
@@ -380,7 +380,7 @@ namespace IPCameraMonitor
             }
             else
             {
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < CAMERA_NUM_MAX; i++)
                 {
                     if ((m_CameraStatusList[i].bActive == true) && (m_CameraStatusList[i].bSpkPermission == true))
                     {
@@ -403,7 +403,7 @@ namespace IPCameraMonitor
             {
                 // The state is saved before the box is cleared; changing the order would save
                 // false every time.
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < CAMERA_NUM_MAX; i++)
                 {
                     m_CameraInfoBarList[i].chkSPKState = m_CameraInfoBarList[i].chkSPK.Checked;
                     m_CameraInfoBarList[i].chkSPK.Checked = false;
@@ -434,7 +434,7 @@ namespace IPCameraMonitor
             }
             else
             {
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < CAMERA_NUM_MAX; i++)
                 {
                     if ((m_CameraStatusList[i].bActive == true) && (m_CameraStatusList[i].bMicPermission == true))
                     {
@@ -457,7 +457,7 @@ namespace IPCameraMonitor
             {
                 // The check state is saved before it is cleared, so EnableMICButtons can bring it
                 // back.
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < CAMERA_NUM_MAX; i++)
                 {
                     m_CameraInfoBarList[i].chkMICState = m_CameraInfoBarList[i].chkMIC.Checked;
                     m_CameraInfoBarList[i].chkMIC.Checked = false;
@@ -474,9 +474,9 @@ namespace IPCameraMonitor
         /// </summary>
         private void LoadCameraSettingAll()
         {
-            int[] index = new int[8];
+            int[] index = new int[CAMERA_NUM_MAX];
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < CAMERA_NUM_MAX; i++)
             {
                 _CAMERA_SETTING_8 CameraOption =
                     m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[i];
@@ -792,7 +792,7 @@ namespace IPCameraMonitor
                 // The button is enabled only when fEnable is true and at least one camera is
                 // active.
                 bool bActive = false;
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < CAMERA_NUM_MAX; i++)
                 {
                     if (m_CameraStatusList[i].bActive == true)
                     {

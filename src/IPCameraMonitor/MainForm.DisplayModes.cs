@@ -144,7 +144,7 @@ namespace IPCameraMonitor
             }
             // Only active cameras that are not marked NonActive switch to the 8-channel status, so
             // placeholder images stay as they are.
-            for (int camNo = 0; camNo < 8; camNo++)
+            for (int camNo = 0; camNo < CAMERA_NUM_MAX; camNo++)
             {
                 if (m_CameraStatusList[camNo].bActive && (this.m_ImageStatus[camNo] != ImageStatus.NonActive))
                 {
@@ -159,7 +159,7 @@ namespace IPCameraMonitor
             int[] posList;
             // This holds one flag per camera number 0..7. Entries in CamNolist must be below 8, or
             // indexing throws.
-            bool[] usedList = new bool[7 + 1];
+            bool[] usedList = new bool[CAMERA_NUM_MAX];
             if (dsts == ControlMODE.Live)
             {
                 posList = this.m_iLive4chPosiList;
@@ -176,13 +176,13 @@ namespace IPCameraMonitor
             {
                 posList = this.m_iPlay4chPosiList;
             }
-            for (int index = 0; index < 8; index++)
+            for (int index = 0; index < CAMERA_NUM_MAX; index++)
             {
                 usedList[index] = false;
             }
             // A negative camera number marks an empty position. The entry is copied as is and
             // filled in the next loop.
-            for (int index = 0; index < 8; index++)
+            for (int index = 0; index < CAMERA_NUM_MAX; index++)
             {
                 posList[index] = CamNolist[index];
                 int camNo = CamNolist[index];
@@ -194,11 +194,11 @@ namespace IPCameraMonitor
             // Each empty position takes the lowest camera number not yet placed. With
             // [3,-1,-1,0,...], positions 1 and 2 become 1 and 2. Duplicates in the input are kept
             // as given.
-            for (int index = 0; index < 8; index++)
+            for (int index = 0; index < CAMERA_NUM_MAX; index++)
             {
                 if (posList[index] < 0)
                 {
-                    for (int camNo = 0; camNo < 8; camNo++)
+                    for (int camNo = 0; camNo < CAMERA_NUM_MAX; camNo++)
                     {
                         if (!usedList[camNo])
                         {
@@ -259,7 +259,7 @@ namespace IPCameraMonitor
             int row = 0;
             int col = 0;
             int top = 10;
-            for (int pos = 0; pos < 8; pos++)
+            for (int pos = 0; pos < CAMERA_NUM_MAX; pos++)
             {
                 if (((iGroup * 4) <= pos) && (pos <= ((iGroup * 4) + 3)))
                 {
@@ -286,7 +286,7 @@ namespace IPCameraMonitor
             }
             // Aspect boxes are sized for all eight cameras, including hidden ones, from each one's
             // current tile size.
-            for (int index = 0; index < 8; index++)
+            for (int index = 0; index < CAMERA_NUM_MAX; index++)
             {
                 double quarterWidth = this.m_pControlOperationDefine.ControlWidth(this.m_picCameraList[index]) * 0.25d;
                 double thirdHeight = this.m_pControlOperationDefine.ControlHeight(this.m_picCameraList[index]) / 3d;
@@ -308,7 +308,7 @@ namespace IPCameraMonitor
                 int leftOffset = (int)Math.Round((this.m_pControlOperationDefine.ControlWidth(this.m_picCameraList[index]) - this.m_pControlOperationDefine.ControlWidth(this.m_picAspectCameraList[index])) / 2d);
                 this.m_pControlOperationDefine.ControlLeft(this.m_picAspectCameraList[index], this.m_pControlOperationDefine.ControlLeft(this.m_picCameraList[index]) + leftOffset);
             }
-            for (int index = 0; index < 8; index++)
+            for (int index = 0; index < CAMERA_NUM_MAX; index++)
             {
                 if (m_CameraStatusList[index].bActive && (this.m_ImageStatus[index] != ImageStatus.NonActive))
                 {
@@ -414,7 +414,7 @@ namespace IPCameraMonitor
                     this.m_picCameraList[index].Visible = false;
                 }
             }
-            for (int index = 0; index < 8; index++)
+            for (int index = 0; index < CAMERA_NUM_MAX; index++)
             {
                 this.m_picAspectCameraList[index].Visible = false;
                 if (index == iCamNo)
@@ -473,7 +473,7 @@ namespace IPCameraMonitor
             int selectedIndex = this.tabSearchControl.SelectedIndex;
             // These info bar labels are disabled for all eight cameras whenever play mode is
             // entered.
-            for (int index = 0; index < 8; index++)
+            for (int index = 0; index < CAMERA_NUM_MAX; index++)
             {
                 this.m_CameraInfoBarList[index].lblS.Enabled = false;
                 this.m_CameraInfoBarList[index].lblE.Enabled = false;

@@ -32,7 +32,7 @@ namespace IPCameraMonitor
                     // and leaves S white.
                     if ((m_CameraStatusList[index].RecStatus != RecordingStatus.NotReady) && (m_CameraStatusList[index].RecStatus != RecordingStatus.RecFileFull))
                     {
-                        if ((m_CameraStatusList[index].iRecTypeStatus & 1) != 0)
+                        if ((m_CameraStatusList[index].iRecTypeStatus & RECORDING_MANUAL) != 0)
                         {
                             this.m_CameraInfoBarList[index].lblM.ForeColor = Color.Red;
                         }
@@ -40,7 +40,7 @@ namespace IPCameraMonitor
                         {
                             this.m_CameraInfoBarList[index].lblM.ForeColor = Color.White;
                         }
-                        if ((m_CameraStatusList[index].iRecTypeStatus & 2) != 0)
+                        if ((m_CameraStatusList[index].iRecTypeStatus & RECORDING_SCHEDULE) != 0)
                         {
                             this.m_CameraInfoBarList[index].lblS.ForeColor = Color.Red;
                         }
@@ -48,7 +48,7 @@ namespace IPCameraMonitor
                         {
                             this.m_CameraInfoBarList[index].lblS.ForeColor = Color.White;
                         }
-                        if ((m_CameraStatusList[index].iRecTypeStatus & 4) != 0)
+                        if ((m_CameraStatusList[index].iRecTypeStatus & RECORDING_EVENT) != 0)
                         {
                             this.m_CameraInfoBarList[index].lblE.ForeColor = Color.Red;
                         }

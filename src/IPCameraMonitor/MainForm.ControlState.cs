@@ -930,7 +930,7 @@ namespace IPCameraMonitor
 
                 // Bit 0 of iRecTypeStatus marks a manual recording; the mask -2 clears only that
                 // bit.
-                if ((m_CameraStatusList[iCamNo].iRecTypeStatus & 1) != 0)
+                if ((m_CameraStatusList[iCamNo].iRecTypeStatus & RECORDING_MANUAL) != 0)
                 {
                     stEventItem = new _EVENT_ITEM();
                     stEventItem.dtEvent = System.DateTime.Now;
@@ -944,11 +944,11 @@ namespace IPCameraMonitor
                     m_EventScheduleMutex[iCamNo].WaitOne();
                     AddEventItem(iCamNo, m_EventList_Live, stEventItem);
                     m_EventScheduleMutex[iCamNo].ReleaseMutex();
-                    m_CameraStatusList[iCamNo].iRecTypeStatus = m_CameraStatusList[iCamNo].iRecTypeStatus & -2;
+                    m_CameraStatusList[iCamNo].iRecTypeStatus = m_CameraStatusList[iCamNo].iRecTypeStatus & RECORDING_MANUAL_MASK;
                 }
 
                 // Bit 1 marks a scheduled recording; the mask -3 clears only that bit.
-                if ((m_CameraStatusList[iCamNo].iRecTypeStatus & 2) != 0)
+                if ((m_CameraStatusList[iCamNo].iRecTypeStatus & RECORDING_SCHEDULE) != 0)
                 {
                     stEventItem = new _EVENT_ITEM();
                     stEventItem.dtEvent = System.DateTime.Now;
@@ -960,7 +960,7 @@ namespace IPCameraMonitor
                     m_EventScheduleMutex[iCamNo].WaitOne();
                     AddEventItem(iCamNo, m_EventList_Live, stEventItem);
                     m_EventScheduleMutex[iCamNo].ReleaseMutex();
-                    m_CameraStatusList[iCamNo].iRecTypeStatus = m_CameraStatusList[iCamNo].iRecTypeStatus & -3;
+                    m_CameraStatusList[iCamNo].iRecTypeStatus = m_CameraStatusList[iCamNo].iRecTypeStatus & RECORDING_SCHEDULE_MASK;
                 }
 
                 m_CameraStatusList[iCamNo].bRecordThreadStopSignal = true;

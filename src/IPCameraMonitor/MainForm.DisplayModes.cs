@@ -644,11 +644,11 @@ namespace IPCameraMonitor
                 {
                     // Bit 0 of iRecTypeStatus is the manual record flag. | 1 sets it, and & -2
                     // clears only that bit, keeping the others.
-                    m_CameraStatusList[iCamNo].iRecTypeStatus = m_CameraStatusList[iCamNo].iRecTypeStatus | 1;
+                    m_CameraStatusList[iCamNo].iRecTypeStatus = m_CameraStatusList[iCamNo].iRecTypeStatus | RECORDING_MANUAL;
                 }
                 else
                 {
-                    m_CameraStatusList[iCamNo].iRecTypeStatus = m_CameraStatusList[iCamNo].iRecTypeStatus & -2;
+                    m_CameraStatusList[iCamNo].iRecTypeStatus = m_CameraStatusList[iCamNo].iRecTypeStatus & RECORDING_MANUAL_MASK;
                 }
             }
         }

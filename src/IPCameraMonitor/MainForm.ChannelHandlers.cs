@@ -472,7 +472,7 @@ namespace IPCameraMonitor
             // six direction or zoom arguments to 1.
             if (pSystemInfo != null)
             {
-                Module1.netCameraPTZSet(pSystemInfo, 0, 0, 1, 0, 0, 0);
+                Module1.netCameraPTZSet(pSystemInfo, 0, 0, PTZ_PT_MOVE_VALUE, 0, 0, 0);
             }
         }
 
@@ -481,7 +481,7 @@ namespace IPCameraMonitor
             void* pSystemInfo = m_CameraStatusList[this.m_AppStatus.i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
-                Module1.netCameraPTZSet(pSystemInfo, 0, 1, 0, 0, 0, 0);
+                Module1.netCameraPTZSet(pSystemInfo, 0, PTZ_PT_MOVE_VALUE, 0, 0, 0, 0);
             }
         }
 
@@ -490,7 +490,7 @@ namespace IPCameraMonitor
             void* pSystemInfo = m_CameraStatusList[this.m_AppStatus.i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
-                Module1.netCameraPTZSet(pSystemInfo, 0, 0, 0, 1, 0, 0);
+                Module1.netCameraPTZSet(pSystemInfo, 0, 0, 0, PTZ_PT_MOVE_VALUE, 0, 0);
             }
         }
 
@@ -499,7 +499,7 @@ namespace IPCameraMonitor
             void* pSystemInfo = m_CameraStatusList[this.m_AppStatus.i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
-                Module1.netCameraPTZSet(pSystemInfo, 1, 0, 0, 0, 0, 0);
+                Module1.netCameraPTZSet(pSystemInfo, PTZ_PT_MOVE_VALUE, 0, 0, 0, 0, 0);
             }
         }
 
@@ -508,7 +508,7 @@ namespace IPCameraMonitor
             void* pSystemInfo = m_CameraStatusList[this.m_AppStatus.i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
-                Module1.netCameraPTZSet(pSystemInfo, 0, 0, 0, 0, 0, 1);
+                Module1.netCameraPTZSet(pSystemInfo, 0, 0, 0, 0, 0, PTZ_Z_MOVE_VALUE);
             }
         }
 
@@ -517,7 +517,7 @@ namespace IPCameraMonitor
             void* pSystemInfo = m_CameraStatusList[this.m_AppStatus.i1chSelectedNo].pSystemInfo;
             if (pSystemInfo != null)
             {
-                Module1.netCameraPTZSet(pSystemInfo, 0, 0, 0, 0, 1, 0);
+                Module1.netCameraPTZSet(pSystemInfo, 0, 0, 0, 0, PTZ_Z_MOVE_VALUE, 0);
             }
         }
 

@@ -410,7 +410,7 @@ namespace IPCameraMonitor
                     // or no mode, so events arriving during playback never show in that view.
                     if (((eMode == ControlMODE.Live) || (eMode == ControlMODE.PTZ)) || (eMode == ControlMODE.LogOUT))
                     {
-                        this.AddEventListView((_EVENT_ITEM) this.m_EventList_Add[0], CAPTURE_AUDIO_INTERVAL, 50);
+                        this.AddEventListView((_EVENT_ITEM) this.m_EventList_Add[0], 200, 50);
                     }
                     this.m_EventList_Add.RemoveAt(0);
                 }
@@ -590,7 +590,7 @@ namespace IPCameraMonitor
             }
             if (this.chkEventS6.Checked)
             {
-                typeFilter.Add(THREAD_DATA_NUM_MAX);
+                typeFilter.Add(0x20);
             }
             if (this.chkEventS7.Checked)
             {

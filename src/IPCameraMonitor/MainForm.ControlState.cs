@@ -81,12 +81,12 @@ namespace IPCameraMonitor
                 m_AppStatus.ControlMode == ControlMODE.PlayEvent ||
                 m_AppStatus.ControlMode == ControlMODE.PlayFile)
             {
-                capacity = THREAD_EVENT_NUM_MAX;
+                capacity = 1000;
                 offset = 0;
             }
             else
             {
-                capacity = CAPTURE_AUDIO_INTERVAL;
+                capacity = 200;
                 offset = 50;
             }
 

@@ -749,7 +749,7 @@ namespace IPCameraMonitor
 			}
 
 			// event完了待ち
-			System.Threading.Thread.Sleep(THREAD_EVENT_NUM_MAX);
+			System.Threading.Thread.Sleep(1000);
 
 			stEventItem.dtEvent = DateTime.Now;
 			stEventItem.iCameraNo = -1;

@@ -181,7 +181,7 @@ namespace IPCameraMonitor
         private void MainForm_Load(object sender, EventArgs e)
         {
             Panel[] invisiblePanelList;
-            PictureBox[] array2;
+            PictureBox[] historyGraphs;
 
             m_iEventItemSaveInterval = 60;
 
@@ -258,17 +258,17 @@ namespace IPCameraMonitor
             // (Recording history graph size setting)
             int num = m_picRecHistoryGraphList[0].Width / label_Time0.Width;
             m_picRecHistoryGraphList[0].Width = label_Time0.Width * num;
-            for (int num2 = 1; num2 < m_picRecHistoryGraphList.Length; num2++)
+            for (int i = 1; i < m_picRecHistoryGraphList.Length; i++)
             {
-                m_picRecHistoryGraphList[num2].Width = m_picRecHistoryGraphList[0].Width;
+                m_picRecHistoryGraphList[i].Width = m_picRecHistoryGraphList[0].Width;
             }
 
             // The trackbar is 18 pixels wider than the graph, presumably for its end margins.
             tbarPlayPosition.Width = m_picRecHistoryGraphList[0].Width + 18;
-            array2 = m_picRecHistoryGraphList;
-            for (int i = 0; i < array2.Length; i++)
+            historyGraphs = m_picRecHistoryGraphList;
+            for (int i = 0; i < historyGraphs.Length; i++)
             {
-                ClearRecordingInfo(array2[i]);
+                ClearRecordingInfo(historyGraphs[i]);
             }
 
             // Each hour label starts num pixels after the previous one, which spaces 24 labels
@@ -329,9 +329,9 @@ namespace IPCameraMonitor
             lblRecInfo2.Top = lblRecInfo4.Top;
             lblRecInfo3.Top = lblRecInfo6.Top;
             lblRecInfo4.Top = lblRecInfo8.Top;
-            for (int num2 = 4; num2 < 8; num2++)
+            for (int i = 4; i < 8; i++)
             {
-                m_pbarDiskInfoList[num2].Visible = false;
+                m_pbarDiskInfoList[i].Visible = false;
             }
 
             m_pbarDiskInfoList[0].Top = m_pbarDiskInfoList[1].Top;
@@ -409,22 +409,22 @@ namespace IPCameraMonitor
             AddAppEventItem(m_EventList_Live, event_ITEM);
             m_AppEventMutex.ReleaseMutex();
 
-            for (int num3 = 0; num3 < CAMERA_NUM_MAX; num3++)
+            for (int i = 0; i < CAMERA_NUM_MAX; i++)
             {
                 // MIC availability is taken from bSPK and SPK availability from bMIC; these
                 // assignments are crossed as written, and the same crossing appears in
                 // btnSetup_Click, so both places must change together.
-                m_pMICCheckBoxTransition[num3].UsedEnable = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[num3].bSPK;
-                m_pSPKCheckBoxTransition[num3].UsedEnable = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[num3].bMIC;
-                string strSavePosition = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[num3].strSavePosition;
+                m_pMICCheckBoxTransition[i].UsedEnable = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[i].bSPK;
+                m_pSPKCheckBoxTransition[i].UsedEnable = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[i].bMIC;
+                string strSavePosition = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[i].strSavePosition;
                 // REC is only usable for a channel that has a non-null, non-empty save position.
                 if (strSavePosition != null && strSavePosition != string.Empty)
                 {
-                    m_pRECCheckBoxTransition[num3].UsedEnable = true;
+                    m_pRECCheckBoxTransition[i].UsedEnable = true;
                 }
                 else
                 {
-                    m_pRECCheckBoxTransition[num3].UsedEnable = false;
+                    m_pRECCheckBoxTransition[i].UsedEnable = false;
                 }
             }
         }
@@ -483,8 +483,8 @@ namespace IPCameraMonitor
                     // A result of 0 means administrator and 1 means user; any other value is
                     // logged as a login error and the dialog is shown again through the loop
                     // condition.
-                    int num2 = frm.CheckIdPassword();
-                    if (num2 != 0 && num2 != 1)
+                    int loginResult = frm.CheckIdPassword();
+                    if (loginResult != 0 && loginResult != 1)
                     {
                         frm.Hide();
                         _EVENT_ITEM event_ITEM2 = new _EVENT_ITEM();
@@ -503,7 +503,7 @@ namespace IPCameraMonitor
                         continue;
                     }
                     m_AppStatus.ControlMode = ControlMODE.Live;
-                    if (num2 == 0)
+                    if (loginResult == 0)
                     {
                         lblAccountName.Text = m_CameraSettingAll.RegisteredCameraSetting.LoginSetting.ID_Password_Admin.UserName;
                         SetAccountLevel(AccountType.Admin);
@@ -525,28 +525,28 @@ namespace IPCameraMonitor
                     event_ITEM.iCameraNo = -1;
                     event_ITEM.strCameraName = m_rm.GetString("evt_Application_Str");
                     event_ITEM.Group = int.MinValue;
-                    event_ITEM.Type = ((num2 == 0) ? EventType.ApplicationLoginToAdmin : EventType.ApplicationLoginToUser);
-                    event_ITEM.strEventInfo = ((num2 == 0) ? m_rm.GetString("evt_ApplicationLoginToAdmin_Str") : m_rm.GetString("evt_ApplicationLoginToUser_Str"));
+                    event_ITEM.Type = ((loginResult == 0) ? EventType.ApplicationLoginToAdmin : EventType.ApplicationLoginToUser);
+                    event_ITEM.strEventInfo = ((loginResult == 0) ? m_rm.GetString("evt_ApplicationLoginToAdmin_Str") : m_rm.GetString("evt_ApplicationLoginToUser_Str"));
                     m_AppEventMutex.WaitOne();
                     AddAppEventItem(m_EventList_Live, event_ITEM);
                     m_AppEventMutex.ReleaseMutex();
-                    for (int num4 = 0; num4 < CAMERA_NUM_MAX; num4++)
+                    for (int i = 0; i < CAMERA_NUM_MAX; i++)
                     {
                         // Raise the disable flag, move all three checkboxes to TO_LOGIN, then
                         // lower it again; keep this order.
-                        m_CameraInfoBarList[num4].chkRECEventDisable = true;
+                        m_CameraInfoBarList[i].chkRECEventDisable = true;
                     }
 
-                    for (int num4 = 0; num4 < CAMERA_NUM_MAX; num4++)
+                    for (int i = 0; i < CAMERA_NUM_MAX; i++)
                     {
-                        m_pRECCheckBoxTransition[num4].Transition(CControlTransition.STATE.TO_LOGIN);
-                        m_pSPKCheckBoxTransition[num4].Transition(CControlTransition.STATE.TO_LOGIN);
-                        m_pMICCheckBoxTransition[num4].Transition(CControlTransition.STATE.TO_LOGIN);
+                        m_pRECCheckBoxTransition[i].Transition(CControlTransition.STATE.TO_LOGIN);
+                        m_pSPKCheckBoxTransition[i].Transition(CControlTransition.STATE.TO_LOGIN);
+                        m_pMICCheckBoxTransition[i].Transition(CControlTransition.STATE.TO_LOGIN);
                     }
 
-                    for (int num4 = 0; num4 < CAMERA_NUM_MAX; num4++)
+                    for (int i = 0; i < CAMERA_NUM_MAX; i++)
                     {
-                        m_CameraInfoBarList[num4].chkRECEventDisable = false;
+                        m_CameraInfoBarList[i].chkRECEventDisable = false;
                     }
 
                     // Successful login returns here, so the cancel entry after the loop is only
@@ -584,8 +584,8 @@ namespace IPCameraMonitor
             CametaSetup cametaSetup = new CametaSetup(m_CameraSettingAll);
             cametaSetup.Owner = this;
 
-            _RECORDING_SETTING[] array = new _RECORDING_SETTING[CAMERA_NUM_MAX];
-            _RECORDING_SETTING[] array2 = new _RECORDING_SETTING[CAMERA_NUM_MAX];
+            _RECORDING_SETTING[] recordSettingsBefore = new _RECORDING_SETTING[CAMERA_NUM_MAX];
+            _RECORDING_SETTING[] recordSettingsAfter = new _RECORDING_SETTING[CAMERA_NUM_MAX];
 
             item.dtEvent = System.DateTime.Now;
             item.iCameraNo = -1;
@@ -618,9 +618,9 @@ namespace IPCameraMonitor
             {
                 // These fresh objects are overwritten on the next line and by the loop after the
                 // dialog, so the arrays end up holding whatever RecordSetting returns.
-                array[num] = new _RECORDING_SETTING();
-                array2[num] = new _RECORDING_SETTING();
-                array[num] = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[num];
+                recordSettingsBefore[num] = new _RECORDING_SETTING();
+                recordSettingsAfter[num] = new _RECORDING_SETTING();
+                recordSettingsBefore[num] = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[num];
                 num++;
             }
 
@@ -639,11 +639,11 @@ namespace IPCameraMonitor
             num = 0;
             while (num < CAMERA_NUM_MAX)
             {
-                array2[num] = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[num];
+                recordSettingsAfter[num] = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[num];
                 // != on _RECORDING_SETTING decides whether a channel gets bNewRecSetting. With
                 // reference types this is identity, so the outcome depends on whether the setup
                 // dialog replaces the setting objects.
-                if (array[num] != array2[num])
+                if (recordSettingsBefore[num] != recordSettingsAfter[num])
                 {
                     m_CameraStatusList[num].bNewRecSetting = true;
                 }
@@ -718,26 +718,26 @@ namespace IPCameraMonitor
 
         private void timClock_Tick(object sender, EventArgs e)
         {
-            char[] array;
-            string text;
+            char[] timeChars;
+            string dateText;
             System.DateTime localTime = System.DateTime.Now;
             // The fixed "HH:mm:ss" format puts digits at indices 0, 1, 3, 4, 6 and 7, with the
             // separators at 2 and 5.
-            array = localTime.ToString("HH:mm:ss").ToCharArray();
-            lblClockH1.Text = array[0].ToString();
-            lblClockH2.Text = array[1].ToString();
-            lblClockM1.Text = array[3].ToString();
-            lblClockM2.Text = array[4].ToString();
-            lblClockS1.Text = array[6].ToString();
-            lblClockS2.Text = array[7].ToString();
-            text = localTime.ToString("d");
+            timeChars = localTime.ToString("HH:mm:ss").ToCharArray();
+            lblClockH1.Text = timeChars[0].ToString();
+            lblClockH2.Text = timeChars[1].ToString();
+            lblClockM1.Text = timeChars[3].ToString();
+            lblClockM2.Text = timeChars[4].ToString();
+            lblClockS1.Text = timeChars[6].ToString();
+            lblClockS2.Text = timeChars[7].ToString();
+            dateText = localTime.ToString("d");
             // The date labels are rewritten only when the short date string changes, which happens
             // once a day or when the culture format changes.
-            if (text != m_OldDisplayDateStr)
+            if (dateText != m_OldDisplayDateStr)
             {
                 label_DayNames.Text = localTime.ToString("dddd");
-                label_Date.Text = text;
-                m_OldDisplayDateStr = text;
+                label_Date.Text = dateText;
+                m_OldDisplayDateStr = dateText;
             }
         }
 

@@ -16,13 +16,13 @@ namespace IPCameraMonitor
         {
             // Set when any file-play thread is still alive. Playback counts as finished only when
             // all eight threads have ended while m_bFilePlaying is still set.
-            bool flag = false;
+            bool playThreadAlive = false;
             int index = 0;
             do
             {
                 if (this.m_FilePlayThreadList[index].IsAlive)
                 {
-                    flag = true;
+                    playThreadAlive = true;
                 }
                 if (m_CameraStatusList[index].bActive)
                 {
@@ -79,7 +79,7 @@ namespace IPCameraMonitor
                 index++;
             }
             while (index < CAMERA_NUM_MAX);
-            if (!flag && this.m_bFilePlaying)
+            if (!playThreadAlive && this.m_bFilePlaying)
             {
                 // Stops every channel first. This resets m_bFilePlaying, so this block runs once
                 // per finished playback and not on every tick.
@@ -417,12 +417,12 @@ namespace IPCameraMonitor
                 while (this.m_EventList_Add.Count != 0);
             }
             this.m_EventList_AddMutex.ReleaseMutex();
-            int num = this.m_iEventItemSaveInterval;
-            this.m_iEventItemSaveInterval = num - 1;
-            // Post-decrement test: num is the value before the decrement, so a save starts only
+            int interval = this.m_iEventItemSaveInterval;
+            this.m_iEventItemSaveInterval = interval - 1;
+            // Post-decrement test: interval is the value before the decrement, so a save starts only
             // once the counter has already gone negative. Starting from 60, the checks see 60, 59
             // … 0, then -1, so a save runs on every 62nd tick.
-            if (num < 0)
+            if (interval < 0)
             {
                 this.m_iEventItemSaveInterval = 60;
                 // m_eventUpdate lags behind once midnight passes. The finished day is then saved
@@ -539,22 +539,22 @@ namespace IPCameraMonitor
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            DateTime time;
+            DateTime endTime;
             ArrayList groupFilter = new ArrayList();
             // End-hour index 24 stands for end of day, giving 23:59:59 of the chosen date. Other
             // hours use the minute index in 5-minute steps, e.g. hour 13 with minute index 3 gives
             // 13:15:00.
             if (this.cboEventEndH.SelectedIndex == 0x18)
             {
-                time = new DateTime(this.datepicEventYMD.Value.Year, this.datepicEventYMD.Value.Month, this.datepicEventYMD.Value.Day, 0x17, 0x3b, 0x3b);
+                endTime = new DateTime(this.datepicEventYMD.Value.Year, this.datepicEventYMD.Value.Month, this.datepicEventYMD.Value.Day, 0x17, 0x3b, 0x3b);
             }
             else
             {
-                time = new DateTime(this.datepicEventYMD.Value.Year, this.datepicEventYMD.Value.Month, this.datepicEventYMD.Value.Day, this.cboEventEndH.SelectedIndex, this.cboEventEndM.SelectedIndex * 5, 0);
+                endTime = new DateTime(this.datepicEventYMD.Value.Year, this.datepicEventYMD.Value.Month, this.datepicEventYMD.Value.Day, this.cboEventEndH.SelectedIndex, this.cboEventEndM.SelectedIndex * 5, 0);
             }
             // The start time follows the same 5-minute step but has no end-of-day case, so the
             // start hour index must stay within 0–23 or the DateTime constructor throws.
-            DateTime time3 = new DateTime(this.datepicEventYMD.Value.Year, this.datepicEventYMD.Value.Month, this.datepicEventYMD.Value.Day, this.cboEventStartH.SelectedIndex, this.cboEventStartM.SelectedIndex * 5, 0);
+            DateTime startTime = new DateTime(this.datepicEventYMD.Value.Year, this.datepicEventYMD.Value.Month, this.datepicEventYMD.Value.Day, this.cboEventStartH.SelectedIndex, this.cboEventStartM.SelectedIndex * 5, 0);
             ArrayList typeFilter = new ArrayList();
             if (this.chkEventRecord.Checked)
             {
@@ -647,8 +647,8 @@ namespace IPCameraMonitor
             object[] args = new object[4];
             args[0] = cameraFilter;
             args[1] = typeFilter;
-            args[2] = time3;
-            args[3] = time;
+            args[2] = startTime;
+            args[3] = endTime;
             // The file list is cleared and reloaded in full on each Apply. The filter is then run
             // over what was loaded.
             this.m_pFileEventList.Clear();
@@ -668,7 +668,7 @@ namespace IPCameraMonitor
                 }
                 // An empty path skips the camera without an error. Only a failed load adds a
                 // read-error item to the live list.
-                if ((pathName != string.Empty) && !this.m_pFileEventList.FlushLoad(pathName, index, time3))
+                if ((pathName != string.Empty) && !this.m_pFileEventList.FlushLoad(pathName, index, startTime))
                 {
                     _EVENT_ITEM item = new _EVENT_ITEM();
                     item.dtEvent = DateTime.Now;
@@ -706,7 +706,7 @@ namespace IPCameraMonitor
             {
                 path = m_strDefaultFilePath;
             }
-            if (!this.m_pFileEventList.FlushLoad(path, time3))
+            if (!this.m_pFileEventList.FlushLoad(path, startTime))
             {
                 _EVENT_ITEM item2 = new _EVENT_ITEM();
                 item2.dtEvent = DateTime.Now;
@@ -732,7 +732,7 @@ namespace IPCameraMonitor
 
         private unsafe void timCallBackSet_Tick(object sender, EventArgs e)
         {
-            bool flag2 = true;
+            bool allRegistered = true;
             int index = 0;
             do
             {
@@ -747,7 +747,7 @@ namespace IPCameraMonitor
                     }
                     else
                     {
-                        flag2 = false;
+                        allRegistered = false;
                     }
                 }
                 index++;
@@ -756,7 +756,7 @@ namespace IPCameraMonitor
             // The timer stops only after a tick with no failed registration, so failed cameras are
             // retried on the next tick. Inactive cameras or those without a handle do not keep it
             // running.
-            if (flag2)
+            if (allRegistered)
             {
                 this.timCallBackSet.Stop();
             }
@@ -765,7 +765,7 @@ namespace IPCameraMonitor
         private void timIconBrink_Tick(object sender, EventArgs e)
         {
             int index;
-            bool flag2;
+            bool noneBlinking;
             // With no map bitmap there is nothing to draw, so all blink counts are dropped and the
             // timer stops.
             if (this.m_MappingSetting.BmpCameraPosition == null)
@@ -781,7 +781,7 @@ namespace IPCameraMonitor
             }
             else
             {
-                flag2 = true;
+                noneBlinking = true;
                 for (index = 0; index < CAMERA_NUM_MAX; index++)
                 {
                     // Each tick swaps red and orange and uses up one count. Unchecked or finished
@@ -797,7 +797,7 @@ namespace IPCameraMonitor
                             this.m_MappingSetting.CameraPosition[index].PointColor = Color.Red;
                         }
                         this.m_iBrinkCountList[index]--;
-                        flag2 = false;
+                        noneBlinking = false;
                     }
                     else
                     {
@@ -805,12 +805,12 @@ namespace IPCameraMonitor
                         this.m_MappingSetting.CameraPosition[index].PointColor = Color.Red;
                     }
                 }
-                _MAPPING_SETTING mAPPING_SETTING = this.m_MappingSetting;
+                _MAPPING_SETTING mappingSetting = this.m_MappingSetting;
                 // Index 8 of m_picAspectCameraList is the map picture box. Markers are redrawn on
                 // every tick, including the final one that restores red.
-                Module1.DrawCameraPosition(this.m_picAspectCameraList[8], mAPPING_SETTING.BmpCameraPosition, mAPPING_SETTING.CameraPosition, this.m_ScaleWidth, this.m_ScaleHeight);
+                Module1.DrawCameraPosition(this.m_picAspectCameraList[8], mappingSetting.BmpCameraPosition, mappingSetting.CameraPosition, this.m_ScaleWidth, this.m_ScaleHeight);
                 // The timer stops once a tick finds no marker still blinking.
-                if (flag2)
+                if (noneBlinking)
                 {
                     this.timIconBrink.Stop();
                 }
@@ -890,18 +890,18 @@ namespace IPCameraMonitor
                     }
                     while (index < 4);
                 }
-                int num2 = 0;
+                int i = 0;
                 if (0 < pictureBoxArray.Length)
                 {
                     do
                     {
-                        if (pictureBoxArray[num2].Location == senderBox.Location)
+                        if (pictureBoxArray[i].Location == senderBox.Location)
                         {
                             break;
                         }
-                        num2++;
+                        i++;
                     }
-                    while (num2 < pictureBoxArray.Length);
+                    while (i < pictureBoxArray.Length);
                 }
             }
         }

@@ -490,11 +490,11 @@ namespace IPCameraMonitor
                 m_CameraStatusList[i].iFrameSkipKind = CameraOption.iFrameSkip;
                 // The index counts from 1, so 0 or a negative value means no listed camera matches
                 // the MAC. A match at n maps to list entry n-1.
-                int index2 = CametaSetup.GetSelectCameraCB_Index(m_CameraSettingAll.CameraSettingList,
+                int listNo = CametaSetup.GetSelectCameraCB_Index(m_CameraSettingAll.CameraSettingList,
                     CameraOption.strSelectCameraMAC);
-                if (0 < index2)
+                if (0 < listNo)
                 {
-                    _CAMERA_SETTING SelectCameraInfo = (_CAMERA_SETTING)m_CameraSettingAll.CameraSettingList[index2 - 1];
+                    _CAMERA_SETTING SelectCameraInfo = (_CAMERA_SETTING)m_CameraSettingAll.CameraSettingList[listNo - 1];
                     m_CameraStatusList[i].strIP = SelectCameraInfo.CameraListTab.strIPAddress;
                     m_CameraStatusList[i].strMAC = SelectCameraInfo.CameraListTab.strMACAddress;
                 }

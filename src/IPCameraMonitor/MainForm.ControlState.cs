@@ -71,8 +71,7 @@ namespace IPCameraMonitor
         /// </summary>
         private void UpdateEventListView(EventItemFilterDelegate filter, object[] @params)
         {
-            System.Windows.Forms.ListView listData = list_EventList;
-            m_pControlOperationDefine.ListViewItemClear(listData);
+            m_pControlOperationDefine.ListViewItemClear(list_EventList);
             int capacity;
             int offset;
             // The three playback modes share one capacity and a zero offset; every other mode,

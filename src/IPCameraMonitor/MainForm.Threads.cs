@@ -776,11 +776,10 @@ namespace IPCameraMonitor
 		public bool IsMotionDetectionTime(int _cameraNo, DateTime _target)
 		{
 			int iScheduleSetDay;
-			DateTime today = DateTime.Now;
 
 			// The weekday comes from the current clock, not from _target, so a target on another
 			// day is still checked against today's schedule.
-			iScheduleSetDay = (int)today.DayOfWeek;
+			iScheduleSetDay = (int)DateTime.Now.DayOfWeek;
 			
 			return m_CameraSettingAll.RegisteredCameraSetting.Schedule1Tab.ScheduleSelectCamera[_cameraNo].ScheduleSelectDay[iScheduleSetDay].RecordEvent.ScheduleSetting[(int)RECORDEVENT_STATUS.MotionDetection].IsRange(_target);
 		}
@@ -791,9 +790,8 @@ namespace IPCameraMonitor
 		public bool IsAudioDetectionTime(int _cameraNo, DateTime _target)
 		{
 			int iScheduleSetDay;
-			DateTime today = DateTime.Now;
 
-			iScheduleSetDay = (int)today.DayOfWeek;
+			iScheduleSetDay = (int)DateTime.Now.DayOfWeek;
 			
 			return m_CameraSettingAll.RegisteredCameraSetting.Schedule1Tab.ScheduleSelectCamera[_cameraNo].ScheduleSelectDay[iScheduleSetDay].RecordEvent.ScheduleSetting[(int)RECORDEVENT_STATUS.AudioDetection].IsRange(_target);
 		}
@@ -804,9 +802,8 @@ namespace IPCameraMonitor
 		public bool IsSensorDetectionTime(int _cameraNo, DateTime _target)
 		{
 			int iScheduleSetDay;
-			DateTime today = DateTime.Now;
 
-			iScheduleSetDay = (int)today.DayOfWeek;
+			iScheduleSetDay = (int)DateTime.Now.DayOfWeek;
 			
 			return m_CameraSettingAll.RegisteredCameraSetting.Schedule1Tab.ScheduleSelectCamera[_cameraNo].ScheduleSelectDay[iScheduleSetDay].RecordEvent.ScheduleSetting[(int)RECORDEVENT_STATUS.SensorDetection].IsRange(_target);
 		}

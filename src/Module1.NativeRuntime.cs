@@ -12,28 +12,28 @@ internal partial class Module1
 	internal static int uninitializing;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State vtablesState;
+	internal static CrtImplementationDetails.Progress.State vtablesState;
 
 	[FixedAddressValueType]
 	internal static bool isDefaultDomain;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State nativeState;
+	internal static CrtImplementationDetails.Progress.State nativeState;
 
 	[FixedAddressValueType]
 	internal static int initialized;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State perProcessState;
+	internal static CrtImplementationDetails.Progress.State perProcessState;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State perAppDomainState;
+	internal static CrtImplementationDetails.Progress.State perAppDomainState;
 
 	[FixedAddressValueType]
 	internal static uint __exit_list_size_app_domain;
 
 	[FixedAddressValueType]
-	internal static b.m rootHandle;
+	internal static CrtImplementationDetails.HandleHolder rootHandle;
 
 	[FixedAddressValueType]
 	internal unsafe static delegate*<void>* __onexitbegin_app_domain;
@@ -1034,34 +1034,34 @@ internal partial class Module1
 
 	internal static void ResetPerProcessState()
 	{
-		perProcessState = b.Progress.State.NotStarted;
+		perProcessState = CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
 	internal static void ResetNativeState()
 	{
-		nativeState = b.Progress.State.NotStarted;
+		nativeState = CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
 	internal static void ResetPerAppDomainState()
 	{
-		perAppDomainState = b.Progress.State.NotStarted;
+		perAppDomainState = CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
 	internal static void ResetVtablesState()
 	{
-		vtablesState = b.Progress.State.NotStarted;
+		vtablesState = CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
-	internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* self)
+	internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* self)
 	{
-		GcRootAssign((i*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		GcRootAssign((gcroot_string*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		bbk();
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void InitializeUninitializer(b.LanguageSupport* self)
+	internal unsafe static void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* self)
 	{
-		GcRootAssign((i*)self, "The C++ module failed to load during registration for the unload events.\n");
+		GcRootAssign((gcroot_string*)self, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterModuleUninitializer(new EventHandler(DomainUnload));
 	}
 
@@ -1101,7 +1101,7 @@ internal partial class Module1
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
-	internal unsafe static void Cleanup(b.LanguageSupport* self, Exception innerException)
+	internal unsafe static void Cleanup(CrtImplementationDetails.LanguageSupport* self, Exception innerException)
 	{
 		try
 		{
@@ -1124,13 +1124,13 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void LanguageSupportInitialize(b.LanguageSupport* self)
+	internal unsafe static void LanguageSupportInitialize(CrtImplementationDetails.LanguageSupport* self)
 	{
 		bool flag = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			GcRootAssign((i*)self, "The C++ module failed to load.\n");
+			GcRootAssign((gcroot_string*)self, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -1148,7 +1148,7 @@ internal partial class Module1
 			{
 				Cleanup(self, ex);
 			}
-			ThrowModuleLoadException(GcRootGet((i*)self), ex);
+			ThrowModuleLoadException(GcRootGet((gcroot_string*)self), ex);
 		}
 		catch
 		{
@@ -1156,23 +1156,23 @@ internal partial class Module1
 			{
 				Cleanup(self, null);
 			}
-			ThrowModuleLoadException(GcRootGet((i*)self), null);
+			ThrowModuleLoadException(GcRootGet((gcroot_string*)self), null);
 		}
 	}
 
-	internal unsafe static b.LanguageSupport* LanguageSupportConstruct(b.LanguageSupport* self)
+	internal unsafe static CrtImplementationDetails.LanguageSupport* LanguageSupportConstruct(CrtImplementationDetails.LanguageSupport* self)
 	{
-		GcRootConstruct((i*)self);
+		GcRootConstruct((gcroot_string*)self);
 		return self;
 	}
 
-	internal unsafe static void LanguageSupportDestruct(b.LanguageSupport* self)
+	internal unsafe static void LanguageSupportDestruct(CrtImplementationDetails.LanguageSupport* self)
 	{
-		GcRootDestruct((i*)self);
+		GcRootDestruct((gcroot_string*)self);
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static i* GcRootConstruct(i* self)
+	internal unsafe static gcroot_string* GcRootConstruct(gcroot_string* self)
 	{
 		IntPtr handle = (IntPtr)GCHandle.Alloc(null);
 		*(int*)self = (int)handle.ToPointer();
@@ -1180,7 +1180,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void GcRootDestruct(i* self)
+	internal unsafe static void GcRootDestruct(gcroot_string* self)
 	{
 		GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)self);
 		gCHandle.Free();
@@ -1188,14 +1188,14 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static i* GcRootAssign(i* self, string value)
+	internal unsafe static gcroot_string* GcRootAssign(gcroot_string* self, string value)
 	{
 		GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)self);
 		gCHandle.Target = value;
 		return self;
 	}
 
-	internal unsafe static string GcRootGet(i* self)
+	internal unsafe static string GcRootGet(gcroot_string* self)
 	{
 		GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)self);
 		return (string)gCHandle.Target;
@@ -1246,14 +1246,14 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void HandleHolderConstruct(b.m* self, object value)
+	internal unsafe static void HandleHolderConstruct(CrtImplementationDetails.HandleHolder* self, object value)
 	{
 		*(int*)self = 0;
 		bcz(self, value);
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static ValueType HandleHolderGet(b.m* self)
+	internal unsafe static ValueType HandleHolderGet(CrtImplementationDetails.HandleHolder* self)
 	{
 		uint value = *(uint*)self;
 		if (value != 0)
@@ -1266,7 +1266,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle ThisModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[DebuggerStepThrough]

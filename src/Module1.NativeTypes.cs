@@ -43,7 +43,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void bby(b.LanguageSupport* param0);
+	public unsafe static extern void bby(CrtImplementationDetails.LanguageSupport* param0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -76,7 +76,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void bcz(b.m* param0, object param1);
+	public unsafe static extern void bcz(CrtImplementationDetails.HandleHolder* param0, object param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -139,7 +139,7 @@ internal enum __enative_startup_state
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct i
+internal struct gcroot_string
 {
 }
 
@@ -539,7 +539,7 @@ namespace ATL
 	}
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct LanguageSupport
@@ -547,7 +547,7 @@ namespace b
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct m
+	internal struct HandleHolder
 	{
 	}
 

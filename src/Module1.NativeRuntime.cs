@@ -1922,7 +1922,7 @@ internal partial class Module1
 		*(int*)((byte*)self + 548) = iTimeout;
 	}
 
-	internal unsafe static void ConvertBufferDestruct(ATL.kr* self)
+	internal unsafe static void ConvertBufferDestruct(ATL.CA2WEX_128* self)
 	{
 		char* ptr = *(char**)self;
 		if (ptr != (char*)((byte*)self + 4))
@@ -1931,12 +1931,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static char* ConvertBufferGet(ATL.kr* self)
+	internal unsafe static char* ConvertBufferGet(ATL.CA2WEX_128* self)
 	{
 		return *(char**)self;
 	}
 
-	internal unsafe static void ConvertBufferInit(ATL.kr* self, sbyte* psz, uint nCodePage)
+	internal unsafe static void ConvertBufferInit(ATL.CA2WEX_128* self, sbyte* psz, uint nCodePage)
 	{
 		if (psz == null)
 		{

@@ -529,7 +529,7 @@ namespace ATL
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 260)]
-	internal struct kr
+	internal struct CA2WEX_128
 	{
 	}
 

@@ -491,27 +491,27 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.cn* StringConstruct(std.cn* param0);
+	public unsafe static extern std.@string* StringConstruct(std.@string* param0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.cn* StringConstruct(std.cn* param0, sbyte* param1);
+	public unsafe static extern std.@string* StringConstruct(std.@string* param0, sbyte* param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.cn* StringConstruct(std.cn* param0, std.cn* param1);
+	public unsafe static extern std.@string* StringConstruct(std.@string* param0, std.@string* param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void StringDestruct(std.cn* param0);
+	public unsafe static extern void StringDestruct(std.@string* param0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.cn* StringAssign(std.cn* param0, sbyte* param1);
+	public unsafe static extern std.@string* StringAssign(std.@string* param0, sbyte* param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern sbyte* StringCStr(std.cn* param0);
+	public unsafe static extern sbyte* StringCStr(std.@string* param0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -523,11 +523,11 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.cn* StringAssign(std.cn* param0, std.cn* param1);
+	public unsafe static extern std.@string* StringAssign(std.@string* param0, std.@string* param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void StringSwapMember(std.cn* param0, std.cn* param1);
+	public unsafe static extern void StringSwapMember(std.@string* param0, std.@string* param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -779,43 +779,43 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.dr* WStringConstruct(std.dr* param0);
+	public unsafe static extern std.wstring* WStringConstruct(std.wstring* param0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.dr* WStringConstruct(std.dr* param0, std.dr* param1);
+	public unsafe static extern std.wstring* WStringConstruct(std.wstring* param0, std.wstring* param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void WStringDestruct(std.dr* param0);
+	public unsafe static extern void WStringDestruct(std.wstring* param0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.dr* WStringAssign(std.dr* param0, char* param1);
+	public unsafe static extern std.wstring* WStringAssign(std.wstring* param0, char* param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.dr* WStringAppend(std.dr* param0, char* param1);
+	public unsafe static extern std.wstring* WStringAppend(std.wstring* param0, char* param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern char* WStringAt(std.dr* param0, uint param1);
+	public unsafe static extern char* WStringAt(std.wstring* param0, uint param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern char* WStringCStr(std.dr* param0);
+	public unsafe static extern char* WStringCStr(std.wstring* param0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint WStringLength(std.dr* param0);
+	public unsafe static extern uint WStringLength(std.wstring* param0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.dr* WStringAssign(std.dr* param0, std.dr* param1);
+	public unsafe static extern std.wstring* WStringAssign(std.wstring* param0, std.wstring* param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void WStringSwapMember(std.dr* param0, std.dr* param1);
+	public unsafe static extern void WStringSwapMember(std.wstring* param0, std.wstring* param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -863,7 +863,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.dr* WStringConcat(std.dr* param0, std.dr* param1, std.dr* param2);
+	public unsafe static extern std.wstring* WStringConcat(std.wstring* param0, std.wstring* param1, std.wstring* param2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1295,15 +1295,15 @@ internal partial class Module1
 
 	internal unsafe static sbyte* LogicErrorWhat(std.logic_error* self)
 	{
-		return StringCStr((std.cn*)((byte*)self + 12));
+		return StringCStr((std.@string*)((byte*)self + 12));
 	}
 
 	internal unsafe static sbyte* RuntimeErrorWhat(std.runtime_error* self)
 	{
-		return StringCStr((std.cn*)((byte*)self + 12));
+		return StringCStr((std.@string*)((byte*)self + 12));
 	}
 
-	internal unsafe static std.ew* StringVectorConstruct(std.ew* self)
+	internal unsafe static std.vector_string* StringVectorConstruct(std.vector_string* self)
 	{
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
@@ -1311,61 +1311,61 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void StringVectorDestruct(std.ew* self)
+	internal unsafe static void StringVectorDestruct(std.vector_string* self)
 	{
 		StringVectorTidy(self);
 	}
 
-	internal unsafe static uint StringVectorSize(std.ew* self)
+	internal unsafe static uint StringVectorSize(std.vector_string* self)
 	{
 		uint first = *(uint*)((byte*)self + 4);
 		return (first == 0) ? 0u : (uint)((*(int*)((byte*)self + 8) - (int)first) / 28);
 	}
 
-	internal unsafe static std.cn* StringVectorAt(std.ew* self, uint _Pos)
+	internal unsafe static std.@string* StringVectorAt(std.vector_string* self, uint _Pos)
 	{
 		uint first = *(uint*)((byte*)self + 4);
 		if (first == 0 || _Pos >= (uint)((*(int*)((byte*)self + 8) - (int)first) / 28))
 		{
 			_invalid_parameter_noinfo();
 		}
-		return (std.cn*)(_Pos * 28 + *(uint*)((byte*)self + 4));
+		return (std.@string*)(_Pos * 28 + *(uint*)((byte*)self + 4));
 	}
 
-	internal unsafe static uint StringVectorCapacity(std.ew* self)
+	internal unsafe static uint StringVectorCapacity(std.vector_string* self)
 	{
 		uint first = *(uint*)((byte*)self + 4);
 		return (first == 0) ? 0u : (uint)((*(int*)((byte*)self + 12) - (int)first) / 28);
 	}
 
-	internal unsafe static std.cj* StringVectorBegin(std.ew* self, std.cj* result)
+	internal unsafe static std.vector_string_iterator* StringVectorBegin(std.vector_string* self, std.vector_string_iterator* result)
 	{
-		std.cn* first = *(std.cn**)((byte*)self + 4);
+		std.@string* first = *(std.@string**)((byte*)self + 4);
 		*(int*)result = 0;
-		if (first > *(std.cn**)((byte*)self + 8))
+		if (first > *(std.@string**)((byte*)self + 8))
 		{
 			_invalid_parameter_noinfo();
 		}
-		*(std.ew**)result = self;
-		*(std.cn**)((byte*)result + 4) = first;
+		*(std.vector_string**)result = self;
+		*(std.@string**)((byte*)result + 4) = first;
 		return result;
 	}
 
-	internal unsafe static std.cj* StringVectorEnd(std.ew* self, std.cj* result)
+	internal unsafe static std.vector_string_iterator* StringVectorEnd(std.vector_string* self, std.vector_string_iterator* result)
 	{
-		std.cn* last = *(std.cn**)((byte*)self + 8);
+		std.@string* last = *(std.@string**)((byte*)self + 8);
 		*(int*)result = 0;
-		if (*(std.cn**)((byte*)self + 4) > last)
+		if (*(std.@string**)((byte*)self + 4) > last)
 		{
 			_invalid_parameter_noinfo();
 		}
-		*(std.ew**)result = self;
-		*(std.cn**)((byte*)result + 4) = last;
+		*(std.vector_string**)result = self;
+		*(std.@string**)((byte*)result + 4) = last;
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool StringVectorBuy(std.ew* self, uint _Capacity)
+	internal unsafe static bool StringVectorBuy(std.vector_string* self, uint _Capacity)
 	{
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
@@ -1378,20 +1378,20 @@ internal partial class Module1
 		{
 			bfy();
 		}
-		std.cn* storage = bga((std.ez*)self, _Capacity);
-		*(std.cn**)((byte*)self + 4) = storage;
-		*(std.cn**)((byte*)self + 8) = storage;
-		*(std.cn**)((byte*)self + 12) = (std.cn*)((byte*)storage + _Capacity * 28);
+		std.@string* storage = bga((std.allocator_string*)self, _Capacity);
+		*(std.@string**)((byte*)self + 4) = storage;
+		*(std.@string**)((byte*)self + 8) = storage;
+		*(std.@string**)((byte*)self + 12) = (std.@string*)((byte*)storage + _Capacity * 28);
 		return true;
 	}
 
-	internal unsafe static void StringVectorTidy(std.ew* self)
+	internal unsafe static void StringVectorTidy(std.vector_string* self)
 	{
-		std.cn* first = *(std.cn**)((byte*)self + 4);
+		std.@string* first = *(std.@string**)((byte*)self + 4);
 		if (first != null)
 		{
-			std.cn* last = *(std.cn**)((byte*)self + 8);
-			for (std.cn* ptr = first; ptr != last; ptr = (std.cn*)((byte*)ptr + 28))
+			std.@string* last = *(std.@string**)((byte*)self + 8);
+			for (std.@string* ptr = first; ptr != last; ptr = (std.@string*)((byte*)ptr + 28))
 			{
 				StringDestruct(ptr);
 			}
@@ -1402,41 +1402,41 @@ internal partial class Module1
 		*(int*)((byte*)self + 12) = 0;
 	}
 
-	internal unsafe static std.fe* StringVectorValConstruct(std.fe* self, std.ez* _Al)
+	internal unsafe static std._Vector_val_string* StringVectorValConstruct(std._Vector_val_string* self, std.allocator_string* _Al)
 	{
 		return self;
 	}
 
-	internal unsafe static std.ez* StringAllocatorConstruct(std.ez* self)
+	internal unsafe static std.allocator_string* StringAllocatorConstruct(std.allocator_string* self)
 	{
 		return self;
 	}
 
 	[SpecialName]
-	internal unsafe static std.ez* StringAllocatorConstruct(std.ez* self, std.ez* other)
+	internal unsafe static std.allocator_string* StringAllocatorConstruct(std.allocator_string* self, std.allocator_string* other)
 	{
 		return self;
 	}
 
-	internal unsafe static uint StringVectorMaxSize(std.ew* self)
+	internal unsafe static uint StringVectorMaxSize(std.vector_string* self)
 	{
 		return 153391689u;
 	}
 
-	internal unsafe static void StringVectorDestroy(std.ew* self, std.cn* _First, std.cn* _Last)
+	internal unsafe static void StringVectorDestroy(std.vector_string* self, std.@string* _First, std.@string* _Last)
 	{
-		for (std.cn* ptr = _First; ptr != _Last; ptr = (std.cn*)((byte*)ptr + 28))
+		for (std.@string* ptr = _First; ptr != _Last; ptr = (std.@string*)((byte*)ptr + 28))
 		{
 			StringDestruct(ptr);
 		}
 	}
 
-	internal unsafe static void StringAllocatorDeallocate(std.ez* self, std.cn* _Ptr, uint count)
+	internal unsafe static void StringAllocatorDeallocate(std.allocator_string* self, std.@string* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
 
-	internal unsafe static std.cj* StringIteratorConstruct(std.cj* self, std.cn* _Ptr, std._Container_base* _Pvector)
+	internal unsafe static std.vector_string_iterator* StringIteratorConstruct(std.vector_string_iterator* self, std.@string* _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)self = 0;
 		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
@@ -1444,11 +1444,11 @@ internal partial class Module1
 			_invalid_parameter_noinfo();
 		}
 		*(std._Container_base**)self = _Pvector;
-		*(std.cn**)((byte*)self + 4) = _Ptr;
+		*(std.@string**)((byte*)self + 4) = _Ptr;
 		return self;
 	}
 
-	internal unsafe static int StringIteratorDifference(std.cj* self, std.fj* _Right)
+	internal unsafe static int StringIteratorDifference(std.vector_string_iterator* self, std.vector_string_const_iterator* _Right)
 	{
 		uint proxy = *(uint*)self;
 		if (proxy == 0 || (int)proxy != *(int*)_Right)
@@ -1459,7 +1459,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool StringConstIteratorNotEqual(std.fj* self, std.fj* _Right)
+	internal unsafe static bool StringConstIteratorNotEqual(std.vector_string_const_iterator* self, std.vector_string_const_iterator* _Right)
 	{
 		uint proxy = *(uint*)self;
 		if (proxy == 0 || (int)proxy != *(int*)_Right)
@@ -1469,12 +1469,12 @@ internal partial class Module1
 		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
 	}
 
-	internal unsafe static uint StringAllocatorMaxSize(std.ez* self)
+	internal unsafe static uint StringAllocatorMaxSize(std.allocator_string* self)
 	{
 		return 153391689u;
 	}
 
-	internal unsafe static std.fj* StringConstIteratorConstruct(std.fj* self, std.cn* _Ptr, std._Container_base* _Pvector)
+	internal unsafe static std.vector_string_const_iterator* StringConstIteratorConstruct(std.vector_string_const_iterator* self, std.@string* _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)self = 0;
 		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
@@ -1482,11 +1482,11 @@ internal partial class Module1
 			_invalid_parameter_noinfo();
 		}
 		*(std._Container_base**)self = _Pvector;
-		*(std.cn**)((byte*)self + 4) = _Ptr;
+		*(std.@string**)((byte*)self + 4) = _Ptr;
 		return self;
 	}
 
-	internal unsafe static int StringConstIteratorDifference(std.fj* self, std.fj* _Right)
+	internal unsafe static int StringConstIteratorDifference(std.vector_string_const_iterator* self, std.vector_string_const_iterator* _Right)
 	{
 		uint proxy = *(uint*)self;
 		if (proxy == 0 || (int)proxy != *(int*)_Right)
@@ -1497,7 +1497,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool StringConstIteratorEqual(std.fj* self, std.fj* _Right)
+	internal unsafe static bool StringConstIteratorEqual(std.vector_string_const_iterator* self, std.vector_string_const_iterator* _Right)
 	{
 		uint proxy = *(uint*)self;
 		if (proxy == 0 || (int)proxy != *(int*)_Right)
@@ -1513,115 +1513,115 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.cn* StringUninitializedCopy(std.cn* _First, std.cn* _Last, std.cn* _Dest)
+	internal unsafe static std.@string* StringUninitializedCopy(std.@string* _First, std.@string* _Last, std.@string* _Dest)
 	{
-		std.cn* result = (std.cn*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
+		std.@string* result = (std.@string*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
 		long offset = (byte*)_Dest - (byte*)_First;
-		for (std.cn* ptr = _First; ptr != _Last; ptr = (std.cn*)((byte*)ptr + 28))
+		for (std.@string* ptr = _First; ptr != _Last; ptr = (std.@string*)((byte*)ptr + 28))
 		{
-			StringConstruct((std.cn*)((byte*)ptr + offset), ptr);
+			StringConstruct((std.@string*)((byte*)ptr + offset), ptr);
 		}
 		return result;
 	}
 
-	internal unsafe static void StringDestroyRange(std.cn* _First, std.cn* _Last, std.ez* _Al)
+	internal unsafe static void StringDestroyRange(std.@string* _First, std.@string* _Last, std.allocator_string* _Al)
 	{
-		for (std.cn* ptr = _First; ptr != _Last; ptr = (std.cn*)((byte*)ptr + 28))
+		for (std.@string* ptr = _First; ptr != _Last; ptr = (std.@string*)((byte*)ptr + 28))
 		{
 			StringDestruct(ptr);
 		}
 	}
 
-	internal unsafe static void StringFill(std.cn* _First, std.cn* _Last, std.cn* _Val)
+	internal unsafe static void StringFill(std.@string* _First, std.@string* _Last, std.@string* _Val)
 	{
-		for (std.cn* ptr = _First; ptr != _Last; ptr = (std.cn*)((byte*)ptr + 28))
+		for (std.@string* ptr = _First; ptr != _Last; ptr = (std.@string*)((byte*)ptr + 28))
 		{
 			StringAssign(ptr, _Val);
 		}
 	}
 
-	internal unsafe static std.cn* StringCopyBackward(std.cn* _First, std.cn* _Last, std.cn* _Dest)
+	internal unsafe static std.@string* StringCopyBackward(std.@string* _First, std.@string* _Last, std.@string* _Dest)
 	{
-		std.cn* result = (std.cn*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
+		std.@string* result = (std.@string*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
 		long offset = (byte*)_Dest - (byte*)_Last;
-		for (std.cn* ptr = _Last; ptr != _First; )
+		for (std.@string* ptr = _Last; ptr != _First; )
 		{
-			ptr = (std.cn*)((byte*)ptr - 28);
-			StringSwapMember((std.cn*)((byte*)ptr + offset), ptr);
+			ptr = (std.@string*)((byte*)ptr - 28);
+			StringSwapMember((std.@string*)((byte*)ptr + offset), ptr);
 		}
 		return result;
 	}
 
-	internal unsafe static std.cn* StringCheckedBase(std.cn** _It)
+	internal unsafe static std.@string* StringCheckedBase(std.@string** _It)
 	{
 		return *_It;
 	}
 
-	internal unsafe static std.random_access_iterator_tag* StringIteratorCategory(std.random_access_iterator_tag* result, std.cn** first, std.cn** last)
+	internal unsafe static std.random_access_iterator_tag* StringIteratorCategory(std.random_access_iterator_tag* result, std.@string** first, std.@string** last)
 	{
 		return result;
 	}
 
-	internal unsafe static std._Nonscalar_ptr_iterator_tag StringPtrCategory(std.cn** first, std.cn** last)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag StringPtrCategory(std.@string** first, std.@string** last)
 	{
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static std.cn* StringUninitializedCopyTagged(std.cn* _First, std.cn* _Last, std.cn* _Dest, std.random_access_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	internal unsafe static std.@string* StringUninitializedCopyTagged(std.@string* _First, std.@string* _Last, std.@string* _Dest, std.random_access_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
 	{
-		std.cn* result = (std.cn*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
+		std.@string* result = (std.@string*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
 		long offset = (byte*)_Dest - (byte*)_First;
-		for (std.cn* ptr = _First; ptr != _Last; ptr = (std.cn*)((byte*)ptr + 28))
+		for (std.@string* ptr = _First; ptr != _Last; ptr = (std.@string*)((byte*)ptr + 28))
 		{
-			StringConstruct((std.cn*)((byte*)ptr + offset), ptr);
+			StringConstruct((std.@string*)((byte*)ptr + offset), ptr);
 		}
 		return result;
 	}
 
-	internal unsafe static void StringDestroyRange(std.cn* _First, std.cn* _Last, std.ez* _Al, std._Nonscalar_ptr_iterator_tag pointerCategory)
+	internal unsafe static void StringDestroyRange(std.@string* _First, std.@string* _Last, std.allocator_string* _Al, std._Nonscalar_ptr_iterator_tag pointerCategory)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
 				StringDestruct(_First);
-				_First = (std.cn*)((byte*)_First + 28);
+				_First = (std.@string*)((byte*)_First + 28);
 			}
 			while (_First != _Last);
 		}
 	}
 
-	internal unsafe static void StringFillTagged(std.cn* _First, std.cn* _Last, std.cn* _Val)
+	internal unsafe static void StringFillTagged(std.@string* _First, std.@string* _Last, std.@string* _Val)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
 				StringAssign(_First, _Val);
-				_First = (std.cn*)((byte*)_First + 28);
+				_First = (std.@string*)((byte*)_First + 28);
 			}
 			while (_First != _Last);
 		}
 	}
 
-	internal unsafe static std._Swap_move_tag StringMoveCategory(std.cn** iterator)
+	internal unsafe static std._Swap_move_tag StringMoveCategory(std.@string** iterator)
 	{
 		return default(std._Swap_move_tag);
 	}
 
-	internal unsafe static std.cn* StringCopyBackwardTagged(std.cn* _First, std.cn* _Last, std.cn* _Dest, std.random_access_iterator_tag iteratorCategory, std._Swap_move_tag _Move_cat, std._Range_checked_iterator_tag rangeCategory)
+	internal unsafe static std.@string* StringCopyBackwardTagged(std.@string* _First, std.@string* _Last, std.@string* _Dest, std.random_access_iterator_tag iteratorCategory, std._Swap_move_tag _Move_cat, std._Range_checked_iterator_tag rangeCategory)
 	{
-		std.cn* result = (std.cn*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
+		std.@string* result = (std.@string*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
 		long offset = (byte*)_Dest - (byte*)_Last;
-		for (std.cn* ptr = _Last; ptr != _First; )
+		for (std.@string* ptr = _Last; ptr != _First; )
 		{
-			ptr = (std.cn*)((byte*)ptr - 28);
-			StringSwapMember((std.cn*)((byte*)ptr + offset), ptr);
+			ptr = (std.@string*)((byte*)ptr - 28);
+			StringSwapMember((std.@string*)((byte*)ptr + offset), ptr);
 		}
 		return result;
 	}
 
-	internal unsafe static void StringAllocatorConstructElement(std.ez* allocator, std.cn* _Ptr, std.cn* _Val)
+	internal unsafe static void StringAllocatorConstructElement(std.allocator_string* allocator, std.@string* _Ptr, std.@string* _Val)
 	{
 		void* memory = _Ptr;
 		bool flag = false;
@@ -1642,39 +1642,39 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void StringAllocatorDestroyElement(std.ez* allocator, std.cn* _Ptr)
+	internal unsafe static void StringAllocatorDestroyElement(std.allocator_string* allocator, std.@string* _Ptr)
 	{
 		StringDestruct(_Ptr);
 	}
 
-	internal unsafe static std.cn* StringCheckedBase(std.cn** _It, std._Unchanged_checked_iterator_base_type_tag baseCategory)
+	internal unsafe static std.@string* StringCheckedBase(std.@string** _It, std._Unchanged_checked_iterator_base_type_tag baseCategory)
 	{
 		return *_It;
 	}
 
-	internal unsafe static std.cn* StringCopyTagged(std.cn* _First, std.cn* _Last, std.cn* _Dest, std.forward_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	internal unsafe static std.@string* StringCopyTagged(std.@string* _First, std.@string* _Last, std.@string* _Dest, std.forward_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
 				StringAssign(_Dest, _First);
-				_Dest = (std.cn*)((byte*)_Dest + 28);
-				_First = (std.cn*)((byte*)_First + 28);
+				_Dest = (std.@string*)((byte*)_Dest + 28);
+				_First = (std.@string*)((byte*)_First + 28);
 			}
 			while (_First != _Last);
 		}
 		return _Dest;
 	}
 
-	internal unsafe static std.cn* StringCopyBackwardForward(std.cn* _First, std.cn* _Last, std.cn* _Dest, std.forward_iterator_tag iteratorCategory, std._Swap_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
+	internal unsafe static std.@string* StringCopyBackwardForward(std.@string* _First, std.@string* _Last, std.@string* _Dest, std.forward_iterator_tag iteratorCategory, std._Swap_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
-				_Last = (std.cn*)((byte*)_Last - 28);
-				_Dest = (std.cn*)((byte*)_Dest - 28);
+				_Last = (std.@string*)((byte*)_Last - 28);
+				_Dest = (std.@string*)((byte*)_Dest - 28);
 				StringSwapMember(_Dest, _Last);
 			}
 			while (_Last != _First);
@@ -1682,7 +1682,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static void StringConstructElement(std.cn* _Ptr, std.cn* _Val)
+	internal unsafe static void StringConstructElement(std.@string* _Ptr, std.@string* _Val)
 	{
 		void* memory = _Ptr;
 		bool flag = false;
@@ -1703,12 +1703,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void StringDestroyElement(std.cn* _Ptr)
+	internal unsafe static void StringDestroyElement(std.@string* _Ptr)
 	{
 		StringDestruct(_Ptr);
 	}
 
-	internal unsafe static void* StringDeletingDestructor(std.cn* self, uint flags)
+	internal unsafe static void* StringDeletingDestructor(std.@string* self, uint flags)
 	{
 		StringDestruct(self);
 		if ((flags & 1u) != 0)
@@ -1718,7 +1718,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void StringSwap(std.cn* _Left, std.cn* _Right)
+	internal unsafe static void StringSwap(std.@string* _Left, std.@string* _Right)
 	{
 		StringSwapMember(_Left, _Right);
 	}
@@ -2043,7 +2043,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.mj* WStringVectorConstruct(std.mj* self)
+	internal unsafe static std.vector_wstring* WStringVectorConstruct(std.vector_wstring* self)
 	{
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
@@ -2051,19 +2051,19 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void WStringVectorDestruct(std.mj* self)
+	internal unsafe static void WStringVectorDestruct(std.vector_wstring* self)
 	{
 		WStringVectorTidy(self);
 	}
 
-	internal unsafe static std.dr* WStringVectorAt(std.mj* self, uint _Pos)
+	internal unsafe static std.wstring* WStringVectorAt(std.vector_wstring* self, uint _Pos)
 	{
 		uint first = *(uint*)((byte*)self + 4);
 		if (first == 0 || _Pos >= (uint)((*(int*)((byte*)self + 8) - (int)first) / 28))
 		{
 			_invalid_parameter_noinfo();
 		}
-		return (std.dr*)(_Pos * 28 + *(uint*)((byte*)self + 4));
+		return (std.wstring*)(_Pos * 28 + *(uint*)((byte*)self + 4));
 	}
 
 	internal unsafe static std.mk* BoolVectorConstruct(std.mk* self)
@@ -2111,46 +2111,46 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static uint WStringVectorCapacity(std.mj* self)
+	internal unsafe static uint WStringVectorCapacity(std.vector_wstring* self)
 	{
 		uint first = *(uint*)((byte*)self + 4);
 		return (first == 0) ? 0u : (uint)((*(int*)((byte*)self + 12) - (int)first) / 28);
 	}
 
-	internal unsafe static std.md* WStringVectorBegin(std.mj* self, std.md* result)
+	internal unsafe static std.vector_wstring_iterator* WStringVectorBegin(std.vector_wstring* self, std.vector_wstring_iterator* result)
 	{
-		std.dr* first = *(std.dr**)((byte*)self + 4);
+		std.wstring* first = *(std.wstring**)((byte*)self + 4);
 		*(int*)result = 0;
-		if (first > *(std.dr**)((byte*)self + 8))
+		if (first > *(std.wstring**)((byte*)self + 8))
 		{
 			_invalid_parameter_noinfo();
 		}
-		*(std.mj**)result = self;
-		*(std.dr**)((byte*)result + 4) = first;
+		*(std.vector_wstring**)result = self;
+		*(std.wstring**)((byte*)result + 4) = first;
 		return result;
 	}
 
-	internal unsafe static std.md* WStringVectorEnd(std.mj* self, std.md* result)
+	internal unsafe static std.vector_wstring_iterator* WStringVectorEnd(std.vector_wstring* self, std.vector_wstring_iterator* result)
 	{
-		std.dr* last = *(std.dr**)((byte*)self + 8);
+		std.wstring* last = *(std.wstring**)((byte*)self + 8);
 		*(int*)result = 0;
-		if (*(std.dr**)((byte*)self + 4) > last)
+		if (*(std.wstring**)((byte*)self + 4) > last)
 		{
 			_invalid_parameter_noinfo();
 		}
-		*(std.mj**)result = self;
-		*(std.dr**)((byte*)result + 4) = last;
+		*(std.vector_wstring**)result = self;
+		*(std.wstring**)((byte*)result + 4) = last;
 		return result;
 	}
 
-	internal unsafe static uint WStringVectorSize(std.mj* self)
+	internal unsafe static uint WStringVectorSize(std.vector_wstring* self)
 	{
 		uint first = *(uint*)((byte*)self + 4);
 		return (first == 0) ? 0u : (uint)((*(int*)((byte*)self + 8) - (int)first) / 28);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool WStringVectorBuy(std.mj* self, uint _Capacity)
+	internal unsafe static bool WStringVectorBuy(std.vector_wstring* self, uint _Capacity)
 	{
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
@@ -2163,20 +2163,20 @@ internal partial class Module1
 		{
 			bla();
 		}
-		std.dr* storage = blc((std.mm*)self, _Capacity);
-		*(std.dr**)((byte*)self + 4) = storage;
-		*(std.dr**)((byte*)self + 8) = storage;
-		*(std.dr**)((byte*)self + 12) = (std.dr*)((byte*)storage + _Capacity * 28);
+		std.wstring* storage = blc((std.allocator_wstring*)self, _Capacity);
+		*(std.wstring**)((byte*)self + 4) = storage;
+		*(std.wstring**)((byte*)self + 8) = storage;
+		*(std.wstring**)((byte*)self + 12) = (std.wstring*)((byte*)storage + _Capacity * 28);
 		return true;
 	}
 
-	internal unsafe static void WStringVectorTidy(std.mj* self)
+	internal unsafe static void WStringVectorTidy(std.vector_wstring* self)
 	{
-		std.dr* first = *(std.dr**)((byte*)self + 4);
+		std.wstring* first = *(std.wstring**)((byte*)self + 4);
 		if (first != null)
 		{
-			std.dr* last = *(std.dr**)((byte*)self + 8);
-			for (std.dr* ptr = first; ptr != last; ptr = (std.dr*)((byte*)ptr + 28))
+			std.wstring* last = *(std.wstring**)((byte*)self + 8);
+			for (std.wstring* ptr = first; ptr != last; ptr = (std.wstring*)((byte*)ptr + 28))
 			{
 				WStringDestruct(ptr);
 			}
@@ -2187,18 +2187,18 @@ internal partial class Module1
 		*(int*)((byte*)self + 12) = 0;
 	}
 
-	internal unsafe static std.mq* WStringVectorValConstruct(std.mq* self, std.mm* _Al)
+	internal unsafe static std._Vector_val_wstring* WStringVectorValConstruct(std._Vector_val_wstring* self, std.allocator_wstring* _Al)
 	{
 		return self;
 	}
 
-	internal unsafe static std.mm* WStringAllocatorConstruct(std.mm* self)
+	internal unsafe static std.allocator_wstring* WStringAllocatorConstruct(std.allocator_wstring* self)
 	{
 		return self;
 	}
 
 	[SpecialName]
-	internal unsafe static std.mm* WStringAllocatorConstruct(std.mm* self, std.mm* other)
+	internal unsafe static std.allocator_wstring* WStringAllocatorConstruct(std.allocator_wstring* self, std.allocator_wstring* other)
 	{
 		return self;
 	}
@@ -2302,20 +2302,20 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static uint WStringVectorMaxSize(std.mj* self)
+	internal unsafe static uint WStringVectorMaxSize(std.vector_wstring* self)
 	{
 		return 153391689u;
 	}
 
-	internal unsafe static void WStringVectorDestroy(std.mj* self, std.dr* _First, std.dr* _Last)
+	internal unsafe static void WStringVectorDestroy(std.vector_wstring* self, std.wstring* _First, std.wstring* _Last)
 	{
-		for (std.dr* ptr = _First; ptr != _Last; ptr = (std.dr*)((byte*)ptr + 28))
+		for (std.wstring* ptr = _First; ptr != _Last; ptr = (std.wstring*)((byte*)ptr + 28))
 		{
 			WStringDestruct(ptr);
 		}
 	}
 
-	internal unsafe static void WStringAllocatorDeallocate(std.mm* self, std.dr* _Ptr, uint count)
+	internal unsafe static void WStringAllocatorDeallocate(std.allocator_wstring* self, std.wstring* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
@@ -2407,7 +2407,7 @@ internal partial class Module1
 		return (uint)((int)((*(byte**)((byte*)self + 4) - (byte*)first) >> 2) * 32 + (int)offset);
 	}
 
-	internal unsafe static std.md* WStringIteratorConstruct(std.md* self, std.dr* _Ptr, std._Container_base* _Pvector)
+	internal unsafe static std.vector_wstring_iterator* WStringIteratorConstruct(std.vector_wstring_iterator* self, std.wstring* _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)self = 0;
 		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
@@ -2415,11 +2415,11 @@ internal partial class Module1
 			_invalid_parameter_noinfo();
 		}
 		*(std._Container_base**)self = _Pvector;
-		*(std.dr**)((byte*)self + 4) = _Ptr;
+		*(std.wstring**)((byte*)self + 4) = _Ptr;
 		return self;
 	}
 
-	internal unsafe static int WStringIteratorDifference(std.md* self, std.mx* _Right)
+	internal unsafe static int WStringIteratorDifference(std.vector_wstring_iterator* self, std.vector_wstring_const_iterator* _Right)
 	{
 		uint proxy = *(uint*)self;
 		if (proxy == 0 || (int)proxy != *(int*)_Right)
@@ -2430,7 +2430,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool WStringConstIteratorNotEqual(std.mx* self, std.mx* _Right)
+	internal unsafe static bool WStringConstIteratorNotEqual(std.vector_wstring_const_iterator* self, std.vector_wstring_const_iterator* _Right)
 	{
 		uint proxy = *(uint*)self;
 		if (proxy == 0 || (int)proxy != *(int*)_Right)
@@ -2464,7 +2464,7 @@ internal partial class Module1
 		return ((*(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4)) >> 2) * 32 - *(int*)((byte*)_Right + 8) + *(int*)((byte*)self + 8);
 	}
 
-	internal unsafe static uint WStringAllocatorMaxSize(std.mm* self)
+	internal unsafe static uint WStringAllocatorMaxSize(std.allocator_wstring* self)
 	{
 		return 153391689u;
 	}
@@ -2494,7 +2494,7 @@ internal partial class Module1
 		return first;
 	}
 
-	internal unsafe static std.mx* WStringConstIteratorConstruct(std.mx* self, std.dr* _Ptr, std._Container_base* _Pvector)
+	internal unsafe static std.vector_wstring_const_iterator* WStringConstIteratorConstruct(std.vector_wstring_const_iterator* self, std.wstring* _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)self = 0;
 		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
@@ -2502,11 +2502,11 @@ internal partial class Module1
 			_invalid_parameter_noinfo();
 		}
 		*(std._Container_base**)self = _Pvector;
-		*(std.dr**)((byte*)self + 4) = _Ptr;
+		*(std.wstring**)((byte*)self + 4) = _Ptr;
 		return self;
 	}
 
-	internal unsafe static int WStringConstIteratorDifference(std.mx* self, std.mx* _Right)
+	internal unsafe static int WStringConstIteratorDifference(std.vector_wstring_const_iterator* self, std.vector_wstring_const_iterator* _Right)
 	{
 		uint proxy = *(uint*)self;
 		if (proxy == 0 || (int)proxy != *(int*)_Right)
@@ -2517,7 +2517,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool WStringConstIteratorEqual(std.mx* self, std.mx* _Right)
+	internal unsafe static bool WStringConstIteratorEqual(std.vector_wstring_const_iterator* self, std.vector_wstring_const_iterator* _Right)
 	{
 		uint proxy = *(uint*)self;
 		if (proxy == 0 || (int)proxy != *(int*)_Right)
@@ -2678,41 +2678,41 @@ internal partial class Module1
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
 	}
 
-	internal unsafe static std.dr* WStringUninitializedCopy(std.dr* _First, std.dr* _Last, std.dr* _Dest)
+	internal unsafe static std.wstring* WStringUninitializedCopy(std.wstring* _First, std.wstring* _Last, std.wstring* _Dest)
 	{
-		std.dr* result = (std.dr*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
+		std.wstring* result = (std.wstring*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
 		long offset = (byte*)_Dest - (byte*)_First;
-		for (std.dr* ptr = _First; ptr != _Last; ptr = (std.dr*)((byte*)ptr + 28))
+		for (std.wstring* ptr = _First; ptr != _Last; ptr = (std.wstring*)((byte*)ptr + 28))
 		{
-			WStringConstruct((std.dr*)((byte*)ptr + offset), ptr);
+			WStringConstruct((std.wstring*)((byte*)ptr + offset), ptr);
 		}
 		return result;
 	}
 
-	internal unsafe static void WStringDestroyRange(std.dr* _First, std.dr* _Last, std.mm* _Al)
+	internal unsafe static void WStringDestroyRange(std.wstring* _First, std.wstring* _Last, std.allocator_wstring* _Al)
 	{
-		for (std.dr* ptr = _First; ptr != _Last; ptr = (std.dr*)((byte*)ptr + 28))
+		for (std.wstring* ptr = _First; ptr != _Last; ptr = (std.wstring*)((byte*)ptr + 28))
 		{
 			WStringDestruct(ptr);
 		}
 	}
 
-	internal unsafe static void WStringFill(std.dr* _First, std.dr* _Last, std.dr* _Val)
+	internal unsafe static void WStringFill(std.wstring* _First, std.wstring* _Last, std.wstring* _Val)
 	{
-		for (std.dr* ptr = _First; ptr != _Last; ptr = (std.dr*)((byte*)ptr + 28))
+		for (std.wstring* ptr = _First; ptr != _Last; ptr = (std.wstring*)((byte*)ptr + 28))
 		{
 			WStringAssign(ptr, _Val);
 		}
 	}
 
-	internal unsafe static std.dr* WStringCopyBackward(std.dr* _First, std.dr* _Last, std.dr* _Dest)
+	internal unsafe static std.wstring* WStringCopyBackward(std.wstring* _First, std.wstring* _Last, std.wstring* _Dest)
 	{
-		std.dr* result = (std.dr*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
+		std.wstring* result = (std.wstring*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
 		long offset = (byte*)_Dest - (byte*)_Last;
-		for (std.dr* ptr = _Last; ptr != _First; )
+		for (std.wstring* ptr = _Last; ptr != _First; )
 		{
-			ptr = (std.dr*)((byte*)ptr - 28);
-			WStringSwapMember((std.dr*)((byte*)ptr + offset), ptr);
+			ptr = (std.wstring*)((byte*)ptr - 28);
+			WStringSwapMember((std.wstring*)((byte*)ptr + offset), ptr);
 		}
 		return result;
 	}
@@ -2775,71 +2775,71 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.dr* WStringCheckedBase(std.dr** _It)
+	internal unsafe static std.wstring* WStringCheckedBase(std.wstring** _It)
 	{
 		return *_It;
 	}
 
-	internal unsafe static std.random_access_iterator_tag* WStringIteratorCategory(std.random_access_iterator_tag* result, std.dr** first, std.dr** last)
+	internal unsafe static std.random_access_iterator_tag* WStringIteratorCategory(std.random_access_iterator_tag* result, std.wstring** first, std.wstring** last)
 	{
 		return result;
 	}
 
-	internal unsafe static std._Nonscalar_ptr_iterator_tag WStringPtrCategory(std.dr** first, std.dr** last)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag WStringPtrCategory(std.wstring** first, std.wstring** last)
 	{
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static std.dr* WStringUninitializedCopyTagged(std.dr* _First, std.dr* _Last, std.dr* _Dest, std.random_access_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	internal unsafe static std.wstring* WStringUninitializedCopyTagged(std.wstring* _First, std.wstring* _Last, std.wstring* _Dest, std.random_access_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
 	{
-		std.dr* result = (std.dr*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
+		std.wstring* result = (std.wstring*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
 		long offset = (byte*)_Dest - (byte*)_First;
-		for (std.dr* ptr = _First; ptr != _Last; ptr = (std.dr*)((byte*)ptr + 28))
+		for (std.wstring* ptr = _First; ptr != _Last; ptr = (std.wstring*)((byte*)ptr + 28))
 		{
-			WStringConstruct((std.dr*)((byte*)ptr + offset), ptr);
+			WStringConstruct((std.wstring*)((byte*)ptr + offset), ptr);
 		}
 		return result;
 	}
 
-	internal unsafe static void WStringDestroyRange(std.dr* _First, std.dr* _Last, std.mm* _Al, std._Nonscalar_ptr_iterator_tag pointerCategory)
+	internal unsafe static void WStringDestroyRange(std.wstring* _First, std.wstring* _Last, std.allocator_wstring* _Al, std._Nonscalar_ptr_iterator_tag pointerCategory)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
 				WStringDestruct(_First);
-				_First = (std.dr*)((byte*)_First + 28);
+				_First = (std.wstring*)((byte*)_First + 28);
 			}
 			while (_First != _Last);
 		}
 	}
 
-	internal unsafe static void WStringFillTagged(std.dr* _First, std.dr* _Last, std.dr* _Val)
+	internal unsafe static void WStringFillTagged(std.wstring* _First, std.wstring* _Last, std.wstring* _Val)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
 				WStringAssign(_First, _Val);
-				_First = (std.dr*)((byte*)_First + 28);
+				_First = (std.wstring*)((byte*)_First + 28);
 			}
 			while (_First != _Last);
 		}
 	}
 
-	internal unsafe static std._Swap_move_tag WStringMoveCategory(std.dr** iterator)
+	internal unsafe static std._Swap_move_tag WStringMoveCategory(std.wstring** iterator)
 	{
 		return default(std._Swap_move_tag);
 	}
 
-	internal unsafe static std.dr* WStringCopyBackwardTagged(std.dr* _First, std.dr* _Last, std.dr* _Dest, std.random_access_iterator_tag iteratorCategory, std._Swap_move_tag _Move_cat, std._Range_checked_iterator_tag rangeCategory)
+	internal unsafe static std.wstring* WStringCopyBackwardTagged(std.wstring* _First, std.wstring* _Last, std.wstring* _Dest, std.random_access_iterator_tag iteratorCategory, std._Swap_move_tag _Move_cat, std._Range_checked_iterator_tag rangeCategory)
 	{
-		std.dr* result = (std.dr*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
+		std.wstring* result = (std.wstring*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
 		long offset = (byte*)_Dest - (byte*)_Last;
-		for (std.dr* ptr = _Last; ptr != _First; )
+		for (std.wstring* ptr = _Last; ptr != _First; )
 		{
-			ptr = (std.dr*)((byte*)ptr - 28);
-			WStringSwapMember((std.dr*)((byte*)ptr + offset), ptr);
+			ptr = (std.wstring*)((byte*)ptr - 28);
+			WStringSwapMember((std.wstring*)((byte*)ptr + offset), ptr);
 		}
 		return result;
 	}
@@ -2950,7 +2950,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void WStringAllocatorConstructElement(std.mm* allocator, std.dr* _Ptr, std.dr* _Val)
+	internal unsafe static void WStringAllocatorConstructElement(std.allocator_wstring* allocator, std.wstring* _Ptr, std.wstring* _Val)
 	{
 		void* memory = _Ptr;
 		bool flag = false;
@@ -2971,7 +2971,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void WStringAllocatorDestroyElement(std.mm* allocator, std.dr* _Ptr)
+	internal unsafe static void WStringAllocatorDestroyElement(std.allocator_wstring* allocator, std.wstring* _Ptr)
 	{
 		WStringDestruct(_Ptr);
 	}
@@ -3022,34 +3022,34 @@ internal partial class Module1
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4) && *(int*)((byte*)self + 8) == *(int*)((byte*)_Right + 8);
 	}
 
-	internal unsafe static std.dr* WStringCheckedBase(std.dr** _It, std._Unchanged_checked_iterator_base_type_tag baseCategory)
+	internal unsafe static std.wstring* WStringCheckedBase(std.wstring** _It, std._Unchanged_checked_iterator_base_type_tag baseCategory)
 	{
 		return *_It;
 	}
 
-	internal unsafe static std.dr* WStringCopyTagged(std.dr* _First, std.dr* _Last, std.dr* _Dest, std.forward_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	internal unsafe static std.wstring* WStringCopyTagged(std.wstring* _First, std.wstring* _Last, std.wstring* _Dest, std.forward_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
 				WStringAssign(_Dest, _First);
-				_Dest = (std.dr*)((byte*)_Dest + 28);
-				_First = (std.dr*)((byte*)_First + 28);
+				_Dest = (std.wstring*)((byte*)_Dest + 28);
+				_First = (std.wstring*)((byte*)_First + 28);
 			}
 			while (_First != _Last);
 		}
 		return _Dest;
 	}
 
-	internal unsafe static std.dr* WStringCopyBackwardForward(std.dr* _First, std.dr* _Last, std.dr* _Dest, std.forward_iterator_tag iteratorCategory, std._Swap_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
+	internal unsafe static std.wstring* WStringCopyBackwardForward(std.wstring* _First, std.wstring* _Last, std.wstring* _Dest, std.forward_iterator_tag iteratorCategory, std._Swap_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
-				_Last = (std.dr*)((byte*)_Last - 28);
-				_Dest = (std.dr*)((byte*)_Dest - 28);
+				_Last = (std.wstring*)((byte*)_Last - 28);
+				_Dest = (std.wstring*)((byte*)_Dest - 28);
 				WStringSwapMember(_Dest, _Last);
 			}
 			while (_Last != _First);
@@ -3109,7 +3109,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void WStringConstructElement(std.dr* _Ptr, std.dr* _Val)
+	internal unsafe static void WStringConstructElement(std.wstring* _Ptr, std.wstring* _Val)
 	{
 		void* memory = _Ptr;
 		bool flag = false;
@@ -3130,12 +3130,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void WStringDestroyElement(std.dr* _Ptr)
+	internal unsafe static void WStringDestroyElement(std.wstring* _Ptr)
 	{
 		WStringDestruct(_Ptr);
 	}
 
-	internal unsafe static void* WStringDeletingDestructor(std.dr* self, uint flags)
+	internal unsafe static void* WStringDeletingDestructor(std.wstring* self, uint flags)
 	{
 		WStringDestruct(self);
 		if ((flags & 1u) != 0)
@@ -3202,7 +3202,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void WStringSwap(std.dr* _Left, std.dr* _Right)
+	internal unsafe static void WStringSwap(std.wstring* _Left, std.wstring* _Right)
 	{
 		WStringSwapMember(_Left, _Right);
 	}

@@ -96,11 +96,11 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.cn* bga(std.ez* param0, uint param1);
+	public unsafe static extern std.@string* bga(std.allocator_string* param0, uint param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.dr* blc(std.mm* param0, uint param1);
+	public unsafe static extern std.wstring* blc(std.allocator_wstring* param0, uint param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -296,12 +296,12 @@ internal struct _EXCEPTION_POINTERS
 namespace std
 {
 	[StructLayout(LayoutKind.Sequential, Size = 28)]
-	internal struct cn
+	internal struct @string
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 28)]
-	internal struct dr
+	internal struct wstring
 	{
 	}
 
@@ -321,12 +321,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct ew
+	internal struct vector_string
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct mj
+	internal struct vector_wstring
 	{
 	}
 
@@ -341,12 +341,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct ez
+	internal struct allocator_string
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct mm
+	internal struct allocator_wstring
 	{
 	}
 
@@ -356,12 +356,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct fe
+	internal struct _Vector_val_string
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct mq
+	internal struct _Vector_val_wstring
 	{
 	}
 
@@ -371,22 +371,22 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct cj
+	internal struct vector_string_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct fj
+	internal struct vector_string_const_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct md
+	internal struct vector_wstring_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct mx
+	internal struct vector_wstring_const_iterator
 	{
 	}
 

@@ -2545,7 +2545,7 @@ internal partial class Module1
 		return ((*(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4)) >> 2) * 32 - *(int*)((byte*)_Right + 8) + *(int*)((byte*)self + 8);
 	}
 
-	internal unsafe static std.me* UIntConstIteratorConstruct(std.me* self, uint* _Ptr, std._Container_base* _Pvector)
+	internal unsafe static std.me* UIntIteratorConstruct(std.me* self, uint* _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)self = 0;
 		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
@@ -2596,7 +2596,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.mz* UIntIteratorConstruct(std.mz* self, uint* _Ptr, std._Container_base* _Pvector)
+	internal unsafe static std.mz* UIntConstIteratorConstruct(std.mz* self, uint* _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)self = 0;
 		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
@@ -2657,7 +2657,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool UIntIteratorNotEqual(std.mz* self, std.mz* _Right)
+	internal unsafe static bool UIntConstIteratorNotEqual(std.mz* self, std.mz* _Right)
 	{
 		uint proxy = *(uint*)self;
 		if (proxy == 0 || (int)proxy != *(int*)_Right)
@@ -2668,7 +2668,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool UIntIteratorEqual(std.mz* self, std.mz* _Right)
+	internal unsafe static bool UIntConstIteratorEqual(std.mz* self, std.mz* _Right)
 	{
 		uint proxy = *(uint*)self;
 		if (proxy == 0 || (int)proxy != *(int*)_Right)

@@ -2069,7 +2069,7 @@ internal partial class Module1
 	internal unsafe static std.mk* BoolVectorConstruct(std.mk* self)
 	{
 		*(int*)self = 0;
-		std.mr* bits = (std.mr*)((byte*)self + 4);
+		std.vector_uint* bits = (std.vector_uint*)((byte*)self + 4);
 		*(int*)((byte*)bits + 4) = 0;
 		*(int*)((byte*)bits + 8) = 0;
 		*(int*)((byte*)bits + 12) = 0;
@@ -2244,7 +2244,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static std.mr* UIntVectorConstruct(std.mr* self)
+	internal unsafe static std.vector_uint* UIntVectorConstruct(std.vector_uint* self)
 	{
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
@@ -2252,7 +2252,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void UIntVectorDestruct(std.mr* self)
+	internal unsafe static void UIntVectorDestruct(std.vector_uint* self)
 	{
 		void* first = *(void**)((byte*)self + 4);
 		if (first != null)
@@ -2320,7 +2320,7 @@ internal partial class Module1
 		delete(_Ptr);
 	}
 
-	internal unsafe static std.me* UIntVectorBegin(std.mr* self, std.me* result)
+	internal unsafe static std.vector_uint_iterator* UIntVectorBegin(std.vector_uint* self, std.vector_uint_iterator* result)
 	{
 		uint* first = *(uint**)((byte*)self + 4);
 		*(int*)result = 0;
@@ -2328,13 +2328,13 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		*(std.mr**)result = self;
+		*(std.vector_uint**)result = self;
 		*(uint**)((byte*)result + 4) = first;
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool UIntVectorBuy(std.mr* self, uint _Capacity)
+	internal unsafe static bool UIntVectorBuy(std.vector_uint* self, uint _Capacity)
 	{
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
@@ -2347,14 +2347,14 @@ internal partial class Module1
 		{
 			blv();
 		}
-		uint* storage = blx((std.mt*)self, _Capacity);
+		uint* storage = blx((std.allocator_uint*)self, _Capacity);
 		*(uint**)((byte*)self + 4) = storage;
 		*(uint**)((byte*)self + 8) = storage;
 		*(uint**)((byte*)self + 12) = storage + _Capacity;
 		return true;
 	}
 
-	internal unsafe static void UIntVectorTidy(std.mr* self)
+	internal unsafe static void UIntVectorTidy(std.vector_uint* self)
 	{
 		void* first = *(void**)((byte*)self + 4);
 		if (first != null)
@@ -2366,18 +2366,18 @@ internal partial class Module1
 		*(int*)((byte*)self + 12) = 0;
 	}
 
-	internal unsafe static std.mw* UIntVectorValConstruct(std.mw* self, std.mt* _Al)
+	internal unsafe static std._Vector_val_uint* UIntVectorValConstruct(std._Vector_val_uint* self, std.allocator_uint* _Al)
 	{
 		return self;
 	}
 
-	internal unsafe static std.mt* UIntAllocatorConstruct(std.mt* self)
+	internal unsafe static std.allocator_uint* UIntAllocatorConstruct(std.allocator_uint* self)
 	{
 		return self;
 	}
 
 	[SpecialName]
-	internal unsafe static std.mt* UIntAllocatorConstruct(std.mt* self, std.mt* other)
+	internal unsafe static std.allocator_uint* UIntAllocatorConstruct(std.allocator_uint* self, std.allocator_uint* other)
 	{
 		return self;
 	}
@@ -2398,7 +2398,7 @@ internal partial class Module1
 	internal unsafe static uint BoolConstIteratorTotalOffset(std.ms* self)
 	{
 		uint offset = *(uint*)((byte*)self + 8);
-		std.mr* bits = (std.mr*)(*(byte**)self + 4);
+		std.vector_uint* bits = (std.vector_uint*)(*(byte**)self + 4);
 		uint* first = *(uint**)((byte*)bits + 4);
 		if (first > *(uint**)((byte*)bits + 8))
 		{
@@ -2469,23 +2469,23 @@ internal partial class Module1
 		return 153391689u;
 	}
 
-	internal unsafe static uint UIntVectorMaxSize(std.mr* self)
+	internal unsafe static uint UIntVectorMaxSize(std.vector_uint* self)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static void UIntVectorDestroy(std.mr* self, uint* _First, uint* _Last)
+	internal unsafe static void UIntVectorDestroy(std.vector_uint* self, uint* _First, uint* _Last)
 	{
 	}
 
-	internal unsafe static void UIntAllocatorDeallocate(std.mt* self, uint* _Ptr, uint count)
+	internal unsafe static void UIntAllocatorDeallocate(std.allocator_uint* self, uint* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
 
 	internal unsafe static uint* BoolConstIteratorBase(std.ms* self)
 	{
-		std.mr* bits = (std.mr*)(*(byte**)self + 4);
+		std.vector_uint* bits = (std.vector_uint*)(*(byte**)self + 4);
 		uint* first = *(uint**)((byte*)bits + 4);
 		if (first > *(uint**)((byte*)bits + 8))
 		{
@@ -2545,7 +2545,7 @@ internal partial class Module1
 		return ((*(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4)) >> 2) * 32 - *(int*)((byte*)_Right + 8) + *(int*)((byte*)self + 8);
 	}
 
-	internal unsafe static std.me* UIntIteratorConstruct(std.me* self, uint* _Ptr, std._Container_base* _Pvector)
+	internal unsafe static std.vector_uint_iterator* UIntIteratorConstruct(std.vector_uint_iterator* self, uint* _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)self = 0;
 		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
@@ -2578,7 +2578,7 @@ internal partial class Module1
 		return _Count + 31 >> 5;
 	}
 
-	internal unsafe static uint UIntAllocatorMaxSize(std.mt* self)
+	internal unsafe static uint UIntAllocatorMaxSize(std.allocator_uint* self)
 	{
 		return 1073741823u;
 	}
@@ -2596,7 +2596,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.mz* UIntConstIteratorConstruct(std.mz* self, uint* _Ptr, std._Container_base* _Pvector)
+	internal unsafe static std.vector_uint_const_iterator* UIntConstIteratorConstruct(std.vector_uint_const_iterator* self, uint* _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)self = 0;
 		if (_Pvector == null || *(byte**)((byte*)_Pvector + 4) > (byte*)_Ptr || (byte*)_Ptr > *(byte**)((byte*)_Pvector + 8))
@@ -2614,7 +2614,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.me* UIntVectorEnd(std.mr* self, std.me* result)
+	internal unsafe static std.vector_uint_iterator* UIntVectorEnd(std.vector_uint* self, std.vector_uint_iterator* result)
 	{
 		uint* last = *(uint**)((byte*)self + 8);
 		*(int*)result = 0;
@@ -2622,24 +2622,24 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		*(std.mr**)result = self;
+		*(std.vector_uint**)result = self;
 		*(uint**)((byte*)result + 4) = last;
 		return result;
 	}
 
-	internal unsafe static uint UIntVectorSize(std.mr* self)
+	internal unsafe static uint UIntVectorSize(std.vector_uint* self)
 	{
 		uint first = *(uint*)((byte*)self + 4);
 		return (first == 0) ? 0u : (uint)((*(int*)((byte*)self + 8) - (int)first) >> 2);
 	}
 
-	internal unsafe static uint UIntVectorCapacity(std.mr* self)
+	internal unsafe static uint UIntVectorCapacity(std.vector_uint* self)
 	{
 		uint first = *(uint*)((byte*)self + 4);
 		return (first == 0) ? 0u : (uint)((*(int*)((byte*)self + 12) - (int)first) >> 2);
 	}
 
-	internal unsafe static uint* UIntUninitializedFill(std.mr* self, uint* _Ptr, uint _Count, uint* _Val)
+	internal unsafe static uint* UIntUninitializedFill(std.vector_uint* self, uint* _Ptr, uint _Count, uint* _Val)
 	{
 		uint* ptr = _Ptr;
 		uint remaining = _Count;
@@ -2657,7 +2657,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool UIntConstIteratorNotEqual(std.mz* self, std.mz* _Right)
+	internal unsafe static bool UIntConstIteratorNotEqual(std.vector_uint_const_iterator* self, std.vector_uint_const_iterator* _Right)
 	{
 		uint proxy = *(uint*)self;
 		if (proxy == 0 || (int)proxy != *(int*)_Right)
@@ -2668,7 +2668,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool UIntConstIteratorEqual(std.mz* self, std.mz* _Right)
+	internal unsafe static bool UIntConstIteratorEqual(std.vector_uint_const_iterator* self, std.vector_uint_const_iterator* _Right)
 	{
 		uint proxy = *(uint*)self;
 		if (proxy == 0 || (int)proxy != *(int*)_Right)
@@ -2717,7 +2717,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void UIntDestroyRange(uint* _First, uint* _Last, std.mt* _Al)
+	internal unsafe static void UIntDestroyRange(uint* _First, uint* _Last, std.allocator_uint* _Al)
 	{
 	}
 
@@ -2733,7 +2733,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static uint* UIntUninitializedCopy(std.mr* self, uint* _First, uint* _Last, uint* _Ptr)
+	internal unsafe static uint* UIntUninitializedCopy(std.vector_uint* self, uint* _First, uint* _Last, uint* _Ptr)
 	{
 		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
 		int bytes = (int)count * 4;
@@ -2765,7 +2765,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void UIntUninitializedFillN(uint* _First, uint _Count, uint* _Val, std.mt* _Al)
+	internal unsafe static void UIntUninitializedFillN(uint* _First, uint _Count, uint* _Val, std.allocator_uint* _Al)
 	{
 		uint* ptr = _First;
 		for (uint remaining = _Count; remaining > 0u; remaining--)
@@ -2872,7 +2872,7 @@ internal partial class Module1
 		return default(std._Scalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void UIntDestroyRange(uint* _First, uint* _Last, std.mt* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
+	internal unsafe static void UIntDestroyRange(uint* _First, uint* _Last, std.allocator_uint* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
 	{
 	}
 
@@ -2898,7 +2898,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static uint* UIntUninitializedCopyAlloc(uint* _First, uint* _Last, uint* _Dest, std.mt* _Al)
+	internal unsafe static uint* UIntUninitializedCopyAlloc(uint* _First, uint* _Last, uint* _Dest, std.allocator_uint* _Al)
 	{
 		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
 		int bytes = (int)count * 4;
@@ -2940,7 +2940,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void UIntUninitializedFillNTagged(uint* _First, uint _Count, uint* _Val, std.mt* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	internal unsafe static void UIntUninitializedFillNTagged(uint* _First, uint _Count, uint* _Val, std.allocator_uint* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
 	{
 		uint* ptr = _First;
 		for (uint remaining = _Count; remaining > 0u; remaining--)
@@ -3075,7 +3075,7 @@ internal partial class Module1
 		return *_It;
 	}
 
-	internal unsafe static uint* UIntUninitializedMove(uint* _First, uint* _Last, uint* _Dest, std.mt* _Al, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
+	internal unsafe static uint* UIntUninitializedMove(uint* _First, uint* _Last, uint* _Dest, std.allocator_uint* _Al, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
 	{
 		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
 		int bytes = (int)count * 4;
@@ -3187,7 +3187,7 @@ internal partial class Module1
 			{
 				_invalid_parameter_noinfo();
 			}
-			std.mr* bits = (std.mr*)(*(byte**)self + 4);
+			std.vector_uint* bits = (std.vector_uint*)(*(byte**)self + 4);
 			uint* first = *(uint**)((byte*)bits + 4);
 			if (first > *(uint**)((byte*)bits + 8))
 			{
@@ -3207,7 +3207,7 @@ internal partial class Module1
 		WStringSwapMember(_Left, _Right);
 	}
 
-	internal unsafe static uint* UIntUninitializedCopyWithAllocator(uint* _First, uint* _Last, uint* _Dest, std.mt* _Al)
+	internal unsafe static uint* UIntUninitializedCopyWithAllocator(uint* _First, uint* _Last, uint* _Dest, std.allocator_uint* _Al)
 	{
 		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
 		int bytes = (int)count * 4;
@@ -3234,7 +3234,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static uint* UIntUninitializedCopyScalar(uint* _First, uint* _Last, uint* _Dest, std.mt* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+	internal unsafe static uint* UIntUninitializedCopyScalar(uint* _First, uint* _Last, uint* _Dest, std.allocator_uint* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
 	{
 		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
 		int bytes = (int)count * 4;

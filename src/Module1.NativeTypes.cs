@@ -104,7 +104,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint* blx(std.mt* param0, uint param1);
+	public unsafe static extern uint* blx(std.allocator_uint* param0, uint param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -331,7 +331,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct mr
+	internal struct vector_uint
 	{
 	}
 
@@ -351,7 +351,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct mt
+	internal struct allocator_uint
 	{
 	}
 
@@ -366,7 +366,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct mw
+	internal struct _Vector_val_uint
 	{
 	}
 
@@ -391,12 +391,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct mz
+	internal struct vector_uint_const_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct me
+	internal struct vector_uint_iterator
 	{
 	}
 

@@ -2098,7 +2098,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static std.mp* BoolIterBaseConstruct(std.mp* self, std.mp* other)
+	internal unsafe static std.mp* BoolConstIteratorConstruct(std.mp* self, std.mp* other)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = *(int*)((byte*)other + 4);
@@ -2270,7 +2270,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static std.ms* BoolConstIteratorConstruct(std.ms* self, std.ms* _Right)
+	internal unsafe static std.ms* BoolIterBaseConstruct(std.ms* self, std.ms* _Right)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
@@ -2395,7 +2395,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static uint BoolConstIteratorTotalOffset(std.ms* self)
+	internal unsafe static uint BoolIterBaseTotalOffset(std.ms* self)
 	{
 		uint offset = *(uint*)((byte*)self + 8);
 		std.vector_uint* bits = (std.vector_uint*)(*(byte**)self + 4);
@@ -2483,7 +2483,7 @@ internal partial class Module1
 		delete(_Ptr);
 	}
 
-	internal unsafe static uint* BoolConstIteratorBase(std.ms* self)
+	internal unsafe static uint* BoolIterBaseContainerBegin(std.ms* self)
 	{
 		std.vector_uint* bits = (std.vector_uint*)(*(byte**)self + 4);
 		uint* first = *(uint**)((byte*)bits + 4);
@@ -2527,7 +2527,7 @@ internal partial class Module1
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
 	}
 
-	internal unsafe static std.mp* BoolIterBaseConstruct(std.mp* self, uint* _Ptr, std.mk* _Mypvbool)
+	internal unsafe static std.mp* BoolConstIteratorConstruct(std.mp* self, uint* _Ptr, std.mk* _Mypvbool)
 	{
 		*(int*)self = 0;
 		*(uint**)((byte*)self + 4) = _Ptr;
@@ -2540,7 +2540,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static int BoolIterBaseDifference(std.mp* self, std.mp* _Right)
+	internal unsafe static int BoolConstIteratorDifference(std.mp* self, std.mp* _Right)
 	{
 		return ((*(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4)) >> 2) * 32 - *(int*)((byte*)_Right + 8) + *(int*)((byte*)self + 8);
 	}
@@ -2583,7 +2583,7 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal unsafe static std.ms* BoolConstIteratorConstruct(std.ms* self, uint* _Ptr, std.mk* _Mypvbool)
+	internal unsafe static std.ms* BoolIterBaseConstruct(std.ms* self, uint* _Ptr, std.mk* _Mypvbool)
 	{
 		*(int*)self = 0;
 		*(uint**)((byte*)self + 4) = _Ptr;
@@ -2998,7 +2998,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool BoolIterBaseNotEqual(std.mp* self, std.mp* _Right)
+	internal unsafe static bool BoolConstIteratorNotEqual(std.mp* self, std.mp* _Right)
 	{
 		bool equal = *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4) && *(int*)((byte*)self + 8) == *(int*)((byte*)_Right + 8);
 		return !equal;
@@ -3010,14 +3010,14 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.mp* BoolIterBasePreIncrement(std.mp* self)
+	internal unsafe static std.mp* BoolConstIteratorPreIncrement(std.mp* self)
 	{
 		bow(self);
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool BoolIterBaseEqual(std.mp* self, std.mp* _Right)
+	internal unsafe static bool BoolConstIteratorEqual(std.mp* self, std.mp* _Right)
 	{
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4) && *(int*)((byte*)self + 8) == *(int*)((byte*)_Right + 8);
 	}
@@ -3164,17 +3164,17 @@ internal partial class Module1
 
 	internal unsafe static std.mo* BoolIteratorDecrement(std.mo* self)
 	{
-		BoolIterBaseDecrement((std.mp*)self);
+		BoolConstIteratorDecrement((std.mp*)self);
 		return self;
 	}
 
-	internal unsafe static std.mp* BoolIterBasePreDecrement(std.mp* self)
+	internal unsafe static std.mp* BoolConstIteratorPreDecrement(std.mp* self)
 	{
-		BoolIterBaseDecrement(self);
+		BoolConstIteratorDecrement(self);
 		return self;
 	}
 
-	internal unsafe static void BoolIterBaseDecrement(std.mp* self)
+	internal unsafe static void BoolConstIteratorDecrement(std.mp* self)
 	{
 		uint offset = *(uint*)((byte*)self + 8);
 		if (offset != 0)

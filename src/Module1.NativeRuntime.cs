@@ -2066,7 +2066,7 @@ internal partial class Module1
 		return (std.wstring*)(_Pos * 28 + *(uint*)((byte*)self + 4));
 	}
 
-	internal unsafe static std.mk* BoolVectorConstruct(std.mk* self)
+	internal unsafe static std.vector_bool* BoolVectorConstruct(std.vector_bool* self)
 	{
 		*(int*)self = 0;
 		std.vector_uint* bits = (std.vector_uint*)((byte*)self + 4);
@@ -2077,14 +2077,14 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool BoolReferenceGet(std.ml* self)
+	internal unsafe static bool BoolReferenceGet(std.vector_bool_reference* self)
 	{
 		uint mask = 1u << *(int*)((byte*)self + 8);
 		return (*bkr(self) & mask) != 0;
 	}
 
 	[SpecialName]
-	internal unsafe static std.mo* BoolIteratorConstruct(std.mo* self, std.mo* other)
+	internal unsafe static std.vector_bool_iterator* BoolIteratorConstruct(std.vector_bool_iterator* self, std.vector_bool_iterator* other)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = *(int*)((byte*)other + 4);
@@ -2098,7 +2098,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static std.mp* BoolConstIteratorConstruct(std.mp* self, std.mp* other)
+	internal unsafe static std.vector_bool_const_iterator* BoolConstIteratorConstruct(std.vector_bool_const_iterator* self, std.vector_bool_const_iterator* other)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = *(int*)((byte*)other + 4);
@@ -2203,7 +2203,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.mo* BoolVectorBegin(std.mk* self, std.mo* result)
+	internal unsafe static std.vector_bool_iterator* BoolVectorBegin(std.vector_bool* self, std.vector_bool_iterator* result)
 	{
 		uint* first = *(uint**)((byte*)self + 8);
 		if (first > *(uint**)((byte*)self + 12))
@@ -2217,11 +2217,11 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		*(std.mk**)result = self;
+		*(std.vector_bool**)result = self;
 		return result;
 	}
 
-	internal unsafe static std.mo* BoolVectorEnd(std.mk* self, std.mo* result)
+	internal unsafe static std.vector_bool_iterator* BoolVectorEnd(std.vector_bool* self, std.vector_bool_iterator* result)
 	{
 		uint* first = *(uint**)((byte*)self + 8);
 		if (first > *(uint**)((byte*)self + 12))
@@ -2235,11 +2235,11 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		*(std.mk**)result = self;
+		*(std.vector_bool**)result = self;
 		uint size = *(uint*)self;
 		if (0u < size)
 		{
-			bmd((std.mp*)result, (int)size);
+			bmd((std.vector_bool_const_iterator*)result, (int)size);
 		}
 		return result;
 	}
@@ -2264,13 +2264,13 @@ internal partial class Module1
 		*(int*)((byte*)self + 12) = 0;
 	}
 
-	internal unsafe static uint BoolReferenceMask(std.ml* self)
+	internal unsafe static uint BoolReferenceMask(std.vector_bool_reference* self)
 	{
 		return 1u << *(int*)((byte*)self + 8);
 	}
 
 	[SpecialName]
-	internal unsafe static std.ms* BoolIterBaseConstruct(std.ms* self, std.ms* _Right)
+	internal unsafe static std._Vb_iter_base* BoolIterBaseConstruct(std._Vb_iter_base* self, std._Vb_iter_base* _Right)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
@@ -2283,7 +2283,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.ml* BoolIteratorDereference(std.mo* self, std.ml* result)
+	internal unsafe static std.vector_bool_reference* BoolIteratorDereference(std.vector_bool_iterator* self, std.vector_bool_reference* result)
 	{
 		*(int*)result = 0;
 		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
@@ -2382,7 +2382,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.ml* BoolReferenceConstruct(std.ml* self, std.ms* _Right)
+	internal unsafe static std.vector_bool_reference* BoolReferenceConstruct(std.vector_bool_reference* self, std._Vb_iter_base* _Right)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
@@ -2395,7 +2395,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static uint BoolIterBaseTotalOffset(std.ms* self)
+	internal unsafe static uint BoolIterBaseTotalOffset(std._Vb_iter_base* self)
 	{
 		uint offset = *(uint*)((byte*)self + 8);
 		std.vector_uint* bits = (std.vector_uint*)(*(byte**)self + 4);
@@ -2440,7 +2440,7 @@ internal partial class Module1
 		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
 	}
 
-	internal unsafe static std.mo* BoolIteratorConstruct(std.mo* self, uint* _Ptr, std.mk* _Mypvbool)
+	internal unsafe static std.vector_bool_iterator* BoolIteratorConstruct(std.vector_bool_iterator* self, uint* _Ptr, std.vector_bool* _Mypvbool)
 	{
 		*(int*)self = 0;
 		*(uint**)((byte*)self + 4) = _Ptr;
@@ -2449,17 +2449,17 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		*(std.mk**)self = _Mypvbool;
+		*(std.vector_bool**)self = _Mypvbool;
 		return self;
 	}
 
-	internal unsafe static std.mo* BoolIteratorAdd(std.mo* self, int _Off)
+	internal unsafe static std.vector_bool_iterator* BoolIteratorAdd(std.vector_bool_iterator* self, int _Off)
 	{
-		bmd((std.mp*)self, _Off);
+		bmd((std.vector_bool_const_iterator*)self, _Off);
 		return self;
 	}
 
-	internal unsafe static int BoolIteratorDifference(std.mo* self, std.mp* _Right)
+	internal unsafe static int BoolIteratorDifference(std.vector_bool_iterator* self, std.vector_bool_const_iterator* _Right)
 	{
 		return ((*(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4)) >> 2) * 32 - *(int*)((byte*)_Right + 8) + *(int*)((byte*)self + 8);
 	}
@@ -2483,7 +2483,7 @@ internal partial class Module1
 		delete(_Ptr);
 	}
 
-	internal unsafe static uint* BoolIterBaseContainerBegin(std.ms* self)
+	internal unsafe static uint* BoolIterBaseContainerBegin(std._Vb_iter_base* self)
 	{
 		std.vector_uint* bits = (std.vector_uint*)(*(byte**)self + 4);
 		uint* first = *(uint**)((byte*)bits + 4);
@@ -2527,7 +2527,7 @@ internal partial class Module1
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
 	}
 
-	internal unsafe static std.mp* BoolConstIteratorConstruct(std.mp* self, uint* _Ptr, std.mk* _Mypvbool)
+	internal unsafe static std.vector_bool_const_iterator* BoolConstIteratorConstruct(std.vector_bool_const_iterator* self, uint* _Ptr, std.vector_bool* _Mypvbool)
 	{
 		*(int*)self = 0;
 		*(uint**)((byte*)self + 4) = _Ptr;
@@ -2536,11 +2536,11 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		*(std.mk**)self = _Mypvbool;
+		*(std.vector_bool**)self = _Mypvbool;
 		return self;
 	}
 
-	internal unsafe static int BoolConstIteratorDifference(std.mp* self, std.mp* _Right)
+	internal unsafe static int BoolConstIteratorDifference(std.vector_bool_const_iterator* self, std.vector_bool_const_iterator* _Right)
 	{
 		return ((*(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4)) >> 2) * 32 - *(int*)((byte*)_Right + 8) + *(int*)((byte*)self + 8);
 	}
@@ -2563,12 +2563,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static uint BoolVectorSize(std.mk* self)
+	internal unsafe static uint BoolVectorSize(std.vector_bool* self)
 	{
 		return *(uint*)self;
 	}
 
-	internal unsafe static uint BoolVectorMaxSize(std.mk* self)
+	internal unsafe static uint BoolVectorMaxSize(std.vector_bool* self)
 	{
 		return uint.MaxValue;
 	}
@@ -2583,7 +2583,7 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal unsafe static std.ms* BoolIterBaseConstruct(std.ms* self, uint* _Ptr, std.mk* _Mypvbool)
+	internal unsafe static std._Vb_iter_base* BoolIterBaseConstruct(std._Vb_iter_base* self, uint* _Ptr, std.vector_bool* _Mypvbool)
 	{
 		*(int*)self = 0;
 		*(uint**)((byte*)self + 4) = _Ptr;
@@ -2592,7 +2592,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		*(std.mk**)self = _Mypvbool;
+		*(std.vector_bool**)self = _Mypvbool;
 		return self;
 	}
 
@@ -2844,7 +2844,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static std.mo* BoolIteratorCheckedBase(std.mo* self, std.mo* _It)
+	internal unsafe static std.vector_bool_iterator* BoolIteratorCheckedBase(std.vector_bool_iterator* self, std.vector_bool_iterator* _It)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = *(int*)((byte*)_It + 4);
@@ -2857,12 +2857,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.random_access_iterator_tag* BoolIteratorCategory(std.random_access_iterator_tag* result, std.mo* first, std.mo* last)
+	internal unsafe static std.random_access_iterator_tag* BoolIteratorCategory(std.random_access_iterator_tag* result, std.vector_bool_iterator* first, std.vector_bool_iterator* last)
 	{
 		return result;
 	}
 
-	internal unsafe static std._Nonscalar_ptr_iterator_tag BoolPtrCategory(std.mo* first, std.mo* last)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag BoolPtrCategory(std.vector_bool_iterator* first, std.vector_bool_iterator* last)
 	{
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
@@ -2976,7 +2976,7 @@ internal partial class Module1
 		WStringDestruct(_Ptr);
 	}
 
-	internal unsafe static std.ml* BoolReferenceAssign(std.ml* self, [MarshalAs(UnmanagedType.U1)] bool _Val)
+	internal unsafe static std.vector_bool_reference* BoolReferenceAssign(std.vector_bool_reference* self, [MarshalAs(UnmanagedType.U1)] bool _Val)
 	{
 		if (_Val)
 		{
@@ -2991,33 +2991,33 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.mo* BoolIteratorIncrement(std.mo* self)
+	internal unsafe static std.vector_bool_iterator* BoolIteratorIncrement(std.vector_bool_iterator* self)
 	{
-		bow((std.mp*)self);
+		bow((std.vector_bool_const_iterator*)self);
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool BoolConstIteratorNotEqual(std.mp* self, std.mp* _Right)
+	internal unsafe static bool BoolConstIteratorNotEqual(std.vector_bool_const_iterator* self, std.vector_bool_const_iterator* _Right)
 	{
 		bool equal = *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4) && *(int*)((byte*)self + 8) == *(int*)((byte*)_Right + 8);
 		return !equal;
 	}
 
-	internal unsafe static std.mo* BoolIteratorSubtract(std.mo* self, int _Off)
+	internal unsafe static std.vector_bool_iterator* BoolIteratorSubtract(std.vector_bool_iterator* self, int _Off)
 	{
-		bmd((std.mp*)self, -_Off);
+		bmd((std.vector_bool_const_iterator*)self, -_Off);
 		return self;
 	}
 
-	internal unsafe static std.mp* BoolConstIteratorPreIncrement(std.mp* self)
+	internal unsafe static std.vector_bool_const_iterator* BoolConstIteratorPreIncrement(std.vector_bool_const_iterator* self)
 	{
 		bow(self);
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool BoolConstIteratorEqual(std.mp* self, std.mp* _Right)
+	internal unsafe static bool BoolConstIteratorEqual(std.vector_bool_const_iterator* self, std.vector_bool_const_iterator* _Right)
 	{
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4) && *(int*)((byte*)self + 8) == *(int*)((byte*)_Right + 8);
 	}
@@ -3057,7 +3057,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static std.mo* BoolIteratorCheckedBase(std.mo* self, std.mo* _It, std._Unchanged_checked_iterator_base_type_tag baseCategory)
+	internal unsafe static std.vector_bool_iterator* BoolIteratorCheckedBase(std.vector_bool_iterator* self, std.vector_bool_iterator* _It, std._Unchanged_checked_iterator_base_type_tag baseCategory)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = *(int*)((byte*)_It + 4);
@@ -3145,7 +3145,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.ml* BoolReferenceAssign(std.ml* self, std.ml* _Right)
+	internal unsafe static std.vector_bool_reference* BoolReferenceAssign(std.vector_bool_reference* self, std.vector_bool_reference* _Right)
 	{
 		uint mask = 1u << *(int*)((byte*)_Right + 8);
 		bool value = (*bkr(_Right) & mask) != 0;
@@ -3162,19 +3162,19 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.mo* BoolIteratorDecrement(std.mo* self)
+	internal unsafe static std.vector_bool_iterator* BoolIteratorDecrement(std.vector_bool_iterator* self)
 	{
-		BoolConstIteratorDecrement((std.mp*)self);
+		BoolConstIteratorDecrement((std.vector_bool_const_iterator*)self);
 		return self;
 	}
 
-	internal unsafe static std.mp* BoolConstIteratorPreDecrement(std.mp* self)
+	internal unsafe static std.vector_bool_const_iterator* BoolConstIteratorPreDecrement(std.vector_bool_const_iterator* self)
 	{
 		BoolConstIteratorDecrement(self);
 		return self;
 	}
 
-	internal unsafe static void BoolConstIteratorDecrement(std.mp* self)
+	internal unsafe static void BoolConstIteratorDecrement(std.vector_bool_const_iterator* self)
 	{
 		uint offset = *(uint*)((byte*)self + 8);
 		if (offset != 0)

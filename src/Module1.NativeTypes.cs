@@ -108,15 +108,15 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint* bkr(std.ml* param0);
+	public unsafe static extern uint* bkr(std.vector_bool_reference* param0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void bmd(std.mp* param0, int param1);
+	public unsafe static extern void bmd(std.vector_bool_const_iterator* param0, int param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void bow(std.mp* param0);
+	public unsafe static extern void bow(std.vector_bool_const_iterator* param0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -336,7 +336,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 20)]
-	internal struct mk
+	internal struct vector_bool
 	{
 	}
 
@@ -421,22 +421,22 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct mo
+	internal struct vector_bool_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct mp
+	internal struct vector_bool_const_iterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ms
+	internal struct _Vb_iter_base
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ml
+	internal struct vector_bool_reference
 	{
 	}
 

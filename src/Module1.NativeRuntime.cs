@@ -1090,7 +1090,7 @@ internal partial class Module1
 	{
 		if (initialized != 0 && Interlocked.Exchange(ref uninitializing, 1) == 0)
 		{
-			bool flag = Interlocked.Decrement(ref pk) == 0;
+			bool flag = Interlocked.Decrement(ref domainCount) == 0;
 			_app_exit_callback();
 			if (flag)
 			{
@@ -1105,7 +1105,7 @@ internal partial class Module1
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref pk) == 0;
+			bool flag = Interlocked.Decrement(ref domainCount) == 0;
 			UninitializeAppDomain();
 			if (flag)
 			{
@@ -1137,7 +1137,7 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref pk);
+				Interlocked.Increment(ref domainCount);
 				flag = true;
 			}
 			bby(self);
@@ -1224,9 +1224,9 @@ internal partial class Module1
 		if (EnsureModuleInitialized())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			pz = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-			qa = pz;
-			py = 32u;
+			__onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;

@@ -19,13 +19,13 @@ internal partial class Module1
 
 	internal static bool ps;
 
-	internal static int pk;
+	internal static int domainCount;
 
-	internal unsafe static delegate*<void>* pz;
+	internal unsafe static delegate*<void>* __onexitbegin_m;
 
-	internal unsafe static delegate*<void>* qa;
+	internal unsafe static delegate*<void>* __onexitend_m;
 
-	internal static uint py;
+	internal static uint __exit_list_size;
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

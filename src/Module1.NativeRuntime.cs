@@ -1090,9 +1090,9 @@ internal partial class Module1
 	{
 		if (initialized != 0 && Interlocked.Exchange(ref uninitializing, 1) == 0)
 		{
-			bool flag = Interlocked.Decrement(ref domainCount) == 0;
+			bool lastDomain = Interlocked.Decrement(ref domainCount) == 0;
 			_app_exit_callback();
-			if (flag)
+			if (lastDomain)
 			{
 				bcb();
 			}
@@ -1105,9 +1105,9 @@ internal partial class Module1
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref domainCount) == 0;
+			bool lastDomain = Interlocked.Decrement(ref domainCount) == 0;
 			UninitializeAppDomain();
-			if (flag)
+			if (lastDomain)
 			{
 				bcb();
 			}
@@ -1126,7 +1126,7 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	internal unsafe static void LanguageSupportInitialize(CrtImplementationDetails.LanguageSupport* self)
 	{
-		bool flag = false;
+		bool domainCounted = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -1138,13 +1138,13 @@ internal partial class Module1
 			finally
 			{
 				Interlocked.Increment(ref domainCount);
-				flag = true;
+				domainCounted = true;
 			}
 			bby(self);
 		}
 		catch (Exception ex)
 		{
-			if (flag)
+			if (domainCounted)
 			{
 				Cleanup(self, ex);
 			}
@@ -1152,7 +1152,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			if (flag)
+			if (domainCounted)
 			{
 				Cleanup(self, null);
 			}
@@ -1742,16 +1742,16 @@ internal partial class Module1
 	internal static void AtlThrowLastWin32()
 	{
 		uint lastError = GetLastError();
-		uint num;
+		uint hr;
 		if ((int)lastError <= 0)
 		{
-			num = lastError;
+			hr = lastError;
 		}
 		else
 		{
-			num = (lastError & 0xFFFFu) | 0x80070000u;
+			hr = (lastError & 0xFFFFu) | 0x80070000u;
 		}
-		bhn((int)num);
+		bhn((int)hr);
 	}
 
 	[SpecialName]
@@ -1795,12 +1795,12 @@ internal partial class Module1
 	internal unsafe static ATL.CComVariant* VariantCopyConstruct(ATL.CComVariant* self, ATL.CComVariant* varSrc)
 	{
 		*(short*)self = 0;
-		int num = VariantCopy((tagVARIANT*)self, (tagVARIANT*)varSrc);
-		if (num < 0)
+		int hr = VariantCopy((tagVARIANT*)self, (tagVARIANT*)varSrc);
+		if (hr < 0)
 		{
 			*(short*)self = 10;
-			*(int*)((byte*)self + 8) = num;
-			bhn(num);
+			*(int*)((byte*)self + 8) = hr;
+			bhn(hr);
 		}
 		return self;
 	}
@@ -1812,12 +1812,12 @@ internal partial class Module1
 
 	internal unsafe static void VariantInternalCopyChecked(ATL.CComVariant* self, tagVARIANT* pSrc)
 	{
-		int num = VariantCopy((tagVARIANT*)self, pSrc);
-		if (num < 0)
+		int hr = VariantCopy((tagVARIANT*)self, pSrc);
+		if (hr < 0)
 		{
 			*(short*)self = 10;
-			*(int*)((byte*)self + 8) = num;
-			bhn(num);
+			*(int*)((byte*)self + 8) = hr;
+			bhn(hr);
 		}
 	}
 
@@ -1865,32 +1865,32 @@ internal partial class Module1
 
 	internal static int Base64EncodeGetRequiredLength(int nSrcLen, uint dwFlags)
 	{
-		long num = nSrcLen * 4L;
-		if (num > 2147483647L)
+		long srcLength4 = nSrcLen * 4L;
+		if (srcLength4 > 2147483647L)
 		{
 			bhn(-2147467259);
 		}
-		int num2 = (int)(num / 3);
+		int length = (int)(srcLength4 / 3);
 		if ((dwFlags & 1) == 0)
 		{
-			num2 = nSrcLen - nSrcLen / 3 * 3 + num2;
+			length = nSrcLen - nSrcLen / 3 * 3 + length;
 		}
-		int num3 = num2 / 76;
-		int num4 = num3 + 1;
-		int num5 = num2 - num3 * 76;
-		if (num5 != 0)
+		int fullLines = length / 76;
+		int lineCount = fullLines + 1;
+		int onLastLine = length - fullLines * 76;
+		if (onLastLine != 0)
 		{
-			int num6 = num5 % 4;
-			if (num6 != 0)
+			int leftover = onLastLine % 4;
+			if (leftover != 0)
 			{
-				num2 = 4 - num6 + num2;
+				length = 4 - leftover + length;
 			}
 		}
 		if ((dwFlags & 2) == 0)
 		{
-			num2 = num4 * 2 + num2;
+			length = lineCount * 2 + length;
 		}
-		return num2;
+		return length;
 	}
 
 	internal unsafe static void CmdCoreSetPort(CCmdCore* self, ushort usPort)

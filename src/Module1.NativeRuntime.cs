@@ -1376,9 +1376,9 @@ internal partial class Module1
 		}
 		if (153391689u < _Capacity)
 		{
-			bfy();
+			StringVectorXlen();
 		}
-		std.@string* storage = bga((std.allocator_string*)self, _Capacity);
+		std.@string* storage = AllocateStrings((std.allocator_string*)self, _Capacity);
 		*(std.@string**)((byte*)self + 4) = storage;
 		*(std.@string**)((byte*)self + 8) = storage;
 		*(std.@string**)((byte*)self + 12) = (std.@string*)((byte*)storage + _Capacity * 28);
@@ -1751,7 +1751,7 @@ internal partial class Module1
 		{
 			hr = (lastError & 0xFFFFu) | 0x80070000u;
 		}
-		bhn((int)hr);
+		AtlThrow((int)hr);
 	}
 
 	[SpecialName]
@@ -1770,7 +1770,7 @@ internal partial class Module1
 		*(char**)self = copy;
 		if (*(int*)src != 0 && copy == null)
 		{
-			bhn(-2147024882);
+			AtlThrow(-2147024882);
 		}
 		return self;
 	}
@@ -1800,7 +1800,7 @@ internal partial class Module1
 		{
 			*(short*)self = 10;
 			*(int*)((byte*)self + 8) = hr;
-			bhn(hr);
+			AtlThrow(hr);
 		}
 		return self;
 	}
@@ -1817,7 +1817,7 @@ internal partial class Module1
 		{
 			*(short*)self = 10;
 			*(int*)((byte*)self + 8) = hr;
-			bhn(hr);
+			AtlThrow(hr);
 		}
 	}
 
@@ -1868,7 +1868,7 @@ internal partial class Module1
 		long srcLength4 = nSrcLen * 4L;
 		if (srcLength4 > 2147483647L)
 		{
-			bhn(-2147467259);
+			AtlThrow(-2147467259);
 		}
 		int length = (int)(srcLength4 / 3);
 		if ((dwFlags & 1) == 0)
@@ -1972,15 +1972,15 @@ internal partial class Module1
 	{
 		if (ppBuff == null)
 		{
-			bhn(-2147024809);
+			AtlThrow(-2147024809);
 		}
 		if (nLength < 0)
 		{
-			bhn(-2147024809);
+			AtlThrow(-2147024809);
 		}
 		if (pszFixedBuffer == null)
 		{
-			bhn(-2147024809);
+			AtlThrow(-2147024809);
 		}
 		char* ptr = *ppBuff;
 		if (ptr != pszFixedBuffer)
@@ -1990,7 +1990,7 @@ internal partial class Module1
 				char* ptr2 = (char*)_recalloc(ptr, (uint)nLength, 2u);
 				if (ptr2 == null)
 				{
-					bhn(-2147024882);
+					AtlThrow(-2147024882);
 				}
 				*ppBuff = ptr2;
 			}
@@ -2010,7 +2010,7 @@ internal partial class Module1
 		}
 		if (*ppBuff == null)
 		{
-			bhn(-2147024882);
+			AtlThrow(-2147024882);
 		}
 	}
 
@@ -2080,7 +2080,7 @@ internal partial class Module1
 	internal unsafe static bool BoolReferenceGet(std.vector_bool_reference* self)
 	{
 		uint mask = 1u << *(int*)((byte*)self + 8);
-		return (*bkr(self) & mask) != 0;
+		return (*BoolReferenceWordPointer(self) & mask) != 0;
 	}
 
 	[SpecialName]
@@ -2161,9 +2161,9 @@ internal partial class Module1
 		}
 		if (153391689u < _Capacity)
 		{
-			bla();
+			WStringVectorXlen();
 		}
-		std.wstring* storage = blc((std.allocator_wstring*)self, _Capacity);
+		std.wstring* storage = AllocateWStrings((std.allocator_wstring*)self, _Capacity);
 		*(std.wstring**)((byte*)self + 4) = storage;
 		*(std.wstring**)((byte*)self + 8) = storage;
 		*(std.wstring**)((byte*)self + 12) = (std.wstring*)((byte*)storage + _Capacity * 28);
@@ -2239,7 +2239,7 @@ internal partial class Module1
 		uint size = *(uint*)self;
 		if (0u < size)
 		{
-			bmd((std.vector_bool_const_iterator*)result, (int)size);
+			BoolConstIteratorAdvance((std.vector_bool_const_iterator*)result, (int)size);
 		}
 		return result;
 	}
@@ -2345,9 +2345,9 @@ internal partial class Module1
 		}
 		if (1073741823u < _Capacity)
 		{
-			blv();
+			UIntVectorXlen();
 		}
-		uint* storage = blx((std.allocator_uint*)self, _Capacity);
+		uint* storage = AllocateUInts((std.allocator_uint*)self, _Capacity);
 		*(uint**)((byte*)self + 4) = storage;
 		*(uint**)((byte*)self + 8) = storage;
 		*(uint**)((byte*)self + 12) = storage + _Capacity;
@@ -2455,7 +2455,7 @@ internal partial class Module1
 
 	internal unsafe static std.vector_bool_iterator* BoolIteratorAdd(std.vector_bool_iterator* self, int _Off)
 	{
-		bmd((std.vector_bool_const_iterator*)self, _Off);
+		BoolConstIteratorAdvance((std.vector_bool_const_iterator*)self, _Off);
 		return self;
 	}
 
@@ -2980,12 +2980,12 @@ internal partial class Module1
 	{
 		if (_Val)
 		{
-			uint* word = bkr(self);
+			uint* word = BoolReferenceWordPointer(self);
 			*word |= 1u << *(int*)((byte*)self + 8);
 		}
 		else
 		{
-			uint* word = bkr(self);
+			uint* word = BoolReferenceWordPointer(self);
 			*word &= ~(1u << *(int*)((byte*)self + 8));
 		}
 		return self;
@@ -2993,7 +2993,7 @@ internal partial class Module1
 
 	internal unsafe static std.vector_bool_iterator* BoolIteratorIncrement(std.vector_bool_iterator* self)
 	{
-		bow((std.vector_bool_const_iterator*)self);
+		BoolConstIteratorInc((std.vector_bool_const_iterator*)self);
 		return self;
 	}
 
@@ -3006,13 +3006,13 @@ internal partial class Module1
 
 	internal unsafe static std.vector_bool_iterator* BoolIteratorSubtract(std.vector_bool_iterator* self, int _Off)
 	{
-		bmd((std.vector_bool_const_iterator*)self, -_Off);
+		BoolConstIteratorAdvance((std.vector_bool_const_iterator*)self, -_Off);
 		return self;
 	}
 
 	internal unsafe static std.vector_bool_const_iterator* BoolConstIteratorPreIncrement(std.vector_bool_const_iterator* self)
 	{
-		bow(self);
+		BoolConstIteratorInc(self);
 		return self;
 	}
 
@@ -3148,15 +3148,15 @@ internal partial class Module1
 	internal unsafe static std.vector_bool_reference* BoolReferenceAssign(std.vector_bool_reference* self, std.vector_bool_reference* _Right)
 	{
 		uint mask = 1u << *(int*)((byte*)_Right + 8);
-		bool value = (*bkr(_Right) & mask) != 0;
+		bool value = (*BoolReferenceWordPointer(_Right) & mask) != 0;
 		if (value)
 		{
-			uint* word = bkr(self);
+			uint* word = BoolReferenceWordPointer(self);
 			*word |= 1u << *(int*)((byte*)self + 8);
 		}
 		else
 		{
-			uint* word = bkr(self);
+			uint* word = BoolReferenceWordPointer(self);
 			*word &= ~(1u << *(int*)((byte*)self + 8));
 		}
 		return self;

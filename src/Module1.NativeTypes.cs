@@ -80,43 +80,43 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void bhn(int param0);
+	public static extern void AtlThrow(int param0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void bfy();
+	public static extern void StringVectorXlen();
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void bla();
+	public static extern void WStringVectorXlen();
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void blv();
+	public static extern void UIntVectorXlen();
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.@string* bga(std.allocator_string* param0, uint param1);
+	public unsafe static extern std.@string* AllocateStrings(std.allocator_string* param0, uint param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.wstring* blc(std.allocator_wstring* param0, uint param1);
+	public unsafe static extern std.wstring* AllocateWStrings(std.allocator_wstring* param0, uint param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint* blx(std.allocator_uint* param0, uint param1);
+	public unsafe static extern uint* AllocateUInts(std.allocator_uint* param0, uint param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint* bkr(std.vector_bool_reference* param0);
+	public unsafe static extern uint* BoolReferenceWordPointer(std.vector_bool_reference* param0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void bmd(std.vector_bool_const_iterator* param0, int param1);
+	public unsafe static extern void BoolConstIteratorAdvance(std.vector_bool_const_iterator* param0, int param1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void bow(std.vector_bool_const_iterator* param0);
+	public unsafe static extern void BoolConstIteratorInc(std.vector_bool_const_iterator* param0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

@@ -258,7 +258,7 @@ namespace IPCameraMonitor
 				flagRet = true;
 				// Cameras whose model reports iPTZCamera == 1 have the PTZ checkbox unticked and
 				// locked; all other channels get it enabled again.
-				if ( GetCameraSettingFromCameraNo( wch, ref camSettingTmp ) == iFlag && camSettingTmp.RefCameraSetting.ModelInfo.iPTZCamera == 1 ) // 09/04/17
+				if ( GetCameraSettingFromCameraNo( wch, ref camSettingTmp ) == iFlag && camSettingTmp.RefCameraSetting.ModelInfo.iPTZCamera == 1 )
 				{
 					flagRet = false;
 					m_CameraSettingList[wch].chkPTZ.Checked = false;
@@ -279,16 +279,11 @@ namespace IPCameraMonitor
 				button_Load.Enabled = false;
 			}
 
-			// Add 09.7.22
 			groupBox_CameraSetting.Height = 151;
 			groupBox_RecordSetting.Height = 151;
-			// Add End 09.7.22
 
-			// Add 09.7.22
 			groupBox_User.Width = 134;
-			// Add End 09.7.22
 
-			// Add 09.7.22
 			label_CameraSetting_PTZ.Visible = false;
 			cbo_PermitPTZ.Visible = false;
 			label_RecordSetting_OverWrite.Visible = false;
@@ -325,7 +320,6 @@ namespace IPCameraMonitor
 				m_RecordingSettingList[wch].btnReference.Visible = false;
 				m_RecordingSettingList[wch].btnDel.Visible = false;
 			}
-			// Add End 09.7.22
 
 			m_RecordingFileDeleteFlag = new bool[8];
 			// The per-channel delete flags are cleared each time the dialog loads.
@@ -483,7 +477,6 @@ namespace IPCameraMonitor
 				/* パレットファイルも保存 */
 				SyncCameraSettingFiles( null, m_CameraSettingAll.CameraSettingList );
 
-				// Move Ins by 09.11.25
 				if ( m_AllSendSettingFlag == flag16 )
 				{
 					Cursor.Current = Cursors.WaitCursor;
@@ -638,7 +631,6 @@ namespace IPCameraMonitor
 				/* パレットファイルも保存 */
 				SyncCameraSettingFiles( null, m_CameraSettingAll.CameraSettingList );
 
-				// Move Ins by 09.11.25
 				if ( m_AllSendSettingFlag == flag16 )
 				{
 					Cursor.Current = Cursors.WaitCursor;
@@ -652,7 +644,6 @@ namespace IPCameraMonitor
 					Cursor.Current = Cursors.Default;
 				}
 
-				// Add by 09.06.27
 				eiEventInfo.dtEvent = DateTime.Now;
 				eiEventInfo.iCameraNo = -1;
 				eiEventInfo.strCameraName = m_rm.GetString( "evt_Application_Str" );
@@ -665,7 +656,6 @@ namespace IPCameraMonitor
 				mainFormOwner.m_AppEventMutex.ReleaseMutex();
 
 				m_bDoneErrorMessage = false;
-				// Add End by 09.06.27
 			}
 		}
 
@@ -681,7 +671,6 @@ namespace IPCameraMonitor
 				UpdateComboBox_SelectCamera( m_CameraSettingList[cno].cboSelectCamera, m_CameraSettingAll.CameraSettingList );
 			}
 
-			// Mod 09.05.09
 			if ( MainForm.m_bLiveStatus )
 			{
 				// The connection settings page is locked while live monitoring runs.
@@ -691,7 +680,6 @@ namespace IPCameraMonitor
 			{
 				tabPage_ConnectSetting.Enabled = true;
 			}
-			// Mod End 09.05.09
 		}
 
 		/*==============================================================================*/
@@ -1031,7 +1019,7 @@ namespace IPCameraMonitor
 					for ( cno = 0; cno < 8; cno++ )
 					{
 						bool	flag = true;
-						if ( GetCameraSettingFromCameraNo( cno, ref camSettingTmp ) == iFlag && camSettingTmp.RefCameraSetting.ModelInfo.iPTZCamera == 1 ) // 09/04/17
+						if ( GetCameraSettingFromCameraNo( cno, ref camSettingTmp ) == iFlag && camSettingTmp.RefCameraSetting.ModelInfo.iPTZCamera == 1 )
 						{
 							flag = false;
 							m_CameraSettingList[cno].chkPTZ.Checked = false;

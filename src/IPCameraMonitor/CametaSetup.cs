@@ -490,9 +490,7 @@ namespace IPCameraMonitor
         /// has to be set before the menu item runs.
         /// </summary>
         private int m_iDeleteScheduleNo;
-        // 依頼No238 トレンド対応　20/10/06 追加開始
         private _SCHEDULETYPE_INFO[] m_ScTypeInfo;
-        // 依頼No238 トレンド対応　20/10/06 追加終了
 
         private static bool m_bDoneErrorMessage;
 

@@ -166,11 +166,11 @@ public class OptionInfo {
 	{
 		// 30000 ms, which is 30 seconds.
 		iTimeout = 30000;
-		iWork = (int)0;
+		iWork = 0;
 		// -1 is the initial value, distinct from any real timeout in seconds.
 		iDownloadFileTimeout = -1;
 		iIPChangeWaitTime = 15;
-		iAddSameMACCamera = (int)0;
+		iAddSameMACCamera = 0;
 		iDisconnectTime = 10;
 
 		CoefficientY1 = (float)1.14;

@@ -866,17 +866,17 @@ namespace IPCameraMonitor
 				return 1;
 			}
 			int iRet = Module1.netCameraMotionDetectionParamSet(pCameraInfo, iCameNo + 1,
-							(int)(MotionDetectionRange.iAreaEnable),
-							(int)(MotionDetectionRange.iDetSX),
-							(int)(MotionDetectionRange.iDetSY),
-							(int)(MotionDetectionRange.iDetEX),
-							(int)(MotionDetectionRange.iDetEY),
+							MotionDetectionRange.iAreaEnable,
+							MotionDetectionRange.iDetSX,
+							MotionDetectionRange.iDetSY,
+							MotionDetectionRange.iDetEX,
+							MotionDetectionRange.iDetEY,
 
-							(int)(MotionDetectionRange_OUT.iAreaEnable),
-							(int)(MotionDetectionRange_OUT.iNDetSX),
-							(int)(MotionDetectionRange_OUT.iNDetSY),
-							(int)(MotionDetectionRange_OUT.iNDetEX),
-							(int)(MotionDetectionRange_OUT.iNDetEY));
+							MotionDetectionRange_OUT.iAreaEnable,
+							MotionDetectionRange_OUT.iNDetSX,
+							MotionDetectionRange_OUT.iNDetSY,
+							MotionDetectionRange_OUT.iNDetEX,
+							MotionDetectionRange_OUT.iNDetEY);
 
 			MotionDetectionRange.bUpdate = false;
 			MotionDetectionRange_OUT.bUpdate = false;

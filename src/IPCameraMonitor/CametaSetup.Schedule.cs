@@ -601,7 +601,7 @@ namespace IPCameraMonitor
 			        m_textMappingPointList[i].Text = listrNotSet;
 		        }
 	        }
-	        Module1.DrawCameraPosition(picBox, BitMap, CameraPisitionList, (int)(picBox.Size.Width), (int)(picBox.Size.Height));
+	        Module1.DrawCameraPosition(picBox, BitMap, CameraPisitionList, picBox.Size.Width, picBox.Size.Height);
 	 
 	        return 0;
         }

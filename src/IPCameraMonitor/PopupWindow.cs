@@ -48,7 +48,7 @@ namespace IPCameraMonitor
                 // With a level of 5, AddEventItem accepts levels up to 5 until ChangeEventLevel
                 // sets a new limit.
                 m_iEventLevel = 5;
-                m_iShowState = (int)0;
+                m_iShowState = 0;
                 m_bCloseFlag = false;
 
                 bInitializing = true;

@@ -296,7 +296,7 @@ internal partial class Module1
         MainForm.m_msg = new MessageWindow();
         MainForm.m_msg.SetWindowTitle(MainForm.m_rm.GetString("msg_Title_Str"));
         MainForm.m_PopupWindow = new PopupWindow();
-        MainForm.m_PopupWindow.ChangeEventLevel(1);
+        MainForm.m_PopupWindow.ChangeEventLevel(PopupWindow.LEVEL_EVENT);
         CametaSetup.m_rm = new ResourceManager("IPCameraMonitor.CametaSetup_String", Assembly.GetExecutingAssembly());
         CametaSetup.m_msg = new MessageWindow();
         CametaSetup.m_msg.SetWindowTitle(CametaSetup.m_rm.GetString("msg_Title_Str"));

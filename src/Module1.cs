@@ -393,7 +393,7 @@ internal partial class Module1
         GC.KeepAlive(mutex);
 
         MainForm.m_strDefaultFilePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\PRIVAZA\\MonitoringSystemSoftware\\";
-        string settingFilePath = MainForm.m_strDefaultFilePath + "DefaultSetting.dat";
+        string settingFilePath = MainForm.m_strDefaultFilePath + MainForm.DEFAULT_FILE_NAME;
         MainForm.m_CameraSettingAll = new _CAMERA_SETTING_ALL();
         MainForm.m_CameraSettingAll.RegisteredCameraSetting = CametaSetup.LoadFileSetting(settingFilePath, MainForm.m_msg);
         // Loading settings can set the forced-exit flag; in that case the program returns -1

@@ -224,7 +224,7 @@ namespace IPCameraMonitor
 
 			Cursor.Current = Cursors.WaitCursor;
 
-			defPath = MainForm.m_strDefaultFilePath + "DefaultSetting.dat";
+			defPath = MainForm.m_strDefaultFilePath + MainForm.DEFAULT_FILE_NAME;
 
 			/* キャメラ設定ロード */
 			m_CameraSettingAll.RegisteredCameraSetting = LoadFileSetting( defPath, m_msg );
@@ -471,7 +471,7 @@ namespace IPCameraMonitor
 				{
 					Directory.CreateDirectory( path );
 				}
-				path += "DefaultSetting.dat";
+				path += MainForm.DEFAULT_FILE_NAME;
 				SaveFileSetting( path, m_CameraSettingAll.RegisteredCameraSetting );
 
 				/* パレットファイルも保存 */
@@ -509,7 +509,7 @@ namespace IPCameraMonitor
 			m_bDoneErrorMessage = false;
 
 			/* キャメラ設定ロード */
-			defPath = MainForm.m_strDefaultFilePath + "DefaultSetting.dat";
+			defPath = MainForm.m_strDefaultFilePath + MainForm.DEFAULT_FILE_NAME;
 			// Cancel throws away edits by reloading the last saved default file; the same
 			// empty-settings fallback as at load applies.
 			m_CameraSettingAll.RegisteredCameraSetting = LoadFileSetting( defPath, m_msg );
@@ -625,7 +625,7 @@ namespace IPCameraMonitor
 				{
 					Directory.CreateDirectory( path );
 				}
-				path += "DefaultSetting.dat";
+				path += MainForm.DEFAULT_FILE_NAME;
 				SaveFileSetting( path, m_CameraSettingAll.RegisteredCameraSetting );
 
 				/* パレットファイルも保存 */

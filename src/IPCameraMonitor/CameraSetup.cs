@@ -178,11 +178,11 @@ namespace IPCameraMonitor
 			string strFilePath;
 			if (strFolderPath == null)
 			{
-				strFilePath = MainForm.m_strDefaultFilePath + "Camera_Setting" + "\\";
+				strFilePath = MainForm.m_strDefaultFilePath + MainForm.CAMERA_FILE_PATH;
 			}
 			else
 			{
-				strFilePath = strFolderPath + "Camera_Setting" + "\\";
+				strFilePath = strFolderPath + MainForm.CAMERA_FILE_PATH;
 			}
 
 			if (System.IO.Directory.Exists(strFilePath) == false)

@@ -61,7 +61,7 @@ namespace IPCameraMonitor
 		public static ArrayList GetCameraSettingList( int iMode, string strFolderPath )
 		{
 			ArrayList list = new ArrayList();
-			string folder = ( strFolderPath == null ? MainForm.m_strDefaultFilePath : strFolderPath ) + "Camera_Setting" + "\\";
+			string folder = ( strFolderPath == null ? MainForm.m_strDefaultFilePath : strFolderPath ) + MainForm.CAMERA_FILE_PATH;
 
 			if ( !Directory.Exists( folder ) )
 			{
@@ -92,7 +92,7 @@ namespace IPCameraMonitor
 		// Writes each listed camera and removes the files of cameras no longer listed.
 		private static void SyncCameraSettingFiles( string strFolderPath, ArrayList CameraSettingList )
 		{
-			string folder = ( strFolderPath == null ? MainForm.m_strDefaultFilePath : strFolderPath ) + "Camera_Setting" + "\\";
+			string folder = ( strFolderPath == null ? MainForm.m_strDefaultFilePath : strFolderPath ) + MainForm.CAMERA_FILE_PATH;
 			ArrayList names = new ArrayList();
 
 			foreach ( _CAMERA_SETTING cam in CameraSettingList )

@@ -149,7 +149,7 @@ namespace IPCameraMonitor
 					cameraSettingList = m_CameraSettingList;
 				} while (num3 < cameraSettingList.Length);
 			}
-			for (int num4 = 0; num4 < 8; num4++)
+			for (int num4 = 0; num4 < Module1.CAMERA_NUM_MAX; num4++)
 			{
 				this.SetEventScheduleAlwaysOn(num4);
 			}
@@ -492,7 +492,7 @@ namespace IPCameraMonitor
 
 		private void UpdateComboBox_CameraName_All()
 		{
-			string[] array = new string[8];
+			string[] array = new string[Module1.CAMERA_NUM_MAX];
 			int i = 0;
 			_CAMERA_SETTING_GROUP[] cameraSettingList = this.m_CameraSettingList;
 			if (0 < cameraSettingList.Length)

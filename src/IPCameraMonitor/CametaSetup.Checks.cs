@@ -117,7 +117,7 @@ namespace IPCameraMonitor
         private bool CheckUI_ConnectSetting()
         {
             bool flag = true;
-            for (int index = 0; index < 8; index++)
+            for (int index = 0; index < Module1.CAMERA_NUM_MAX; index++)
             {
                 this.ValidatingASCII(this.m_RecordingSettingList[index].textSavePosition);
                 if (this.m_FinishFlag == flag)

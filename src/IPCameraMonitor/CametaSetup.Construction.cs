@@ -85,7 +85,7 @@ namespace IPCameraMonitor {
                 this.m_ScTypeInfo[3].ScheduleColor = Color.Green;
                 // Eight camera slots are created, one per supported camera. Each slot is allocated
                 // before it is filled, because the assignments below would fail on a null element.
-                this.m_CameraSettingList = new _CAMERA_SETTING_GROUP[8];
+                this.m_CameraSettingList = new _CAMERA_SETTING_GROUP[Module1.CAMERA_NUM_MAX];
                 int cameraIndex = 0;
                 if (0 < this.m_CameraSettingList.Length) {
                     do {
@@ -171,7 +171,7 @@ namespace IPCameraMonitor {
                 this.m_CameraSettingList[7].chkCameraLog = this.chk_CameraLog8;
                 // The recording groups mirror the camera slots one to one, so recording slot N
                 // belongs to the same camera as camera slot N.
-                this.m_RecordingSettingList = new _RECORDING_SETTING_GROUP[8];
+                this.m_RecordingSettingList = new _RECORDING_SETTING_GROUP[Module1.CAMERA_NUM_MAX];
                 int recordingIndex = 0;
                 if (0 < this.m_RecordingSettingList.Length) {
                     do {
@@ -270,7 +270,7 @@ namespace IPCameraMonitor {
                 this.m_cboName_PlayGroup[7] = this.cbo_Play_Group2_4;
                 // There is one mapping point text box per camera, indexed the same way as the
                 // camera slots.
-                this.m_textMappingPointList = new TextBox[8];
+                this.m_textMappingPointList = new TextBox[Module1.CAMERA_NUM_MAX];
                 this.m_textMappingPointList[0] = this.text_Mapping_Point1;
                 this.m_textMappingPointList[1] = this.text_Mapping_Point2;
                 this.m_textMappingPointList[2] = this.text_Mapping_Point3;
@@ -281,7 +281,7 @@ namespace IPCameraMonitor {
                 this.m_textMappingPointList[7] = this.text_Mapping_Point8;
                 // There is one camera selector radio button per camera for the first schedule tab.
                 // The index of the checked button identifies the camera being edited.
-                this.m_Schedule1RadioList = new RadioButton[8];
+                this.m_Schedule1RadioList = new RadioButton[Module1.CAMERA_NUM_MAX];
                 this.m_Schedule1RadioList[0] = this.radio_SC1_Camera1;
                 this.m_Schedule1RadioList[1] = this.radio_SC1_Camera2;
                 this.m_Schedule1RadioList[2] = this.radio_SC1_Camera3;
@@ -348,7 +348,7 @@ namespace IPCameraMonitor {
                 this.m_Schedule1GroupList[6].radioScSelect[4] = this.radio_SC1_Sat_Special;
                 // The second schedule tab has its own camera selector radios, indexed by camera
                 // like the first.
-                this.m_Schedule2RadioList = new RadioButton[8];
+                this.m_Schedule2RadioList = new RadioButton[Module1.CAMERA_NUM_MAX];
                 this.m_Schedule2RadioList[0] = this.radio_SC2_Camera1;
                 this.m_Schedule2RadioList[1] = this.radio_SC2_Camera2;
                 this.m_Schedule2RadioList[2] = this.radio_SC2_Camera3;
@@ -367,7 +367,7 @@ namespace IPCameraMonitor {
                 this.m_Schedule2PicBoxList[4] = this.pic_SC2_Special;
                 // The third schedule tab repeats the camera selector and five day-type picture
                 // layout of the second tab.
-                this.m_Schedule3RadioList = new RadioButton[8];
+                this.m_Schedule3RadioList = new RadioButton[Module1.CAMERA_NUM_MAX];
                 this.m_Schedule3RadioList[0] = this.radio_SC3_Camera1;
                 this.m_Schedule3RadioList[1] = this.radio_SC3_Camera2;
                 this.m_Schedule3RadioList[2] = this.radio_SC3_Camera3;

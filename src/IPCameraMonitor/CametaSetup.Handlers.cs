@@ -253,7 +253,7 @@ namespace IPCameraMonitor
 			SetCameraSetting( m_CameraSettingAll.CameraSettingList );
 			SetRegisteredCameraSetting( m_CameraSettingAll.RegisteredCameraSetting );
 
-			for ( wch = 0; wch < 8; wch++ )
+			for ( wch = 0; wch < Module1.CAMERA_NUM_MAX; wch++ )
 			{
 				flagRet = true;
 				// Cameras whose model reports iPTZCamera == 1 have the PTZ checkbox unticked and
@@ -267,7 +267,7 @@ namespace IPCameraMonitor
 			}
 
 			/* スケジュール関連プロパティ*/
-			for ( cno = 0; cno < 8; cno++ )
+			for ( cno = 0; cno < Module1.CAMERA_NUM_MAX; cno++ )
 			{
 				SetEventScheduleAlwaysOn( cno );
 			}
@@ -299,7 +299,7 @@ namespace IPCameraMonitor
 				m_RecordingSettingList[wch].numIRT.Visible = false;
 			}
 
-			for ( wch = 4; wch < 8; wch++ )
+			for ( wch = 4; wch < Module1.CAMERA_NUM_MAX; wch++ )
 			{
 				m_CameraSettingList[wch].textCameraName.Visible = false;
 				m_CameraSettingList[wch].cboSelectCamera.Visible = false;
@@ -321,7 +321,7 @@ namespace IPCameraMonitor
 				m_RecordingSettingList[wch].btnDel.Visible = false;
 			}
 
-			m_RecordingFileDeleteFlag = new bool[8];
+			m_RecordingFileDeleteFlag = new bool[Module1.CAMERA_NUM_MAX];
 			// The per-channel delete flags are cleared each time the dialog loads.
 			for ( recCh = 0; recCh < m_RecordingFileDeleteFlag.Length; recCh++ )
 			{
@@ -403,7 +403,7 @@ namespace IPCameraMonitor
 					return;
 				}
 
-				for ( int index = 0; index < 8; index++ )
+				for ( int index = 0; index < Module1.CAMERA_NUM_MAX; index++ )
 				{
 					_CONNECTION_SETTING_TAB	connSetting = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab;
 					_RECORDING_SETTING		recSetting = connSetting.RecordSetting[index];
@@ -565,7 +565,7 @@ namespace IPCameraMonitor
 					return;
 				}
 
-				for ( int index = 0; index < 8; index++ )
+				for ( int index = 0; index < Module1.CAMERA_NUM_MAX; index++ )
 				{
 					_CONNECTION_SETTING_TAB	connSetting = m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab;
 					_RECORDING_SETTING		recSetting = connSetting.RecordSetting[index];
@@ -1016,7 +1016,7 @@ namespace IPCameraMonitor
 					SetCameraSetting( m_CameraSettingAll.CameraSettingList );
 					SetRegisteredCameraSetting( m_CameraSettingAll.RegisteredCameraSetting );
 
-					for ( cno = 0; cno < 8; cno++ )
+					for ( cno = 0; cno < Module1.CAMERA_NUM_MAX; cno++ )
 					{
 						bool	flag = true;
 						if ( GetCameraSettingFromCameraNo( cno, ref camSettingTmp ) == iFlag && camSettingTmp.RefCameraSetting.ModelInfo.iPTZCamera == 1 )
@@ -1028,7 +1028,7 @@ namespace IPCameraMonitor
 					}
 
 					/* スケジュールはリセットする */
-					for ( cno = 0; cno < 8; cno++ )
+					for ( cno = 0; cno < Module1.CAMERA_NUM_MAX; cno++ )
 					{
 						SetEventScheduleAlwaysOn( cno );
 					}

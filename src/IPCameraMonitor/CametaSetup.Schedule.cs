@@ -425,7 +425,7 @@ namespace IPCameraMonitor
 
 	        // Eight camera slots are assumed; m_CameraSettingList must hold at least eight
 	        // entries.
-	        for (int i=0; i<8;i++)
+	        for (int i=0; i<Module1.CAMERA_NUM_MAX;i++)
 	        {
 		        if (pCombo == m_CameraSettingList[i].cboSelectCamera)
 		        {

@@ -41,7 +41,7 @@ public class _BACKUPWINDOW
     /// <summary>
     /// One flag per camera slot, so only eight cameras can be selected for a backup.
     /// </summary>
-    public bool[] bSelectedCamera = new bool[8];
+    public bool[] bSelectedCamera = new bool[Module1.CAMERA_NUM_MAX];
     public int iBackupPer;
 
     public _BACKUPWINDOW()

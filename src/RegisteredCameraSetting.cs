@@ -37,9 +37,9 @@ public class _CONNECTION_SETTING_TAB
 
 	public _CONNECTION_SETTING_TAB()
 	{
-		CameraSetting = new _CAMERA_SETTING_8[8];
-		RecordSetting = new _RECORDING_SETTING[8];
-		for (int i = 0; i < 8; i++)
+		CameraSetting = new _CAMERA_SETTING_8[Module1.CAMERA_NUM_MAX];
+		RecordSetting = new _RECORDING_SETTING[Module1.CAMERA_NUM_MAX];
+		for (int i = 0; i < Module1.CAMERA_NUM_MAX; i++)
 		{
 			CameraSetting[i] = new _CAMERA_SETTING_8();
 			RecordSetting[i] = new _RECORDING_SETTING();
@@ -140,7 +140,7 @@ public class _MAPPING_SETTING
 	{
 		strFilePath			= "";
 		BmpCameraPosition	= null;
-		CameraPosition		= new _CAMERA_POSITION[8];
+		CameraPosition		= new _CAMERA_POSITION[Module1.CAMERA_NUM_MAX];
 		for (int i = 0; i < CameraPosition.Length; i++)
 		{
 			CameraPosition[i] = new _CAMERA_POSITION();
@@ -373,7 +373,7 @@ public class _SCHEDULE2_3_TAB
 
 	public _SCHEDULE2_3_TAB()
 	{
-		ScheduleListCamera = new _SCHEDULE_LIST_CAMERA[8];
+		ScheduleListCamera = new _SCHEDULE_LIST_CAMERA[Module1.CAMERA_NUM_MAX];
 		for (int i = 0; i < ScheduleListCamera.Length; i++)
 		{
 			ScheduleListCamera[i] = new _SCHEDULE_LIST_CAMERA();
@@ -461,7 +461,7 @@ public class _SCHEDULE1_TAB
 
 	public _SCHEDULE1_TAB()
 	{
-		ScheduleSelectCamera = new _SCHEDULE_SELECT_CAMERA[8];
+		ScheduleSelectCamera = new _SCHEDULE_SELECT_CAMERA[Module1.CAMERA_NUM_MAX];
 		for (int i = 0; i < ScheduleSelectCamera.Length; i++)
 		{
 			ScheduleSelectCamera[i] = new _SCHEDULE_SELECT_CAMERA();

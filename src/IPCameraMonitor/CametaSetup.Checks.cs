@@ -32,7 +32,7 @@ namespace IPCameraMonitor
                 for (index = 0; index < (this.m_ScTypeInfo.Length - 1); index++)
                 {
                     num4 = this.m_ScTypeInfo[index].iArea_End + liScheduleLocation_Y;
-                    graphics.DrawLine(pen, 7, num4, 0x3c7, num4);
+                    graphics.DrawLine(pen, liScheduleLocation_X, num4, liScheduleLocation_X + liScheduleSize_X, num4);
                 }
                 if (pen != null)
                 {

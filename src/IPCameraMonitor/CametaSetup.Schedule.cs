@@ -924,7 +924,7 @@ namespace IPCameraMonitor
         {
 	        // 7 px is the left margin of the bar. The x value is then clamped to
 	        // 0..liScheduleSize_X.
-	        iClickPoint_X -= 7;
+	        iClickPoint_X -= liScheduleLocation_X;
 	        if ( iClickPoint_X < 0){
 		        iClickPoint_X = 0;
 	        }

@@ -57,8 +57,7 @@ namespace IPCameraMonitor
 				{
 					while (enumerator2.MoveNext())
 					{
-						object obj = enumerator2.Current;
-						_CAMERA_SETTING camSetting = (_CAMERA_SETTING)obj;
+						_CAMERA_SETTING camSetting = (_CAMERA_SETTING)enumerator2.Current;
 						this.UpdateCameraEnableFlag(camSetting, CameraSettingList);
 					}
 					return 1;
@@ -102,10 +101,9 @@ namespace IPCameraMonitor
 				return 0;
 			}
 			Module1.netCameraClose(CameraInfo);
-			DateTime now = DateTime.Now;
 			_EVENT_ITEM evt_item = new _EVENT_ITEM
 			{
-				dtEvent = now,
+				dtEvent = DateTime.Now,
 				iCameraNo = num2
 			};
 			evt_item.strCameraName = ((num2 == -1) ? m_rm.GetString("evt_Application_Str") : string.Copy(camera_SETTING_.strCameraName));
@@ -120,10 +118,9 @@ namespace IPCameraMonitor
 			cameraSetup.ShowDialog();
 			if (cameraSetup.DialogResult == DialogResult.Cancel)
 			{
-				DateTime now2 = DateTime.Now;
 				_EVENT_ITEM evt_item2 = new _EVENT_ITEM
 				{
-					dtEvent = now2,
+					dtEvent = DateTime.Now,
 					iCameraNo = num2
 				};
 				evt_item2.strCameraName = ((num2 == -1) ? m_rm.GetString("evt_Application_Str") : string.Copy(camera_SETTING_.strCameraName));
@@ -153,10 +150,9 @@ namespace IPCameraMonitor
 			{
 				this.SetEventScheduleAlwaysOn(num4);
 			}
-			DateTime now3 = DateTime.Now;
 			_EVENT_ITEM evt_item3 = new _EVENT_ITEM
 			{
-				dtEvent = now3,
+				dtEvent = DateTime.Now,
 				iCameraNo = num2
 			};
 			evt_item3.strCameraName = ((num2 == -1) ? m_rm.GetString("evt_Application_Str") : string.Copy(camera_SETTING_.strCameraName));
@@ -184,22 +180,15 @@ namespace IPCameraMonitor
 					num = 1;
 				}
 				value.bNo = (num != 0);
-				TextBox textCameraName = this.m_CameraSettingList[i].textCameraName;
-				value.strCameraName = textCameraName.Text;
-				int selectedIndex = this.m_CameraSettingList[i].cboSelectCamera.SelectedIndex;
-				value.strSelectCameraMAC = GetSelectCameraCB_MacAddr(this.m_CameraSettingAll.CameraSettingList, selectedIndex);
-				decimal value2 = this.m_CameraSettingList[i].numPort.Value;
-				value.iPort = Decimal.ToInt32(value2);
-				ComboBox cboPriorityCodec = this.m_CameraSettingList[i].cboPriorityCodec;
-				value.iPriorityCodec = cboPriorityCodec.SelectedIndex;
-				CheckBox chkPTZ = this.m_CameraSettingList[i].chkPTZ;
-				value.bPTZ = chkPTZ.Checked;
+				value.strCameraName = this.m_CameraSettingList[i].textCameraName.Text;
+				value.strSelectCameraMAC = GetSelectCameraCB_MacAddr(this.m_CameraSettingAll.CameraSettingList, this.m_CameraSettingList[i].cboSelectCamera.SelectedIndex);
+				value.iPort = Decimal.ToInt32(this.m_CameraSettingList[i].numPort.Value);
+				value.iPriorityCodec = this.m_CameraSettingList[i].cboPriorityCodec.SelectedIndex;
+				value.bPTZ = this.m_CameraSettingList[i].chkPTZ.Checked;
 				value.bMIC = true;
 				value.bSPK = true;
-				ComboBox cboFrameSkip = this.m_CameraSettingList[i].cboFrameSkip;
-				value.iFrameSkip = cboFrameSkip.SelectedIndex;
-				CheckBox chkCameraLog = this.m_CameraSettingList[i].chkCameraLog;
-				value.bCameraLog = chkCameraLog.Checked;
+				value.iFrameSkip = this.m_CameraSettingList[i].cboFrameSkip.SelectedIndex;
+				value.bCameraLog = this.m_CameraSettingList[i].chkCameraLog.Checked;
 			}
 			int num3 = 0;
 			for (int j = 0; j < this.m_RecordingSettingList.Length; j++)
@@ -208,10 +197,8 @@ namespace IPCameraMonitor
 				int value4 = Decimal.ToInt32(this.m_RecordingSettingList[j].numRBS.Value);
 				int num2 = Decimal.ToInt32(this.m_RecordingSettingList[j].numRBC.Value) / value4;
 				bool @checked = this.m_RecordingSettingList[j].chkOverwrite.Checked;
-				decimal value5 = this.m_RecordingSettingList[j].numPIT.Value;
-				value3.iPIT = Decimal.ToInt32(value5);
-				decimal value6 = this.m_RecordingSettingList[j].numIRT.Value;
-				value3.iIRT = Decimal.ToInt32(value6);
+				value3.iPIT = Decimal.ToInt32(this.m_RecordingSettingList[j].numPIT.Value);
+				value3.iIRT = Decimal.ToInt32(this.m_RecordingSettingList[j].numIRT.Value);
 				string text = this.m_RecordingSettingList[j].textSavePosition.Text;
 				value3.strSavePosition = text;
 				Module1.IsRecordFileExist(Module1.GetRecSavePath(text, j, false), ref num3);
@@ -297,23 +284,15 @@ namespace IPCameraMonitor
 					CametaSetup.m_bDoneErrorMessage = true;
 				}
 			}
-			ComboBox comboBox = cbo_Live_Group1_1;
-			Live_Group.iSelectedCamera1 = comboBox.SelectedIndex;
-			ComboBox comboBox2 = cbo_Live_Group1_2;
-			Live_Group.iSelectedCamera2 = comboBox2.SelectedIndex;
-			ComboBox comboBox3 = cbo_Live_Group1_3;
-			Live_Group.iSelectedCamera3 = comboBox3.SelectedIndex;
-			ComboBox comboBox4 = cbo_Live_Group1_4;
-			Live_Group.iSelectedCamera4 = comboBox4.SelectedIndex;
+			Live_Group.iSelectedCamera1 = cbo_Live_Group1_1.SelectedIndex;
+			Live_Group.iSelectedCamera2 = cbo_Live_Group1_2.SelectedIndex;
+			Live_Group.iSelectedCamera3 = cbo_Live_Group1_3.SelectedIndex;
+			Live_Group.iSelectedCamera4 = cbo_Live_Group1_4.SelectedIndex;
 			_CAMERA_GROUP Live_Group2 = RegisteredCameraSetting.ScreenSettingTab.Live_Group2;
-			ComboBox comboBox5 = cbo_Live_Group2_1;
-			Live_Group2.iSelectedCamera1 = comboBox5.SelectedIndex;
-			ComboBox comboBox6 = cbo_Live_Group2_2;
-			Live_Group2.iSelectedCamera2 = comboBox6.SelectedIndex;
-			ComboBox comboBox7 = cbo_Live_Group2_3;
-			Live_Group2.iSelectedCamera3 = comboBox7.SelectedIndex;
-			ComboBox comboBox8 = cbo_Live_Group2_4;
-			Live_Group2.iSelectedCamera4 = comboBox8.SelectedIndex;
+			Live_Group2.iSelectedCamera1 = cbo_Live_Group2_1.SelectedIndex;
+			Live_Group2.iSelectedCamera2 = cbo_Live_Group2_2.SelectedIndex;
+			Live_Group2.iSelectedCamera3 = cbo_Live_Group2_3.SelectedIndex;
+			Live_Group2.iSelectedCamera4 = cbo_Live_Group2_4.SelectedIndex;
 			RegisteredCameraSetting.ScreenSettingTab.iSwitchTime = Module1.GetNumericUpDownData(num_SwitchTime);
 			_CAMERA_GROUP screenSettingTab = RegisteredCameraSetting.ScreenSettingTab.Play_Group1;
 			for (int l = 0; l < 8; l++)
@@ -346,15 +325,13 @@ namespace IPCameraMonitor
 			string textData3 = Module1.GetTextData(text_Admin_Password_New2);
 			if (textData != "" || textData2 != "" || textData3 != "")
 			{
-				string value7 = Module1.ChangeMD5(textData2);
-				this.m_CameraSettingAll.RegisteredCameraSetting.LoginSetting.ID_Password_Admin.UserPassword = value7;
+				this.m_CameraSettingAll.RegisteredCameraSetting.LoginSetting.ID_Password_Admin.UserPassword = Module1.ChangeMD5(textData2);
 			}
 			string textData4 = Module1.GetTextData(text_User_Password_New);
 			string textData5 = Module1.GetTextData(text_User_Password_New2);
 			if (textData4 != "" || textData5 != "")
 			{
-				string value8 = Module1.ChangeMD5(textData4);
-				this.m_CameraSettingAll.RegisteredCameraSetting.LoginSetting.ID_Password_User.UserPassword = value8;
+				this.m_CameraSettingAll.RegisteredCameraSetting.LoginSetting.ID_Password_User.UserPassword = Module1.ChangeMD5(textData4);
 			}
 			for (int num4 = 0; num4 < this.m_Schedule1RadioList.Length; num4++)
 			{
@@ -596,8 +573,7 @@ namespace IPCameraMonitor
 			int selectedIndex = objComboBox.SelectedIndex;
 			if (selectedIndex > 0)
 			{
-				int num = iNo;
-				list_Camera.Items[selectedIndex - 1].SubItems[0].Text = num.ToString();
+				list_Camera.Items[selectedIndex - 1].SubItems[0].Text = iNo.ToString();
 			}
 			return 0;
 		}

@@ -15,8 +15,8 @@ namespace IPCameraMonitor
 				return 0;
 			}
 			enumerator.MoveNext();
-			int num = (int)enumerator.Current;
-			if (MainForm.m_bLiveStatus && list_Camera.Items[num].SubItems[0].Text.Length > 0)
+			int selectedRow = (int)enumerator.Current;
+			if (MainForm.m_bLiveStatus && list_Camera.Items[selectedRow].SubItems[0].Text.Length > 0)
 			{
 				MessageBox.Show(m_rm.GetString("msg_NotDeleteCamera_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return 0;
@@ -24,11 +24,11 @@ namespace IPCameraMonitor
 			_CAMERA_SETTING_GROUP[] cameraSettingList = m_CameraSettingList;
 			for (int i = 0; i < cameraSettingList.Length; i++)
 			{
-				this.DeleteItemComboBox_SelectCamera(cameraSettingList[i].cboSelectCamera, num);
+				this.DeleteItemComboBox_SelectCamera(cameraSettingList[i].cboSelectCamera, selectedRow);
 			}
-			if (list_Camera.Items[num].SubItems[0].Text.Length > 0)
+			if (list_Camera.Items[selectedRow].SubItems[0].Text.Length > 0)
 			{
-				int index = (int)(Convert.ToUInt32(list_Camera.Items[num].SubItems[0].Text) - 1u);
+				int index = (int)(Convert.ToUInt32(list_Camera.Items[selectedRow].SubItems[0].Text) - 1u);
 				ComboBox cboSelectCamera = m_CameraSettingList[index].cboSelectCamera;
 				if (cboSelectCamera.Items.Count > 0)
 				{
@@ -39,14 +39,14 @@ namespace IPCameraMonitor
 					cboSelectCamera.SelectedIndex = 0;
 				}
 			}
-			list_Camera.Items.RemoveAt(num);
-			CameraSettingList.RemoveAt(num);
+			list_Camera.Items.RemoveAt(selectedRow);
+			CameraSettingList.RemoveAt(selectedRow);
 			int count = list_Camera.Items.Count;
 			if (count > 0)
 			{
-				if (num < count)
+				if (selectedRow < count)
 				{
-					list_Camera.Items[num].Selected = true;
+					list_Camera.Items[selectedRow].Selected = true;
 				}
 				else
 				{
@@ -85,16 +85,16 @@ namespace IPCameraMonitor
 			}
 			MainForm mainForm = (MainForm)Owner;
 			enumerator.MoveNext();
-			int num = (int)enumerator.Current;
-			_CAMERA_SETTING camera_SETTING = (_CAMERA_SETTING)CameraSettingList[num];
-			int num2 = -1;
-			_CAMERA_SETTING_8 camera_SETTING_ = null;
-			if (list_Camera.Items[num].SubItems[0].Text.Length > 0)
+			int selectedRow = (int)enumerator.Current;
+			_CAMERA_SETTING cameraSetting = (_CAMERA_SETTING)CameraSettingList[selectedRow];
+			int assignedCameraNo = -1;
+			_CAMERA_SETTING_8 assignedSetting = null;
+			if (list_Camera.Items[selectedRow].SubItems[0].Text.Length > 0)
 			{
-				num2 = (int)(Convert.ToUInt32(list_Camera.Items[num].SubItems[0].Text) - 1u);
-				camera_SETTING_ = this.m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[num2];
+				assignedCameraNo = (int)(Convert.ToUInt32(list_Camera.Items[selectedRow].SubItems[0].Text) - 1u);
+				assignedSetting = this.m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[assignedCameraNo];
 			}
-			void* CameraInfo = Module1.CameraLogin(camera_SETTING, 0, 1);
+			void* CameraInfo = Module1.CameraLogin(cameraSetting, 0, 1);
 			if (CameraInfo == null)
 			{
 				MessageBox.Show(m_rm.GetString("msg_NotFoundCamera_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -104,16 +104,16 @@ namespace IPCameraMonitor
 			_EVENT_ITEM evt_item = new _EVENT_ITEM
 			{
 				dtEvent = DateTime.Now,
-				iCameraNo = num2
+				iCameraNo = assignedCameraNo
 			};
-			evt_item.strCameraName = ((num2 == -1) ? m_rm.GetString("evt_Application_Str") : string.Copy(camera_SETTING_.strCameraName));
+			evt_item.strCameraName = ((assignedCameraNo == -1) ? m_rm.GetString("evt_Application_Str") : string.Copy(assignedSetting.strCameraName));
 			evt_item.Group = int.MinValue;
 			evt_item.Type = EventType.CameraSettingStart;
 			evt_item.strEventInfo = m_rm.GetString("evt_CameraSettingStart_Str");
 			mainForm.m_AppEventMutex.WaitOne();
 			mainForm.AddAppEventItem(mainForm.GetEventListLive(), evt_item);
 			mainForm.m_AppEventMutex.ReleaseMutex();
-			CameraSetup cameraSetup = new CameraSetup(camera_SETTING);
+			CameraSetup cameraSetup = new CameraSetup(cameraSetting);
 			cameraSetup.Owner = this;
 			cameraSetup.ShowDialog();
 			if (cameraSetup.DialogResult == DialogResult.Cancel)
@@ -121,9 +121,9 @@ namespace IPCameraMonitor
 				_EVENT_ITEM evt_item2 = new _EVENT_ITEM
 				{
 					dtEvent = DateTime.Now,
-					iCameraNo = num2
+					iCameraNo = assignedCameraNo
 				};
-				evt_item2.strCameraName = ((num2 == -1) ? m_rm.GetString("evt_Application_Str") : string.Copy(camera_SETTING_.strCameraName));
+				evt_item2.strCameraName = ((assignedCameraNo == -1) ? m_rm.GetString("evt_Application_Str") : string.Copy(assignedSetting.strCameraName));
 				evt_item2.Group = int.MinValue;
 				evt_item2.Type = EventType.CameraSettingCancel;
 				evt_item2.strEventInfo = m_rm.GetString("evt_CameraSettingCancel_Str");
@@ -132,30 +132,30 @@ namespace IPCameraMonitor
 				mainForm.m_AppEventMutex.ReleaseMutex();
 				return 0;
 			}
-			list_Camera.Items[num].SubItems[1].Text = ((_CAMERA_SETTING)CameraSettingList[num]).NetworkTab.CameraName.strCameraName;
-			list_Camera.Items[num].SubItems[2].Text = ((_CAMERA_SETTING)CameraSettingList[num]).CameraListTab.strIPAddress;
+			list_Camera.Items[selectedRow].SubItems[1].Text = ((_CAMERA_SETTING)CameraSettingList[selectedRow]).NetworkTab.CameraName.strCameraName;
+			list_Camera.Items[selectedRow].SubItems[2].Text = ((_CAMERA_SETTING)CameraSettingList[selectedRow]).CameraListTab.strIPAddress;
 			this.SetCameraSetting(CameraSettingList);
-			int num3 = 0;
+			int groupIndex = 0;
 			_CAMERA_SETTING_GROUP[] cameraSettingList = m_CameraSettingList;
 			if (0 < cameraSettingList.Length)
 			{
 				do
 				{
-					this.SetCameraListNo(cameraSettingList[num3].cboSelectCamera, num3 + 1);
-					num3++;
+					this.SetCameraListNo(cameraSettingList[groupIndex].cboSelectCamera, groupIndex + 1);
+					groupIndex++;
 					cameraSettingList = m_CameraSettingList;
-				} while (num3 < cameraSettingList.Length);
+				} while (groupIndex < cameraSettingList.Length);
 			}
-			for (int num4 = 0; num4 < Module1.CAMERA_NUM_MAX; num4++)
+			for (int cameraNo = 0; cameraNo < Module1.CAMERA_NUM_MAX; cameraNo++)
 			{
-				this.SetEventScheduleAlwaysOn(num4);
+				this.SetEventScheduleAlwaysOn(cameraNo);
 			}
 			_EVENT_ITEM evt_item3 = new _EVENT_ITEM
 			{
 				dtEvent = DateTime.Now,
-				iCameraNo = num2
+				iCameraNo = assignedCameraNo
 			};
-			evt_item3.strCameraName = ((num2 == -1) ? m_rm.GetString("evt_Application_Str") : string.Copy(camera_SETTING_.strCameraName));
+			evt_item3.strCameraName = ((assignedCameraNo == -1) ? m_rm.GetString("evt_Application_Str") : string.Copy(assignedSetting.strCameraName));
 			evt_item3.Group = int.MinValue;
 			evt_item3.Type = EventType.CameraSettingOK;
 			evt_item3.strEventInfo = m_rm.GetString("evt_CameraSettingOK_Str");
@@ -169,42 +169,42 @@ namespace IPCameraMonitor
 		{
 			for (int i = 0; i < this.m_CameraSettingList.Length; i++)
 			{
-				_CAMERA_SETTING_8 value = RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[i];
-				int num;
+				_CAMERA_SETTING_8 channelSetting = RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[i];
+				int cameraSelected;
 				if (this.m_CameraSettingList[i].cboSelectCamera.SelectedIndex == 0)
 				{
-					num = 0;
+					cameraSelected = 0;
 				}
 				else
 				{
-					num = 1;
+					cameraSelected = 1;
 				}
-				value.bNo = (num != 0);
-				value.strCameraName = this.m_CameraSettingList[i].textCameraName.Text;
-				value.strSelectCameraMAC = GetSelectCameraCB_MacAddr(this.m_CameraSettingAll.CameraSettingList, this.m_CameraSettingList[i].cboSelectCamera.SelectedIndex);
-				value.iPort = Decimal.ToInt32(this.m_CameraSettingList[i].numPort.Value);
-				value.iPriorityCodec = this.m_CameraSettingList[i].cboPriorityCodec.SelectedIndex;
-				value.bPTZ = this.m_CameraSettingList[i].chkPTZ.Checked;
-				value.bMIC = true;
-				value.bSPK = true;
-				value.iFrameSkip = this.m_CameraSettingList[i].cboFrameSkip.SelectedIndex;
-				value.bCameraLog = this.m_CameraSettingList[i].chkCameraLog.Checked;
+				channelSetting.bNo = (cameraSelected != 0);
+				channelSetting.strCameraName = this.m_CameraSettingList[i].textCameraName.Text;
+				channelSetting.strSelectCameraMAC = GetSelectCameraCB_MacAddr(this.m_CameraSettingAll.CameraSettingList, this.m_CameraSettingList[i].cboSelectCamera.SelectedIndex);
+				channelSetting.iPort = Decimal.ToInt32(this.m_CameraSettingList[i].numPort.Value);
+				channelSetting.iPriorityCodec = this.m_CameraSettingList[i].cboPriorityCodec.SelectedIndex;
+				channelSetting.bPTZ = this.m_CameraSettingList[i].chkPTZ.Checked;
+				channelSetting.bMIC = true;
+				channelSetting.bSPK = true;
+				channelSetting.iFrameSkip = this.m_CameraSettingList[i].cboFrameSkip.SelectedIndex;
+				channelSetting.bCameraLog = this.m_CameraSettingList[i].chkCameraLog.Checked;
 			}
-			int num3 = 0;
+			int recordFileCount = 0;
 			for (int j = 0; j < this.m_RecordingSettingList.Length; j++)
 			{
-				_RECORDING_SETTING value3 = RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[j];
-				int value4 = Decimal.ToInt32(this.m_RecordingSettingList[j].numRBS.Value);
-				int num2 = Decimal.ToInt32(this.m_RecordingSettingList[j].numRBC.Value) / value4;
-				bool @checked = this.m_RecordingSettingList[j].chkOverwrite.Checked;
-				value3.iPIT = Decimal.ToInt32(this.m_RecordingSettingList[j].numPIT.Value);
-				value3.iIRT = Decimal.ToInt32(this.m_RecordingSettingList[j].numIRT.Value);
-				string text = this.m_RecordingSettingList[j].textSavePosition.Text;
-				value3.strSavePosition = text;
-				Module1.IsRecordFileExist(Module1.GetRecSavePath(text, j, false), ref num3);
-				if (value4 != value3.iRBS || num2 != value3.iRBC || @checked != value3.bOverwrite || num3 != num2)
+				_RECORDING_SETTING recordSetting = RegisteredCameraSetting.ConnectionSettingTab.RecordSetting[j];
+				int rbsVal = Decimal.ToInt32(this.m_RecordingSettingList[j].numRBS.Value);
+				int rbcVal = Decimal.ToInt32(this.m_RecordingSettingList[j].numRBC.Value) / rbsVal;
+				bool overwrite = this.m_RecordingSettingList[j].chkOverwrite.Checked;
+				recordSetting.iPIT = Decimal.ToInt32(this.m_RecordingSettingList[j].numPIT.Value);
+				recordSetting.iIRT = Decimal.ToInt32(this.m_RecordingSettingList[j].numIRT.Value);
+				string savePosition = this.m_RecordingSettingList[j].textSavePosition.Text;
+				recordSetting.strSavePosition = savePosition;
+				Module1.IsRecordFileExist(Module1.GetRecSavePath(savePosition, j, false), ref recordFileCount);
+				if (rbsVal != recordSetting.iRBS || rbcVal != recordSetting.iRBC || overwrite != recordSetting.bOverwrite || recordFileCount != rbcVal)
 				{
-					if (num3 != 0 && value3.strSavePosition != string.Empty)
+					if (recordFileCount != 0 && recordSetting.strSavePosition != string.Empty)
 					{
 						if (MessageBox.Show(string.Format(CametaSetup.m_rm.GetString("msg_ChangeRecSetting_Str"), j + 1), "MSS", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
 						{
@@ -215,9 +215,9 @@ namespace IPCameraMonitor
 							else
 							{
 								this.DeleteRecFilesByCameraNo(j, false, CametaSetup.m_rm.GetString("msg_DeleteRecFilesDoneBySetting_Str"));
-								value3.iRBS = value4;
-								value3.iRBC = num2;
-								value3.bOverwrite = @checked;
+								recordSetting.iRBS = rbsVal;
+								recordSetting.iRBC = rbcVal;
+								recordSetting.bOverwrite = overwrite;
 								this.m_RecordingFileDeleteFlag[j] = true;
 								if (!this.CheckAvailableDriveSpace(5368709120L, 0))
 								{
@@ -230,7 +230,7 @@ namespace IPCameraMonitor
 							this.m_FinishFlag = true;
 						}
 					}
-					else if (num3 == 0 && value3.strSavePosition != string.Empty)
+					else if (recordFileCount == 0 && recordSetting.strSavePosition != string.Empty)
 					{
 						if (!this.CheckAvailableDriveSpace(5368709120L, 0))
 						{
@@ -238,19 +238,19 @@ namespace IPCameraMonitor
 						}
 						else
 						{
-							value3.iRBS = value4;
-							value3.iRBC = num2;
-							value3.bOverwrite = @checked;
+							recordSetting.iRBS = rbsVal;
+							recordSetting.iRBC = rbcVal;
+							recordSetting.bOverwrite = overwrite;
 						}
 					}
 					else
 					{
-						value3.iRBS = value4;
-						value3.iRBC = num2;
-						value3.bOverwrite = @checked;
+						recordSetting.iRBS = rbsVal;
+						recordSetting.iRBC = rbcVal;
+						recordSetting.bOverwrite = overwrite;
 					}
 				}
-				else if (num3 == 0 && value3.strSavePosition != string.Empty)
+				else if (recordFileCount == 0 && recordSetting.strSavePosition != string.Empty)
 				{
 					if (!this.CheckAvailableDriveSpace(5368709120L, 0))
 					{
@@ -258,16 +258,16 @@ namespace IPCameraMonitor
 					}
 					else
 					{
-						value3.iRBS = value4;
-						value3.iRBC = num2;
-						value3.bOverwrite = @checked;
+						recordSetting.iRBS = rbsVal;
+						recordSetting.iRBC = rbcVal;
+						recordSetting.bOverwrite = overwrite;
 					}
 				}
-				else if (value3.strSavePosition == string.Empty)
+				else if (recordSetting.strSavePosition == string.Empty)
 				{
-					value3.iRBS = value4;
-					value3.iRBC = num2;
-					value3.bOverwrite = @checked;
+					recordSetting.iRBS = rbsVal;
+					recordSetting.iRBC = rbcVal;
+					recordSetting.bOverwrite = overwrite;
 				}
 			}
 			if (!this.CheckAvailableDriveSpace(5368709120L, 1))
@@ -294,7 +294,7 @@ namespace IPCameraMonitor
 			Live_Group2.iSelectedCamera3 = cbo_Live_Group2_3.SelectedIndex;
 			Live_Group2.iSelectedCamera4 = cbo_Live_Group2_4.SelectedIndex;
 			RegisteredCameraSetting.ScreenSettingTab.iSwitchTime = Module1.GetNumericUpDownData(num_SwitchTime);
-			_CAMERA_GROUP screenSettingTab = RegisteredCameraSetting.ScreenSettingTab.Play_Group1;
+			_CAMERA_GROUP playGroup1 = RegisteredCameraSetting.ScreenSettingTab.Play_Group1;
 			for (int l = 0; l < 8; l++)
 			{
 				if (this.m_cboName_PlayGroup[l].SelectedIndex == 0 && !CametaSetup.m_bDoneErrorMessage)
@@ -304,15 +304,15 @@ namespace IPCameraMonitor
 					CametaSetup.m_bDoneErrorMessage = true;
 				}
 			}
-			screenSettingTab.iSelectedCamera1 = Module1.GetComboBoxData(cbo_Play_Group1_1);
-			screenSettingTab.iSelectedCamera2 = Module1.GetComboBoxData(cbo_Play_Group1_2);
-			screenSettingTab.iSelectedCamera3 = Module1.GetComboBoxData(cbo_Play_Group1_3);
-			screenSettingTab.iSelectedCamera4 = Module1.GetComboBoxData(cbo_Play_Group1_4);
-			_CAMERA_GROUP screenSettingTab2 = RegisteredCameraSetting.ScreenSettingTab.Play_Group2;
-			screenSettingTab2.iSelectedCamera1 = Module1.GetComboBoxData(cbo_Play_Group2_1);
-			screenSettingTab2.iSelectedCamera2 = Module1.GetComboBoxData(cbo_Play_Group2_2);
-			screenSettingTab2.iSelectedCamera3 = Module1.GetComboBoxData(cbo_Play_Group2_3);
-			screenSettingTab2.iSelectedCamera4 = Module1.GetComboBoxData(cbo_Play_Group2_4);
+			playGroup1.iSelectedCamera1 = Module1.GetComboBoxData(cbo_Play_Group1_1);
+			playGroup1.iSelectedCamera2 = Module1.GetComboBoxData(cbo_Play_Group1_2);
+			playGroup1.iSelectedCamera3 = Module1.GetComboBoxData(cbo_Play_Group1_3);
+			playGroup1.iSelectedCamera4 = Module1.GetComboBoxData(cbo_Play_Group1_4);
+			_CAMERA_GROUP playGroup2 = RegisteredCameraSetting.ScreenSettingTab.Play_Group2;
+			playGroup2.iSelectedCamera1 = Module1.GetComboBoxData(cbo_Play_Group2_1);
+			playGroup2.iSelectedCamera2 = Module1.GetComboBoxData(cbo_Play_Group2_2);
+			playGroup2.iSelectedCamera3 = Module1.GetComboBoxData(cbo_Play_Group2_3);
+			playGroup2.iSelectedCamera4 = Module1.GetComboBoxData(cbo_Play_Group2_4);
 			_MAPPING_SETTING mappingSetting = RegisteredCameraSetting.ScreenSettingTab.MappingSetting;
 			mappingSetting.strFilePath = Module1.GetTextData(text_FilePath);
 			mappingSetting.BmpCameraPosition = this.GetBitmapFile(Module1.GetTextData(text_FilePath));
@@ -320,24 +320,24 @@ namespace IPCameraMonitor
 			RegisteredCameraSetting.ScreenSettingTab.bComError = Module1.GetCheckBoxData(chk_Display_ComError);
 			RegisteredCameraSetting.ScreenSettingTab.bFrameError = Module1.GetCheckBoxData(chk_Display_ErrorFrame);
 			RegisteredCameraSetting.AccountControlTab.iPermitPTZ = Module1.GetComboBoxData(cbo_PermitPTZ);
-			string textData = Module1.GetTextData(text_Admin_Password_Old);
-			string textData2 = Module1.GetTextData(text_Admin_Password_New);
-			string textData3 = Module1.GetTextData(text_Admin_Password_New2);
-			if (textData != "" || textData2 != "" || textData3 != "")
+			string adminOldPassword = Module1.GetTextData(text_Admin_Password_Old);
+			string adminNewPassword = Module1.GetTextData(text_Admin_Password_New);
+			string adminNewPassword2 = Module1.GetTextData(text_Admin_Password_New2);
+			if (adminOldPassword != "" || adminNewPassword != "" || adminNewPassword2 != "")
 			{
-				this.m_CameraSettingAll.RegisteredCameraSetting.LoginSetting.ID_Password_Admin.UserPassword = Module1.ChangeMD5(textData2);
+				this.m_CameraSettingAll.RegisteredCameraSetting.LoginSetting.ID_Password_Admin.UserPassword = Module1.ChangeMD5(adminNewPassword);
 			}
-			string textData4 = Module1.GetTextData(text_User_Password_New);
-			string textData5 = Module1.GetTextData(text_User_Password_New2);
-			if (textData4 != "" || textData5 != "")
+			string userNewPassword = Module1.GetTextData(text_User_Password_New);
+			string userNewPassword2 = Module1.GetTextData(text_User_Password_New2);
+			if (userNewPassword != "" || userNewPassword2 != "")
 			{
-				this.m_CameraSettingAll.RegisteredCameraSetting.LoginSetting.ID_Password_User.UserPassword = Module1.ChangeMD5(textData4);
+				this.m_CameraSettingAll.RegisteredCameraSetting.LoginSetting.ID_Password_User.UserPassword = Module1.ChangeMD5(userNewPassword);
 			}
-			for (int num4 = 0; num4 < this.m_Schedule1RadioList.Length; num4++)
+			for (int cameraNo = 0; cameraNo < this.m_Schedule1RadioList.Length; cameraNo++)
 			{
-				if (this.m_Schedule1RadioList[num4].Checked)
+				if (this.m_Schedule1RadioList[cameraNo].Checked)
 				{
-					this.GetSchedule1Tab(num4, this.m_TempSchedule1Tab);
+					this.GetSchedule1Tab(cameraNo, this.m_TempSchedule1Tab);
 					break;
 				}
 			}
@@ -353,19 +353,19 @@ namespace IPCameraMonitor
 			{
 				do
 				{
-					_CAMERA_SETTING camera_SETTING = (_CAMERA_SETTING)CameraSettingList[i];
-					string strCameraName = camera_SETTING.NetworkTab.CameraName.strCameraName;
-					string strIPAddress = camera_SETTING.CameraListTab.strIPAddress;
-					string text = camera_SETTING.CameraListTab.strMACAddress.ToUpper();
-					string strModel = camera_SETTING.CameraExt.strModel;
+					_CAMERA_SETTING cameraSetting = (_CAMERA_SETTING)CameraSettingList[i];
+					string strCameraName = cameraSetting.NetworkTab.CameraName.strCameraName;
+					string strIPAddress = cameraSetting.CameraListTab.strIPAddress;
+					string strMACAddress = cameraSetting.CameraListTab.strMACAddress.ToUpper();
+					string strModel = cameraSetting.CameraExt.strModel;
 					string[] array = new string[5];
 					array[0] = "";
 					array[1] = strCameraName;
 					array[2] = strIPAddress;
-					array[3] = text;
+					array[3] = strMACAddress;
 					array[4] = strModel;
 					this.list_Camera.Items.Add(new ListViewItem(array));
-					this.UpdateCameraEnableFlag(camera_SETTING, CameraSettingList);
+					this.UpdateCameraEnableFlag(cameraSetting, CameraSettingList);
 					i++;
 				}
 				while (i < CameraSettingList.Count);
@@ -385,11 +385,11 @@ namespace IPCameraMonitor
 				{
 					do
 					{
-						_CAMERA_SETTING camera_SETTING = (_CAMERA_SETTING)CameraSettingList[i];
-						string text = camera_SETTING.NetworkTab.CameraName.strCameraName;
+						_CAMERA_SETTING cameraSetting = (_CAMERA_SETTING)CameraSettingList[i];
+						string text = cameraSetting.NetworkTab.CameraName.strCameraName;
 						if (string.IsNullOrEmpty(text) == true)
 						{
-							text = camera_SETTING.CameraListTab.strIPAddress;
+							text = cameraSetting.CameraListTab.strIPAddress;
 						}
 						objComboBox.Items.Add(text);
 						i++;
@@ -411,8 +411,8 @@ namespace IPCameraMonitor
 		private int DeleteItemComboBox_SelectCamera(ComboBox objComboBox, int DeleteIndex)
 		{
 			int selectedIndex = objComboBox.SelectedIndex;
-			int num = DeleteIndex + 1;
-			if (num == selectedIndex)
+			int deletedItemIndex = DeleteIndex + 1;
+			if (deletedItemIndex == selectedIndex)
 			{
 				if (0 < objComboBox.Items.Count)
 				{
@@ -423,12 +423,12 @@ namespace IPCameraMonitor
 					objComboBox.SelectedIndex = 0;
 				}
 			}
-			else if (num < selectedIndex)
+			else if (deletedItemIndex < selectedIndex)
 			{
-				int num2 = selectedIndex - 1;
-				if (num2 < objComboBox.Items.Count)
+				int shiftedIndex = selectedIndex - 1;
+				if (shiftedIndex < objComboBox.Items.Count)
 				{
-					objComboBox.SelectedIndex = num2;
+					objComboBox.SelectedIndex = shiftedIndex;
 				}
 				else
 				{
@@ -440,7 +440,7 @@ namespace IPCameraMonitor
 
 		private bool DuplicationCheck(ComboBox objComboBox)
 		{
-			int num = 0;
+			int matchCount = 0;
 			if (objComboBox.SelectedIndex == 0)
 			{
 				return true;
@@ -451,15 +451,15 @@ namespace IPCameraMonitor
 			{
 				do
 				{
-					_CAMERA_SETTING_GROUP camera_SETTING_GROUP = cameraSettingList[i];
-					if (objComboBox.SelectedIndex == camera_SETTING_GROUP.cboSelectCamera.SelectedIndex)
+					_CAMERA_SETTING_GROUP cameraGroup = cameraSettingList[i];
+					if (objComboBox.SelectedIndex == cameraGroup.cboSelectCamera.SelectedIndex)
 					{
-						num++;
+						matchCount++;
 					}
 					i++;
 				}
 				while (i < cameraSettingList.Length);
-				if (num > 1)
+				if (matchCount > 1)
 				{
 					return false;
 				}
@@ -469,38 +469,38 @@ namespace IPCameraMonitor
 
 		private void UpdateComboBox_CameraName_All()
 		{
-			string[] array = new string[Module1.CAMERA_NUM_MAX];
+			string[] cameraNames = new string[Module1.CAMERA_NUM_MAX];
 			int i = 0;
 			_CAMERA_SETTING_GROUP[] cameraSettingList = this.m_CameraSettingList;
 			if (0 < cameraSettingList.Length)
 			{
 				do
 				{
-					array[i] = cameraSettingList[i].textCameraName.Text;
+					cameraNames[i] = cameraSettingList[i].textCameraName.Text;
 					i++;
 					cameraSettingList = this.m_CameraSettingList;
 				}
 				while (i < cameraSettingList.Length);
 			}
-			for (int j = 1; j < array.Length + 1; j++)
+			for (int j = 1; j < cameraNames.Length + 1; j++)
 			{
-				int num = j - 1;
-				this.cbo_Live_Group1_1.Items[j] = array[num];
-				this.cbo_Live_Group1_2.Items[j] = array[num];
-				this.cbo_Live_Group1_3.Items[j] = array[num];
-				this.cbo_Live_Group1_4.Items[j] = array[num];
-				this.cbo_Live_Group2_1.Items[j] = array[num];
-				this.cbo_Live_Group2_2.Items[j] = array[num];
-				this.cbo_Live_Group2_3.Items[j] = array[num];
-				this.cbo_Live_Group2_4.Items[j] = array[num];
-				this.cbo_Play_Group1_1.Items[j] = array[num];
-				this.cbo_Play_Group1_2.Items[j] = array[num];
-				this.cbo_Play_Group1_3.Items[j] = array[num];
-				this.cbo_Play_Group1_4.Items[j] = array[num];
-				this.cbo_Play_Group2_1.Items[j] = array[num];
-				this.cbo_Play_Group2_2.Items[j] = array[num];
-				this.cbo_Play_Group2_3.Items[j] = array[num];
-				this.cbo_Play_Group2_4.Items[j] = array[num];
+				int nameIndex = j - 1;
+				this.cbo_Live_Group1_1.Items[j] = cameraNames[nameIndex];
+				this.cbo_Live_Group1_2.Items[j] = cameraNames[nameIndex];
+				this.cbo_Live_Group1_3.Items[j] = cameraNames[nameIndex];
+				this.cbo_Live_Group1_4.Items[j] = cameraNames[nameIndex];
+				this.cbo_Live_Group2_1.Items[j] = cameraNames[nameIndex];
+				this.cbo_Live_Group2_2.Items[j] = cameraNames[nameIndex];
+				this.cbo_Live_Group2_3.Items[j] = cameraNames[nameIndex];
+				this.cbo_Live_Group2_4.Items[j] = cameraNames[nameIndex];
+				this.cbo_Play_Group1_1.Items[j] = cameraNames[nameIndex];
+				this.cbo_Play_Group1_2.Items[j] = cameraNames[nameIndex];
+				this.cbo_Play_Group1_3.Items[j] = cameraNames[nameIndex];
+				this.cbo_Play_Group1_4.Items[j] = cameraNames[nameIndex];
+				this.cbo_Play_Group2_1.Items[j] = cameraNames[nameIndex];
+				this.cbo_Play_Group2_2.Items[j] = cameraNames[nameIndex];
+				this.cbo_Play_Group2_3.Items[j] = cameraNames[nameIndex];
+				this.cbo_Play_Group2_4.Items[j] = cameraNames[nameIndex];
 			}
 		}
 
@@ -513,11 +513,11 @@ namespace IPCameraMonitor
 				{
 					while (enumerator.MoveNext())
 					{
-						_CAMERA_SETTING camera_SETTING = (_CAMERA_SETTING)enumerator.Current;
-						if (string.Compare(camera_SETTING.CameraListTab.strMACAddress, DstCameraSetting.CameraListTab.strMACAddress, true) != 0 && string.Compare(camera_SETTING.CameraListTab.strIPAddress, DstCameraSetting.CameraListTab.strIPAddress, true) == 0)
+						_CAMERA_SETTING other = (_CAMERA_SETTING)enumerator.Current;
+						if (string.Compare(other.CameraListTab.strMACAddress, DstCameraSetting.CameraListTab.strMACAddress, true) != 0 && string.Compare(other.CameraListTab.strIPAddress, DstCameraSetting.CameraListTab.strIPAddress, true) == 0)
 						{
 							DstCameraSetting.bCameraEnabled = false;
-							camera_SETTING.bCameraEnabled = false;
+							other.bCameraEnabled = false;
 							break;
 						}
 					}
@@ -532,24 +532,24 @@ namespace IPCameraMonitor
 				}
 				return;
 			}
-			bool flag = false;
+			bool sameAddressDisabled = false;
 			IEnumerator enumerator2 = CameraSettingList.GetEnumerator();
 			try
 			{
 				while (enumerator2.MoveNext())
 				{
-					_CAMERA_SETTING camera_SETTING2 = (_CAMERA_SETTING)enumerator2.Current;
-					if (!camera_SETTING2.bCameraEnabled)
+					_CAMERA_SETTING other = (_CAMERA_SETTING)enumerator2.Current;
+					if (!other.bCameraEnabled)
 					{
-						if (camera_SETTING2 == DstCameraSetting)
+						if (other == DstCameraSetting)
 						{
 							continue;
 						}
-						if (string.Compare(camera_SETTING2.CameraListTab.strIPAddress, DstCameraSetting.CameraListTab.strIPAddress, true) != 0)
+						if (string.Compare(other.CameraListTab.strIPAddress, DstCameraSetting.CameraListTab.strIPAddress, true) != 0)
 						{
 							continue;
 						}
-						flag = true;
+						sameAddressDisabled = true;
 						break;
 					}
 				}
@@ -562,7 +562,7 @@ namespace IPCameraMonitor
 					disposable2.Dispose();
 				}
 			}
-			if (!flag)
+			if (!sameAddressDisabled)
 			{
 				DstCameraSetting.bCameraEnabled = true;
 			}

@@ -96,7 +96,6 @@ namespace IPCameraMonitor
         [return: MarshalAs(UnmanagedType.U1)]
         private bool CheckUI_Dialog(TabPage Page)
         {
-            bool flag = true;
             bool flag2 = true;
             if (Page == this.tabPage_AccountControl)
             {
@@ -106,7 +105,7 @@ namespace IPCameraMonitor
             {
                 flag2 = this.CheckUI_ConnectSetting();
             }
-            if (this.m_FinishFlag == flag)
+            if (this.m_FinishFlag)
             {
                 flag2 = false;
             }
@@ -116,11 +115,10 @@ namespace IPCameraMonitor
         [return: MarshalAs(UnmanagedType.U1)]
         private bool CheckUI_ConnectSetting()
         {
-            bool flag = true;
             for (int index = 0; index < Module1.CAMERA_NUM_MAX; index++)
             {
                 this.ValidatingASCII(this.m_RecordingSettingList[index].textSavePosition);
-                if (this.m_FinishFlag == flag)
+                if (this.m_FinishFlag)
                 {
                     return false;
                 }
@@ -131,7 +129,6 @@ namespace IPCameraMonitor
         [return: MarshalAs(UnmanagedType.U1)]
         private bool CheckUI_AccountControl()
         {
-            bool flag2 = true;
             bool flag = true;
             string text = this.text_Admin_Password_Old.Text;
             string str2 = this.text_Admin_Password_New.Text;
@@ -170,7 +167,7 @@ namespace IPCameraMonitor
                     flag = false;
                 }
             }
-            if ((builder.ToString() != "") && (m_bDoneErrorMessage != flag2))
+            if ((builder.ToString() != "") && !m_bDoneErrorMessage)
             {
                 MessageBox.Show(builder.ToString(), m_rm.GetString("msg_Title"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 m_bDoneErrorMessage = true;
@@ -393,8 +390,7 @@ namespace IPCameraMonitor
             if (num == 0)
             {
                 _CAMERA_SETTING_8 _Tsetting = this.m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[iCamNo];
-                DateTime now = DateTime.Now;
-                _Titem.dtEvent = now;
+                _Titem.dtEvent = DateTime.Now;
                 _Titem.Group = 0x100;
                 _Titem.iCameraNo = iCamNo;
                 _Titem.strCameraName = string.Copy(_Tsetting.strCameraName);
@@ -424,31 +420,26 @@ namespace IPCameraMonitor
         {
             if (this.m_CameraSettingList[iCamNo].numPort.Value > 0x22a)
             {
-                decimal minimum = 0x316;
-                decimal num4 = 1024M;
-                if (this.m_CameraSettingList[iCamNo].numPort.Value < minimum)
+                if (this.m_CameraSettingList[iCamNo].numPort.Value < 0x316)
                 {
-                    this.m_CameraSettingList[iCamNo].numPort.Value = num4;
+                    this.m_CameraSettingList[iCamNo].numPort.Value = 1024M;
                     return;
                 }
             }
             if (this.m_CameraSettingList[iCamNo].numPort.Value > 0x315)
             {
-                decimal num = 1024M;
-                decimal num3 = 0x22a;
-                if (this.m_CameraSettingList[iCamNo].numPort.Value < num)
+                if (this.m_CameraSettingList[iCamNo].numPort.Value < 1024M)
                 {
-                    this.m_CameraSettingList[iCamNo].numPort.Value = num3;
+                    this.m_CameraSettingList[iCamNo].numPort.Value = 0x22a;
                 }
             }
         }
 
         private void ValidatingASCII(TextBox textBox)
         {
-            bool flag = true;
             if (!Module1.ValidateASCII(textBox.Text))
             {
-                if (m_bDoneErrorMessage != flag)
+                if (!m_bDoneErrorMessage)
                 {
                     MessageBox.Show(m_rm.GetString("msg_NotASCII_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     m_bDoneErrorMessage = true;
@@ -459,10 +450,9 @@ namespace IPCameraMonitor
 
         private void ValidatingEqual(TextBox srcTextBox, TextBox dstTextBox)
         {
-            bool flag = true;
             if ((srcTextBox.Text.Length != 0) && (string.Compare(srcTextBox.Text, dstTextBox.Text, true) == 0))
             {
-                if (m_bDoneErrorMessage != flag)
+                if (!m_bDoneErrorMessage)
                 {
                     MessageBox.Show(m_rm.GetString("msg_Equal_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     m_bDoneErrorMessage = true;
@@ -473,10 +463,9 @@ namespace IPCameraMonitor
 
         private void ValidatingMinStringCounts(TextBox textBox, int iMinStringCounts)
         {
-            bool flag = true;
             if (textBox.Text.Length <= iMinStringCounts)
             {
-                if (m_bDoneErrorMessage != flag)
+                if (!m_bDoneErrorMessage)
                 {
                     MessageBox.Show(m_rm.GetString("msg_MinCharCounts_Str"), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     m_bDoneErrorMessage = true;

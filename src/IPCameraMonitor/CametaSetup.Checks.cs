@@ -19,7 +19,7 @@ namespace IPCameraMonitor
             Bitmap image;
             Pen pen;
             Graphics graphics;
-            int num4;
+            int lineY;
             _SCHEDULETYPE_INFO _Ttypeinfo;
             _SCHEDULE_SETTING _Tsetting;
             PictureBox box = (PictureBox) objPicBox;
@@ -31,8 +31,8 @@ namespace IPCameraMonitor
                 pen.DashStyle = DashStyle.Dot;
                 for (index = 0; index < (this.m_ScTypeInfo.Length - 1); index++)
                 {
-                    num4 = this.m_ScTypeInfo[index].iArea_End + liScheduleLocation_Y;
-                    graphics.DrawLine(pen, liScheduleLocation_X, num4, liScheduleLocation_X + liScheduleSize_X, num4);
+                    lineY = this.m_ScTypeInfo[index].iArea_End + liScheduleLocation_Y;
+                    graphics.DrawLine(pen, liScheduleLocation_X, lineY, liScheduleLocation_X + liScheduleSize_X, lineY);
                 }
                 if (pen != null)
                 {
@@ -74,7 +74,7 @@ namespace IPCameraMonitor
 
         private void Schedule2_3tab_Refresh(int iCameraNo, ScheduleTab Tab)
         {
-            int num2;
+            int dayIndex;
             _SCHEDULE_LIST_DAY[] _TscheduleList;
             PictureBox[] boxArray;
             if (Tab == ScheduleTab.Tab2)
@@ -87,29 +87,29 @@ namespace IPCameraMonitor
                 boxArray = this.m_Schedule3PicBoxList;
                 _TscheduleList = this.m_CameraSettingAll.RegisteredCameraSetting.ScheduleSetting.ScheduleListCamera[iCameraNo].PeriodicWorkList;
             }
-            for (num2 = 0; num2 < _TscheduleList.Length; num2++)
+            for (dayIndex = 0; dayIndex < _TscheduleList.Length; dayIndex++)
             {
-                this.SchedulePicBox_Refresh(boxArray[num2], _TscheduleList[num2], this.m_ScTypeInfo);
+                this.SchedulePicBox_Refresh(boxArray[dayIndex], _TscheduleList[dayIndex], this.m_ScTypeInfo);
             }
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         private bool CheckUI_Dialog(TabPage Page)
         {
-            bool flag2 = true;
+            bool result = true;
             if (Page == this.tabPage_AccountControl)
             {
-                flag2 = this.CheckUI_AccountControl();
+                result = this.CheckUI_AccountControl();
             }
             else if (Page == this.tabPage_ConnectSetting)
             {
-                flag2 = this.CheckUI_ConnectSetting();
+                result = this.CheckUI_ConnectSetting();
             }
             if (this.m_FinishFlag)
             {
-                flag2 = false;
+                result = false;
             }
-            return flag2;
+            return result;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -129,51 +129,51 @@ namespace IPCameraMonitor
         [return: MarshalAs(UnmanagedType.U1)]
         private bool CheckUI_AccountControl()
         {
-            bool flag = true;
-            string text = this.text_Admin_Password_Old.Text;
-            string str2 = this.text_Admin_Password_New.Text;
-            string str3 = this.text_Admin_Password_New2.Text;
+            bool result = true;
+            string adminOldPassword = this.text_Admin_Password_Old.Text;
+            string adminNewPassword = this.text_Admin_Password_New.Text;
+            string adminNewPassword2 = this.text_Admin_Password_New2.Text;
             StringBuilder builder = new StringBuilder();
-            if (((text != "") || (str2 != "")) || (str3 != ""))
+            if (((adminOldPassword != "") || (adminNewPassword != "")) || (adminNewPassword2 != ""))
             {
-                if (Module1.ChangeMD5(text) != this.m_CameraSettingAll.RegisteredCameraSetting.LoginSetting.ID_Password_Admin.UserPassword)
+                if (Module1.ChangeMD5(adminOldPassword) != this.m_CameraSettingAll.RegisteredCameraSetting.LoginSetting.ID_Password_Admin.UserPassword)
                 {
                     builder.Append(m_rm.GetString("msg_AdminPrePasswordWrong"));
-                    flag = false;
+                    result = false;
                 }
-                else if (str2 == "")
+                else if (adminNewPassword == "")
                 {
                     builder.Append(m_rm.GetString("msg_AdminNewPasswordEmpty"));
-                    flag = false;
+                    result = false;
                 }
-                else if (str2 != str3)
+                else if (adminNewPassword != adminNewPassword2)
                 {
                     builder.Append(m_rm.GetString("msg_AdminPasswordCmpDifferent"));
-                    flag = false;
+                    result = false;
                 }
             }
-            string str4 = this.text_User_Password_New.Text;
-            string str5 = this.text_User_Password_New2.Text;
-            if ((str4 != "") || (str5 != ""))
+            string userNewPassword = this.text_User_Password_New.Text;
+            string userNewPassword2 = this.text_User_Password_New2.Text;
+            if ((userNewPassword != "") || (userNewPassword2 != ""))
             {
-                if (str4 == "")
+                if (userNewPassword == "")
                 {
                     builder.Append(m_rm.GetString("msg_UserNewPasswordEmpty"));
-                    flag = false;
+                    result = false;
                 }
-                else if (str4 != str5)
+                else if (userNewPassword != userNewPassword2)
                 {
                     builder.Append(m_rm.GetString("msg_UserPasswordCmpDifferent"));
-                    flag = false;
+                    result = false;
                 }
             }
             if ((builder.ToString() != "") && !m_bDoneErrorMessage)
             {
                 MessageBox.Show(builder.ToString(), m_rm.GetString("msg_Title"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 m_bDoneErrorMessage = true;
-                flag = false;
+                result = false;
             }
-            return flag;
+            return result;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -385,9 +385,9 @@ namespace IPCameraMonitor
                 }
             }
             string recSavePath = Module1.GetRecSavePath(this.m_RecordingSettingList[iCamNo].textSavePosition.Text, iCamNo, false);
-            int num = this.DeleteRecFiles(recSavePath);
+            int result = this.DeleteRecFiles(recSavePath);
             mainform.m_pLiveEventList.Clear(iCamNo);
-            if (num == 0)
+            if (result == 0)
             {
                 _CAMERA_SETTING_8 _Tsetting = this.m_CameraSettingAll.RegisteredCameraSetting.ConnectionSettingTab.CameraSetting[iCamNo];
                 _Titem.dtEvent = DateTime.Now;
@@ -402,18 +402,18 @@ namespace IPCameraMonitor
             }
             if (bConfirm)
             {
-                if (num == -1)
+                if (result == -1)
                 {
                     MessageBox.Show(string.Format(m_rm.GetString("msg_CannotFind_Str"), this.m_RecordingSettingList[iCamNo].textSavePosition.Text), "MSS", MessageBoxButtons.OK);
-                    return num;
+                    return result;
                 }
-                if (num == -2)
+                if (result == -2)
                 {
                     MessageBox.Show(m_rm.GetString("msg_CannotFindRecFile_Str"), "MSS", MessageBoxButtons.OK);
-                    return num;
+                    return result;
                 }
             }
-            return num;
+            return result;
         }
 
         private void num_Port_ValueChanged(int iCamNo)

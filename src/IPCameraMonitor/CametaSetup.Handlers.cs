@@ -209,7 +209,6 @@ namespace IPCameraMonitor
 		/*==============================================================================*/
 		private void CametaSetup_Load(object sender, System.EventArgs e)
 		{
-			bool					iFlag		= true;
 			int						cno;
 			int						wch;
 			int						recCh;
@@ -258,7 +257,7 @@ namespace IPCameraMonitor
 				flagRet = true;
 				// Cameras whose model reports iPTZCamera == 1 have the PTZ checkbox unticked and
 				// locked; all other channels get it enabled again.
-				if ( GetCameraSettingFromCameraNo( wch, ref camSettingTmp ) == iFlag && camSettingTmp.RefCameraSetting.ModelInfo.iPTZCamera == 1 )
+				if ( GetCameraSettingFromCameraNo( wch, ref camSettingTmp ) && camSettingTmp.RefCameraSetting.ModelInfo.iPTZCamera == 1 )
 				{
 					flagRet = false;
 					m_CameraSettingList[wch].chkPTZ.Checked = false;
@@ -372,8 +371,6 @@ namespace IPCameraMonitor
 		/*==============================================================================*/
 		private void button_OK_Click(object sender, System.EventArgs e)
 		{
-			bool flag16 = true;
-			bool						tmpBool;
 			// The event item is reused for every log entry below; each time it is filled in again
 			// before AddAppEventItem is called.
 			_EVENT_ITEM					eiEventInfo		= new _EVENT_ITEM();
@@ -396,7 +393,7 @@ namespace IPCameraMonitor
 
 				// GetRegisteredCameraSetting can set m_FinishFlag to stop the apply step. When
 				// that happens, nothing is saved and the dialog stays open.
-				if ( m_FinishFlag == flag16 )
+				if ( m_FinishFlag )
 				{
 					m_FinishFlag = false;
 					m_bDoneErrorMessage = false;
@@ -446,8 +443,7 @@ namespace IPCameraMonitor
 
 				// The application-wide event file lives in the default folder rather than under a
 				// camera's folder; its channel is logged as -1.
-				tmpBool = mainFormOwner.m_pLiveEventList.FlushLoad( MainForm.m_strDefaultFilePath, DateTime.Today );
-				if ( !tmpBool )
+				if ( !mainFormOwner.m_pLiveEventList.FlushLoad( MainForm.m_strDefaultFilePath, DateTime.Today ) )
 				{
 					eiEventInfo.dtEvent = DateTime.Now;
 					eiEventInfo.iCameraNo = -1;
@@ -477,7 +473,7 @@ namespace IPCameraMonitor
 				/* パレットファイルも保存 */
 				SyncCameraSettingFiles( null, m_CameraSettingAll.CameraSettingList );
 
-				if ( m_AllSendSettingFlag == flag16 )
+				if ( m_AllSendSettingFlag )
 				{
 					Cursor.Current = Cursors.WaitCursor;
 
@@ -538,8 +534,6 @@ namespace IPCameraMonitor
 		/*==============================================================================*/
 		private void btn_Apply_Click(object sender, System.EventArgs e)
 		{
-			bool flag16 = true;
-			bool						tmpBool;
 			_EVENT_ITEM					eiEventInfo		= new _EVENT_ITEM();
 			MainForm					mainFormOwner	= (MainForm)this.Owner;
 
@@ -557,7 +551,7 @@ namespace IPCameraMonitor
 				mainFormOwner.EventFileAllSave( DateTime.Today );
 				GetRegisteredCameraSetting( m_CameraSettingAll.RegisteredCameraSetting );
 
-				if ( m_FinishFlag == flag16 )
+				if ( m_FinishFlag )
 				{
 					// The flag is reset here so that a later close is not blocked.
 					m_FinishFlag = false;
@@ -601,8 +595,7 @@ namespace IPCameraMonitor
 
 				}
 
-				tmpBool = mainFormOwner.m_pLiveEventList.FlushLoad( MainForm.m_strDefaultFilePath, DateTime.Today );
-				if ( !tmpBool )
+				if ( !mainFormOwner.m_pLiveEventList.FlushLoad( MainForm.m_strDefaultFilePath, DateTime.Today ) )
 				{
 					eiEventInfo.dtEvent = DateTime.Now;
 					eiEventInfo.iCameraNo = -1;
@@ -631,7 +624,7 @@ namespace IPCameraMonitor
 				/* パレットファイルも保存 */
 				SyncCameraSettingFiles( null, m_CameraSettingAll.CameraSettingList );
 
-				if ( m_AllSendSettingFlag == flag16 )
+				if ( m_AllSendSettingFlag )
 				{
 					Cursor.Current = Cursors.WaitCursor;
 
@@ -976,7 +969,6 @@ namespace IPCameraMonitor
 		/*==============================================================================*/
 		private void button_Load_Click(object sender, System.EventArgs e)
 		{
-			bool iFlag = true;
 			int cno;
 
 			_CAMERA_SETTING_GROUP[]	cSetGrp;
@@ -1019,7 +1011,7 @@ namespace IPCameraMonitor
 					for ( cno = 0; cno < Module1.CAMERA_NUM_MAX; cno++ )
 					{
 						bool	flag = true;
-						if ( GetCameraSettingFromCameraNo( cno, ref camSettingTmp ) == iFlag && camSettingTmp.RefCameraSetting.ModelInfo.iPTZCamera == 1 )
+						if ( GetCameraSettingFromCameraNo( cno, ref camSettingTmp ) && camSettingTmp.RefCameraSetting.ModelInfo.iPTZCamera == 1 )
 						{
 							flag = false;
 							m_CameraSettingList[cno].chkPTZ.Checked = false;

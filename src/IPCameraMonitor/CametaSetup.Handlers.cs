@@ -216,7 +216,7 @@ namespace IPCameraMonitor
 			_CAMERA_SETTING_GROUP[]	cSetGrp;
 			int						grpCnt;
 
-			bool					flagRet;
+			bool					ptzEnabled;
 			string					defPath;
 
 			_CAMERA_SETTING			camSettingTmp = null;
@@ -254,15 +254,15 @@ namespace IPCameraMonitor
 
 			for ( wch = 0; wch < Module1.CAMERA_NUM_MAX; wch++ )
 			{
-				flagRet = true;
+				ptzEnabled = true;
 				// Cameras whose model reports iPTZCamera == 1 have the PTZ checkbox unticked and
 				// locked; all other channels get it enabled again.
 				if ( GetCameraSettingFromCameraNo( wch, ref camSettingTmp ) && camSettingTmp.RefCameraSetting.ModelInfo.iPTZCamera == 1 )
 				{
-					flagRet = false;
+					ptzEnabled = false;
 					m_CameraSettingList[wch].chkPTZ.Checked = false;
 				}
-				m_CameraSettingList[wch].chkPTZ.Enabled = flagRet;
+				m_CameraSettingList[wch].chkPTZ.Enabled = ptzEnabled;
 			}
 
 			/* スケジュール関連プロパティ*/
@@ -1010,13 +1010,13 @@ namespace IPCameraMonitor
 
 					for ( cno = 0; cno < Module1.CAMERA_NUM_MAX; cno++ )
 					{
-						bool	flag = true;
+						bool	ptzEnabled = true;
 						if ( GetCameraSettingFromCameraNo( cno, ref camSettingTmp ) && camSettingTmp.RefCameraSetting.ModelInfo.iPTZCamera == 1 )
 						{
-							flag = false;
+							ptzEnabled = false;
 							m_CameraSettingList[cno].chkPTZ.Checked = false;
 						}
-						m_CameraSettingList[cno].chkPTZ.Enabled = flag;
+						m_CameraSettingList[cno].chkPTZ.Enabled = ptzEnabled;
 					}
 
 					/* スケジュールはリセットする */

@@ -512,8 +512,7 @@ namespace IPCameraMonitor
         private string GetImagePath()
         {
 	        OpenFileDialog staticOpDlg = new OpenFileDialog();
-	        TextBox txtPath = text_FilePath;
-	        staticOpDlg.InitialDirectory = txtPath.Text;
+	        staticOpDlg.InitialDirectory = text_FilePath.Text;
 	        staticOpDlg.Filter = "Image Files(*.BMP;*.JPG)|*.BMP;*.JPG";
 	 
 	        if (staticOpDlg.ShowDialog() == DialogResult.OK)
@@ -543,8 +542,7 @@ namespace IPCameraMonitor
 		        // fell outside the image.
 		        return 1;
 	        }
-	        Point pt = new Point(e.X,e.Y);
-	        Point ptMapping = pt;
+	        Point ptMapping = new Point(e.X,e.Y);
 	        // Maps the click from control pixels to image pixels with integer math. For example,
 	        // x=200 in a 400-wide box over an 800-wide image gives 400.
 	        ptMapping.X = BmpImg.Width*ptMapping.X/picBox.Size.Width;
@@ -594,9 +592,7 @@ namespace IPCameraMonitor
 		        }
 		        if (CameraPisitionList[i].bCheck == TRUE)
 		        {
-			        String str;
-			        str = string.Format("{0:D},{1:D}",CameraPisitionList[i].PtMapping_Point.X,CameraPisitionList[i].PtMapping_Point.Y);
-			        m_textMappingPointList[i].Text = str;
+			        m_textMappingPointList[i].Text = string.Format("{0:D},{1:D}",CameraPisitionList[i].PtMapping_Point.X,CameraPisitionList[i].PtMapping_Point.Y);
 		        } else {
 			        m_textMappingPointList[i].Text = listrNotSet;
 		        }
@@ -885,13 +881,11 @@ namespace IPCameraMonitor
 	        case ScheduleTab.Tab2:
 		        // IndexOf returns -1 if the sender is not in the list, and -1 is then stored as
 		        // the camera number.
-		        int iCamNo = Array.IndexOf(m_Schedule2RadioList, radobtn);
-		        m_iCameraNo_2 = iCamNo;
+		        m_iCameraNo_2 = Array.IndexOf(m_Schedule2RadioList, radobtn);
 		        Schedule2_3tab_Refresh(m_iCameraNo_2, ScheduleTab.Tab2);
                 break;
 	        default:
-                iCamNo = Array.IndexOf(m_Schedule3RadioList, radobtn);
-		        m_iCameraNo_3 = iCamNo;
+		        m_iCameraNo_3 = Array.IndexOf(m_Schedule3RadioList, radobtn);
 		        Schedule2_3tab_Refresh(m_iCameraNo_3, Tab);
 		        break;
 	        }

@@ -192,15 +192,13 @@ namespace IPCameraMonitor
         /// </summary>
         private DateTime Adjust_YMD_HMS(DateTimePicker[] dtpDateTime)
         {
-            DateTime pDateTimeTemp;
-            pDateTimeTemp = new DateTime(
+            return new DateTime(
                     dtpDateTime[0].Value.Year,
                     dtpDateTime[0].Value.Month,
                     dtpDateTime[0].Value.Day,
                     dtpDateTime[1].Value.Hour,
                     dtpDateTime[1].Value.Minute,
                     dtpDateTime[1].Value.Second);
-            return pDateTimeTemp;
         }
 
         /// <summary>
@@ -209,21 +207,15 @@ namespace IPCameraMonitor
         private void GetBackupWindowSetting()
         {
             byte i_int;
-            DateTime dtStartYMDHMS_Temp;
-            DateTime dtEndYMDHMS_Temp;
-            string strBackupPath_Temp;
 
             //保存ウィンドウの開始日時取得
-            dtStartYMDHMS_Temp = Adjust_YMD_HMS(m_dtpDateTime_Start);
-            m_BackupWindow.dtStartYMDHMS = dtStartYMDHMS_Temp;
+            m_BackupWindow.dtStartYMDHMS = Adjust_YMD_HMS(m_dtpDateTime_Start);
 
             //保存ウィンドウの終了日時取得
-            dtEndYMDHMS_Temp = Adjust_YMD_HMS(m_dtpDateTime_End);
-            m_BackupWindow.dtEndYMDHMS = dtEndYMDHMS_Temp;
+            m_BackupWindow.dtEndYMDHMS = Adjust_YMD_HMS(m_dtpDateTime_End);
 
-            strBackupPath_Temp = txtBackupPath.Text;
             //保存ウィンドウの保存先設定
-            m_BackupWindow.strBackupPath = strBackupPath_Temp;
+            m_BackupWindow.strBackupPath = txtBackupPath.Text;
 
             // The loop is bounded by bSelectedCamera, so m_chkBackupCamera must hold at least that
             // many entries or indexing throws.

@@ -92,16 +92,14 @@ public class _EVENT_ITEM
 	{
 		// ToUniversalTime treats an Unspecified kind as local and leaves a Utc kind unchanged, so
 		// calling this twice does not shift the time twice.
-		DateTime dtUTC = dtEvent.ToUniversalTime();
-		dtEvent = dtUTC;
+		dtEvent = dtEvent.ToUniversalTime();
     }
 
     // UTC→ローカル時差変換
 	public void ConvertTimeToLocal()
 	{
 		// ToLocalTime treats an Unspecified kind as UTC and leaves a Local kind unchanged.
-		DateTime dtLocal = dtEvent.ToLocalTime();
-		dtEvent = dtLocal;
+		dtEvent = dtEvent.ToLocalTime();
     }
 };
 

@@ -52,8 +52,6 @@ public class CTimeSync : IDisposable
     public void Start()
     {
         int cn = 300;
-        DateTime now;
-        TimeSpan span;
 
         if (m_iManageCount != 0)
         {
@@ -67,9 +65,7 @@ public class CTimeSync : IDisposable
                 cn--;
             } while ((prev > 0) && (m_iManageCount != 0));
         }
-        now = DateTime.Now;
-        span = now - this.m_BasicTime;
-        m_DifferenceTime = span;
+        m_DifferenceTime = DateTime.Now - this.m_BasicTime;
         m_iStartFlag = 1;
     }
 
@@ -90,19 +86,15 @@ public class CTimeSync : IDisposable
 
     public void Pause()
     {
-        DateTime now = DateTime.Now;
-        m_PauseTime = now;
+        m_PauseTime = DateTime.Now;
     }
 
     public void ReStart()
     {
-        TimeSpan span1;
-        DateTime now = DateTime.Now;
-        TimeSpan span2 = now - this.m_PauseTime;
+        TimeSpan span2 = DateTime.Now - this.m_PauseTime;
 
         // Adds the paused time to the offset, e.g. a 5 s pause adds 5 s.
-        span1 = m_DifferenceTime + span2;
-        m_DifferenceTime = span1;
+        m_DifferenceTime = m_DifferenceTime + span2;
     }
 
     protected virtual void Dispose(bool disposing)

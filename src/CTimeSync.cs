@@ -18,7 +18,7 @@ public class CTimeSync : IDisposable
         m_mutex = new Mutex();
     }
 
-    private void mn()
+    private void ResetManageCount()
     {
         m_iManageCount = 0;
     }
@@ -51,7 +51,7 @@ public class CTimeSync : IDisposable
 
     public void Start()
     {
-        int cn = 300;
+        int triesLeft = 300;
 
         if (m_iManageCount != 0)
         {
@@ -61,8 +61,8 @@ public class CTimeSync : IDisposable
             do
             {
                 Thread.Sleep(100);
-                prev = cn;
-                cn--;
+                prev = triesLeft;
+                triesLeft--;
             } while ((prev > 0) && (m_iManageCount != 0));
         }
         m_DifferenceTime = DateTime.Now - this.m_BasicTime;
@@ -91,10 +91,10 @@ public class CTimeSync : IDisposable
 
     public void ReStart()
     {
-        TimeSpan span2 = DateTime.Now - this.m_PauseTime;
+        TimeSpan pausedSpan = DateTime.Now - this.m_PauseTime;
 
         // Adds the paused time to the offset, e.g. a 5 s pause adds 5 s.
-        m_DifferenceTime = m_DifferenceTime + span2;
+        m_DifferenceTime = m_DifferenceTime + pausedSpan;
     }
 
     protected virtual void Dispose(bool disposing)

@@ -157,9 +157,7 @@ namespace IPCameraMonitor
 
 			if (returnStruct != null && returnStruct.uiVersion != 65541u)
 			{
-				string strWarning = string.Format(m_rm.GetString("msg_CameraSettingVersionMismatch_Str"), FilePath);
-
-				msg.AddMessage(strWarning);
+				msg.AddMessage(string.Format(m_rm.GetString("msg_CameraSettingVersionMismatch_Str"), FilePath));
 				System.IO.File.Delete(FilePath);
 				returnStruct = null;
 			}
@@ -829,10 +827,7 @@ namespace IPCameraMonitor
 				{
 					while (en.MoveNext())
 					{
-						string temp;
-						temp = en.Current.Address.ToString();
-
-						if (String.Compare(strIPAddress, temp) == 0)
+						if (String.Compare(strIPAddress, en.Current.Address.ToString()) == 0)
 						{
 							return true;
 						}

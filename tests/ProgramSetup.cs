@@ -27,7 +27,7 @@ internal static class ProgramSetup
             MainForm.m_rm_img = new ResourceManager("IPCameraMonitor.MainForm_Images", asm);
             MainForm.m_msg = new MessageWindow();
             MainForm.m_PopupWindow = new PopupWindow();
-            MainForm.m_PopupWindow.ChangeEventLevel(1);
+            MainForm.m_PopupWindow.ChangeEventLevel(PopupWindow.LEVEL_EVENT);
             CametaSetup.m_rm = new ResourceManager("IPCameraMonitor.CametaSetup_String", asm);
             CametaSetup.m_msg = new MessageWindow();
             CameraSetup.m_rm = new ResourceManager("IPCameraMonitor.CameraSetup_String", asm);

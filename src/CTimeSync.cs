@@ -15,6 +15,7 @@ public class CTimeSync : IDisposable
     {
         m_iManageCount = 0;
         m_iStartFlag = 0;
+        m_BasicTime = DateTime.MaxValue;
         m_mutex = new Mutex();
     }
 
@@ -41,7 +42,7 @@ public class CTimeSync : IDisposable
         {
             m_iManageCount = count - 1;
         }
-        // Keeps the earliest time; after Clear sets MaxValue, the first Set always replaces it.
+        // Keeps the earliest time; from MaxValue (set at construction and by Clear), the first Set always replaces it.
         if (m_BasicTime > value)
         {
             m_BasicTime = value;

@@ -76,6 +76,16 @@ public unsafe class PlaybackTests
     }
 
     [Fact]
+    public void ANewPlayClockStartsAtTheFirstReportedTime()
+    {
+        DateTime t0 = DateTime.Today.AddDays(-2);
+        CTimeSync clock = new CTimeSync();
+        clock.Set(t0);
+        clock.Start();
+        Assert.InRange(clock.GetTime() - t0, TimeSpan.Zero, TimeSpan.FromSeconds(1));
+    }
+
+    [Fact]
     public void PlayFromTheSearchDefaultRunsOnThroughATouchingSpan()
     {
         ProgramSetup.Init();

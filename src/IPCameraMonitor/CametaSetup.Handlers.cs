@@ -122,8 +122,13 @@ namespace IPCameraMonitor
 					if ( recfSpace.RecFileDrive.AvailableFreeSpace < recfSpace.RecFileSize + nThreshold )
 					{
 						// Once any message has been shown, the remaining drives are skipped, so
-						// only one dialog appears per pass.
-						if ( m_bDoneErrorMessage ) break;
+						// only one dialog appears per pass; a drive short of what this level
+						// demands still fails the check.
+						if ( m_bDoneErrorMessage )
+						{
+							if ( nWarnLevel == 0 || recfSpace.RecFileDrive.AvailableFreeSpace < recfSpace.RecFileSize ) resultChange = false;
+							break;
+						}
 						if ( nWarnLevel == 0 )
 						{
 							MessageBox.Show( string.Format( m_rm.GetString( "msg_DriveFull_Str" ), recfSpace.RecFileDrive.Name.Substring( 0, 1 ) ), "MSS", MessageBoxButtons.OK, MessageBoxIcon.Error );
